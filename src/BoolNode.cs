@@ -1,0 +1,7 @@
+/// <summary>
+/// Holder for a single bool value.
+/// </summary>
+internal sealed class BoolNode : ValueNode
+{
+	private bool value;
+}

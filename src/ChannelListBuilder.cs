@@ -1,0 +1,262 @@
+using BFDX.Common;
+using System.Collections.Generic;
+using System.Linq;
+using TD930_Model;
+
+public sealed class ChannelListBuilder
+{
+	private CodeplugBuilder codeplugBuilder;
+
+	public ChannelListBuilder()
+	{
+		this.codeplugBuilder = new CodeplugBuilder();
+	}
+
+	/// <summary>
+	/// Returns the lowest id below SizeLimits.ChannelIdWidth not used by any scan list; when every
+	/// id is taken, the result is 0, the same as a free slot 0.
+	/// </summary>
+	public byte FindFreeScanId(Codeplug P_0)
+	{
+		byte result = 0;
+		bool flag = false;
+		for (int i = 0; i < SizeLimits.ChannelIdWidth; i++)
+		{
+			flag = false;
+			foreach (TD930_Model.DBT_SCAN current in P_0.ScanLists())
+			{
+				if ((int)current.ucScanId == i)
+				{
+					flag = true;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				result = (byte)i;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Tries the base name followed by 1, 2, and so on; if every candidate is taken, the last one
+	/// tried is returned anyway.
+	/// </summary>
+	public string BuildUniqueScanName(Codeplug P_0)
+	{
+		string text = CodeplugBuilder.ListItemNames[StringResolver.GetString(1686922346)];
+		string text2 = string.Empty;
+		for (int i = 0; i < SizeLimits.ChannelIdWidth; i++)
+		{
+			text2 = text + (i + 1).ToString();
+			// Passing 255 as the id means no existing scan list is excluded from the name check.
+			if (!this.IsScanNameTaken(text2, 255, P_0))
+			{
+				break;
+			}
+		}
+		return text2;
+	}
+
+	/// <summary>
+	/// A name counts as taken only when it belongs to a scan list whose id differs from P_1, so
+	/// renaming a list to its own name is allowed.
+	/// </summary>
+	public bool IsScanNameTaken(string P_0, byte P_1, Codeplug P_2)
+	{
+		TD930_Model.DBT_SCAN dBT_SCAN = default(TD930_Model.DBT_SCAN);
+		bool result = false;
+		foreach (TD930_Model.DBT_SCAN current in P_2.ScanLists())
+		{
+			dBT_SCAN = current;
+			if (dBT_SCAN.strName == P_0 && dBT_SCAN.ucScanId != P_1)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Leading special entries come first: 65535 in scan and roam modes, 65534 unless P_3 is itself
+	/// 65534, and 65533 only in All mode.
+	/// </summary>
+	public IList<BFDX.Common.ListItem> BuildChannelItems(TD930_Model.DBT_SCAN P_0, ProgrammingIds.ListFilterMode P_1, IList<TD930_Model.DBT_CHANNEL> P_2, ushort P_3)
+	{
+		int i = 0;
+		IList<BFDX.Common.ListItem> list = new List<BFDX.Common.ListItem>();
+		BFDX.Common.ListItem listItem = null;
+		if (P_1 == ProgrammingIds.ListFilterMode.Scan || P_1 == ProgrammingIds.ListFilterMode.Roam)
+		{
+			int num = 65535;
+			listItem = new BFDX.Common.ListItem(num.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902996)]);
+			list.Add(listItem);
+		}
+		if ((int)P_3 != 65534)
+		{
+			int num2 = 65534;
+			listItem = new BFDX.Common.ListItem(num2.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902959)]);
+			list.Add(listItem);
+		}
+		if (P_1 == ProgrammingIds.ListFilterMode.All)
+		{
+			listItem = new BFDX.Common.ListItem(65533.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902946)]);
+			list.Add(listItem);
+		}
+		string text = string.Empty;
+		if (P_1 != ProgrammingIds.ListFilterMode.All)
+		{
+			for (i = 0; i < P_0.usnChArray.Length; i++)
+			{
+				// Entries that name no known channel are reset to 65535 in P_0, so this call also
+				// changes the scan list it reads.
+				if (P_0.usnChArray[i] != 65535 && P_0.usnChArray[i] != 65534 && P_0.usnChArray[i] != P_3)
+				{
+					text = this.FindChannelName(P_0.usnChArray[i], P_2);
+					if (text != string.Empty)
+					{
+						listItem = new BFDX.Common.ListItem(P_0.usnChArray[i].ToString(), text);
+						list.Add(listItem);
+					}
+					else
+					{
+						P_0.usnChArray[i] = 65535;
+					}
+				}
+			}
+		}
+		else
+		{
+			// In All mode every channel except those with id 65535 is listed, whatever the scan
+			// list holds.
+			foreach (TD930_Model.DBT_CHANNEL current in P_2)
+			{
+				if (current.usChId != 65535)
+				{
+					listItem = new BFDX.Common.ListItem(current.usChId.ToString(), current.strName);
+					list.Add(listItem);
+				}
+			}
+		}
+		return list;
+	}
+
+	/// <summary>
+	/// Channels are sorted by type before listing, then anything already in the scan, with id
+	/// 65535, or flagged as a virtual cluster is left out.
+	/// </summary>
+	public IList<BFDX.Common.ListItem> BuildUnassignedItems(TD930_Model.DBT_SCAN P_0, IList<TD930_Model.DBT_CHANNEL> P_1)
+	{
+		bool flag = false;
+		IList<BFDX.Common.ListItem> list = new List<BFDX.Common.ListItem>();
+		BFDX.Common.ListItem listItem = null;
+		flag = false;
+		IList<TD930_Model.DBT_CHANNEL> source = P_1;
+		P_1 = source.OrderBy(ChannelListBuilder.GetChannelType).ToList<TD930_Model.DBT_CHANNEL>();
+		foreach (TD930_Model.DBT_CHANNEL current in P_1)
+		{
+			flag = false;
+			if (current.usChId != 65535 && !current.tDigital.Part2SDC.ubVirtualCluster)
+			{
+				ushort[] array = P_0.usnChArray;
+				ushort[] array2 = array;
+				for (int i = 0; i < array2.Length; i++)
+				{
+					ushort num = array2[i];
+					if (current.usChId == num)
+					{
+						flag = true;
+						break;
+					}
+				}
+				if (!flag)
+				{
+					listItem = new BFDX.Common.ListItem(current.usChId.ToString(), current.strName);
+					list.Add(listItem);
+				}
+			}
+		}
+		return list;
+	}
+
+	/// <summary>
+	/// Returns an empty string when no channel has the id, and callers treat that as a missing
+	/// channel.
+	/// </summary>
+	private string FindChannelName(ushort P_0, IList<TD930_Model.DBT_CHANNEL> P_1)
+	{
+		TD930_Model.DBT_CHANNEL dBT_CHANNEL = default(TD930_Model.DBT_CHANNEL);
+		string text = string.Empty;
+		foreach (TD930_Model.DBT_CHANNEL current in P_1)
+		{
+			dBT_CHANNEL = current;
+			if (dBT_CHANNEL.usChId == P_0)
+			{
+				text = dBT_CHANNEL.strName;
+				break;
+			}
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// Removes the first scan list with the id, then clears references to it on every channel,
+	/// writing each channel back to the list.
+	/// </summary>
+	public void RemoveScan(byte P_0, Codeplug P_1)
+	{
+		for (int i = 0; i < P_1.ScanLists().Count; i++)
+		{
+			if (P_0 == P_1.ScanLists()[i].ucScanId)
+			{
+				P_1.ScanLists().RemoveAt(i);
+				break;
+			}
+		}
+		TD930_Model.DBT_CHANNEL dBT_CHANNEL = new TD930_Model.DBT_CHANNEL(0, 0, 0u, 0u, null);
+		for (int j = 0; j < P_1.Channels().Count; j++)
+		{
+			dBT_CHANNEL = P_1.Channels()[j];
+			if (dBT_CHANNEL.ucChType == 0)
+			{
+				// For type 0 channels the link is cleared only when ucIsScanOrRoam is 0; other
+				// types are cleared on the id alone.
+				if ((int)dBT_CHANNEL.ucIsScanOrRoam == 0 && (int)dBT_CHANNEL.ucScanOrRoamId == (int)P_0)
+				{
+					dBT_CHANNEL.ucIsScanOrRoam = 0;
+					dBT_CHANNEL.ucScanOrRoamId = 255;
+				}
+			}
+			else if (dBT_CHANNEL.ucScanOrRoamId == P_0)
+			{
+				dBT_CHANNEL.ucScanOrRoamId = 255;
+			}
+			P_1.Channels()[j] = dBT_CHANNEL;
+		}
+	}
+
+	/// <summary>
+	/// Returns null when no scan list has the id.
+	/// </summary>
+	public TD930_Model.DBT_SCAN FindScan(byte P_0, Codeplug P_1)
+	{
+		TD930_Model.DBT_SCAN result = null;
+		for (int i = 0; i < P_1.ScanLists().Count; i++)
+		{
+			if (P_0 == P_1.ScanLists()[i].ucScanId)
+			{
+				result = P_1.ScanLists()[i];
+				break;
+			}
+		}
+		return result;
+	}
+
+	private static byte GetChannelType(TD930_Model.DBT_CHANNEL P_0)
+	{
+		return P_0.ucChType;
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Holder for a single char value.
+/// </summary>
+internal sealed class CharNode : ValueNode
+{
+	private char value;
+}

@@ -1,0 +1,791 @@
+using System.Collections.Generic;
+
+using Protocol_Model;
+using TD930_Model;
+using TD930DT_Model;
+
+
+/// <summary>
+/// This is the working copy of one radio's configuration. It is a plain holder: every property
+/// reads and writes its own field, with no validation, copying or change notice. Any rule linking
+/// the fields is kept by the code that fills them.
+/// </summary>
+public sealed class DeviceSettings
+{
+    #region 成员变量
+    
+    string readVFN; 
+    string writeVFN;
+
+    bool readVFlag; 
+    bool writeVFlag;
+
+    DeviceDescriptor protocolVer;
+    DBT_PRODUCT_INFO product;
+    DBT_CLUSTER_INFO taskCluster;
+    
+    DBT_PROGRAM_KEY pkey;
+
+    PS_DBT_GS       smsGD;
+    PS_DBT_UI       smsUI;
+    PS_DBT_WORKALONE   smsWorkalone;
+    PS_DBT_UPEND       smsUpend;
+    PS_DBT_GPIO        smsGpio;
+    PS_DBT_GPS         smsGps;
+    PS_DBT_BLUETOOTH   smsBluetooth;
+
+    GsSettingsData  numGD;
+    NS_DBT_VOICE    numVoice;
+    NS_DBT_BUTTON   numButton;
+    NS_DBT_MENU     numMenu;
+    NS_DBT_SCANSETTING numScansetting;
+    NS_DBT_DMRSETTING numDmrsetting;
+    NS_DBT_ENCRYPTSET numEncryptset;
+
+    CS_DBT_VOICE    csvoice;
+    CS_DBT_BUTTON   csbutton;
+    CS_DBT_MENU     csmenu;
+    CS_DBT_ALARM    csalarm;
+    CS_DBT_NET      csnet;
+    CS_DBT_SCAN     csscan;
+    CS_DBT_GS       csgs;
+    CS_DBT_GROUP_LIST csgrouplist;
+
+    IList<NS_DBT_ONECALL> numOnecall;
+    IList<NS_DBT_SCAN_LIST> numScanlist;
+    IList<NS_DBT_AALARM> numAalarm;
+    IList<NS_DBT_DALARM> numDalarm;
+
+    CS_DBT_DMR_ENCRYPT_KEY csDmrencryptkey;
+    IList<NS_DBT_DMR_ENCRYPT_KEY_T> numDmrEmrInfo;
+    IList<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4> numDmrEmrInfoArc4;
+    IList<NS_DBT_DMR_ENCRYPT_KEY_T_AES> numDmrEmrInfoAES;
+    IList<NS_DBT_CHANNEL> numChannel;
+    IList<NS_DBT_RXGROUP> numRxgroup;
+    IList<NS_DBT_DCONTACT> numDcontact;
+    IList<NS_DBT_SMS> numSms;
+    IList<NS_DBT_ZONE> numZone;
+    
+    IList<CS_DBT_ONECALL> csOnecall;
+    IList<CS_DBT_FIXED_CH_LIST> csFixedChList;
+
+    IList<CS_DBT_FLEX_CH_LIST> csFlexChList;
+    IList<CS_DBT_DMRCONTACT_LIST> csDmrcontactlist;
+
+    IList<CS_DBT_DMR_ENCRYPT_KEY_T> csDmrEmrInfo;
+    IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> csDmrEmrInfoArc4;
+    IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> csDmrEmrInfoAES;
+
+    IList<CS_DBT_GROUP> csGroups;
+    IList<CS_DBT_SMS> csSms;
+    IList<CS_DBT_STATUS> csStatus;
+    #endregion
+
+    //构造函数
+    public DeviceSettings()
+    {
+        // Label and Remark start as empty strings, so they are not null on a new object even
+        // before anything assigns them.
+        Label = string.Empty;
+        Remark = string.Empty;
+    
+        // ClusterInfo starts as a fresh instance, but ProductInfo, ProgramKey and every single
+        // setting group (Ps*, Ns*, Cs*) start unset until a read or load assigns them. Callers
+        // must not assume they hold a value just because the object exists.
+        taskCluster = new DBT_CLUSTER_INFO();
+
+        // Every list starts empty rather than null, so code can count or enumerate them on a new
+        // object. The setters accept any value, including null, so that holds only until a caller
+        // replaces a list.
+        numOnecall = new List<NS_DBT_ONECALL>();
+        numScanlist = new List<NS_DBT_SCAN_LIST>();
+        numAalarm = new List<NS_DBT_AALARM>();
+        numDalarm = new List<NS_DBT_DALARM>();
+        numDmrEmrInfo = new List<NS_DBT_DMR_ENCRYPT_KEY_T>();
+        numDmrEmrInfoArc4 = new List<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4>();
+        numDmrEmrInfoAES = new List<NS_DBT_DMR_ENCRYPT_KEY_T_AES>();
+        numChannel = new List<NS_DBT_CHANNEL>();
+        numRxgroup = new List<NS_DBT_RXGROUP>();
+        numDcontact = new List<NS_DBT_DCONTACT>();
+        numSms = new List<NS_DBT_SMS>();
+        numZone = new List<NS_DBT_ZONE>();
+
+        csOnecall = new List<CS_DBT_ONECALL>();
+        csFixedChList = new List<CS_DBT_FIXED_CH_LIST>();
+        csFlexChList = new List<CS_DBT_FLEX_CH_LIST>();
+        csDmrcontactlist = new List<CS_DBT_DMRCONTACT_LIST>();
+        csDmrEmrInfo = new List<CS_DBT_DMR_ENCRYPT_KEY_T>();
+        csDmrEmrInfoArc4 = new List<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4>();
+        csDmrEmrInfoAES = new List<CS_DBT_DMR_ENCRYPT_KEY_T_AES>();
+        csGroups = new List<CS_DBT_GROUP>();
+        csSms = new List<CS_DBT_SMS>();
+        csStatus = new List<CS_DBT_STATUS>();
+    }
+
+    #region 成员属性的get和set方法
+    /// <summary>
+    /// Label is stored in the field named readVFN. The name of the property and the name of the
+    /// field differ, so search for both when tracing its use.
+    /// </summary>
+    public string Label
+    {
+        get
+        {
+            return readVFN;
+        }
+        set
+        {
+            readVFN = value;
+        }
+    }
+    /// <summary>
+    /// Remark is stored in the field named writeVFN. It pairs with Label in the same way.
+    /// </summary>
+    public string Remark
+    {
+        get
+        {
+            return writeVFN;
+        }
+        set
+        {
+            writeVFN = value;
+        }
+    }
+
+    /// <summary>
+    /// IsReady is backed by readVFlag, and nothing in this class sets it. It stays false until a
+    /// caller assigns it.
+    /// </summary>
+    public bool IsReady
+    {
+        get
+        {
+            return readVFlag;
+        }
+        set
+        {
+            readVFlag = value;
+        }
+    }
+    /// <summary>
+    /// IsBusy is backed by writeVFlag and, like IsReady, is only a stored flag with no side effect.
+    /// Setting it does not start or stop anything here.
+    /// </summary>
+    public bool IsBusy
+    {
+        get
+        {
+            return writeVFlag;
+        }
+        set
+        {
+            writeVFlag = value;
+        }
+    }
+    /// <summary>
+    /// Transport holds a DeviceDescriptor kept in the field protocolVer. It is unset on a new
+    /// object.
+    /// </summary>
+    public DeviceDescriptor Transport
+    {
+        get
+        {
+            return this.protocolVer;
+        }
+        set
+        {
+            this.protocolVer = value;
+        }
+    }
+    public DBT_PRODUCT_INFO ProductInfo
+    {
+        get
+        {
+            return this.product;
+        }
+        set
+        {
+            this.product = value;
+        }
+    }
+
+    /// <summary>
+    /// The setter replaces the instance made in the constructor. Assigning null undoes that
+    /// default.
+    /// </summary>
+    public DBT_CLUSTER_INFO ClusterInfo
+    {
+        get
+        {
+            return this.taskCluster;
+        }
+        set
+        {
+            this.taskCluster = value;
+        }
+    }
+
+    
+    public DBT_PROGRAM_KEY ProgramKey
+    {
+        get
+        {
+            return this.pkey;
+        }
+        set
+        {
+            this.pkey = value;
+        }
+    }
+
+    public PS_DBT_GS PsGeneralSettings
+    {
+        get
+        {
+            return this.smsGD;
+        }
+        set
+        {
+            this.smsGD = value;
+        }
+    }
+
+    public PS_DBT_UI PsUi
+    {
+        get
+        {
+            return this.smsUI;
+        }
+        set
+        {
+            this.smsUI = value;
+        }
+    }
+
+    public PS_DBT_WORKALONE PsWorkAlone
+    {
+        get
+        {
+            return this.smsWorkalone;
+        }
+        set
+        {
+            this.smsWorkalone = value;
+        }
+    }
+
+    public PS_DBT_UPEND PsUpend
+    {
+        get
+        {
+            return this.smsUpend;
+        }
+        set
+        {
+            this.smsUpend = value;
+        }
+    }
+
+
+
+    public PS_DBT_GPIO PsGpio
+    {
+        get
+        {
+            return this.smsGpio;
+        }
+        set
+        {
+            this.smsGpio = value;
+        }
+    }
+
+
+    public PS_DBT_GPS PsGps
+    {
+        get
+        {
+            return this.smsGps;
+        }
+        set
+        {
+            this.smsGps = value;
+        }
+    }
+
+    public PS_DBT_BLUETOOTH PsBluetooth
+    {
+        get
+        {
+            return this.smsBluetooth;
+        }
+        set
+        {
+            this.smsBluetooth = value;
+        }
+    }
+
+    /// <summary>
+    /// Unlike the other Ns groups, this one is typed GsSettingsData rather than an NS_DBT_ type.
+    /// </summary>
+    public GsSettingsData NsGeneralSettings
+    {
+        get
+        {
+            return this.numGD;
+        }
+        set
+        {
+            this.numGD = value;
+        }
+    }
+
+    public NS_DBT_VOICE NsVoice
+    {
+        get
+        {
+            return this.numVoice;
+        }
+        set
+        {
+            this.numVoice = value;
+        }
+    }
+
+    public NS_DBT_BUTTON NsButton
+    {
+        get
+        {
+            return this.numButton;
+        }
+        set
+        {
+            this.numButton = value;
+        }
+    }
+
+    public NS_DBT_MENU NsMenu
+    {
+        get
+        {
+            return this.numMenu;
+        }
+        set
+        {
+            this.numMenu = value;
+        }
+    }
+
+    public NS_DBT_SCANSETTING NsScanSetting
+    {
+        get
+        {
+            return numScansetting;
+        }
+        set
+        {
+            numScansetting = value;
+        }
+    }
+    public NS_DBT_DMRSETTING NsDmrSetting
+    {
+        get
+        {
+            return this.numDmrsetting;
+        }
+        set
+        {
+            this.numDmrsetting = value;
+        }
+    }
+    public NS_DBT_ENCRYPTSET NsEncryptSet
+    {
+        get
+        {
+            return this.numEncryptset;
+        }
+        set
+        {
+            this.numEncryptset = value;
+        }
+    }
+
+    public CS_DBT_VOICE CsVoice
+    {
+        get
+        {
+            return this.csvoice;
+        }
+        set
+        {
+            this.csvoice = value;
+        }
+    }
+
+    public CS_DBT_BUTTON CsButton
+    {
+        get
+        {
+            return this.csbutton;
+        }
+        set
+        {
+            this.csbutton = value;
+        }
+    }
+
+    public CS_DBT_MENU CsMenu
+    {
+        get
+        {
+            return this.csmenu;
+        }
+        set
+        {
+            this.csmenu = value;
+        }
+    }
+
+    public CS_DBT_ALARM CsAlarm
+    {
+        get
+        {
+            return this.csalarm;
+        }
+        set
+        {
+            this.csalarm = value;
+        }
+    }
+
+
+    public CS_DBT_NET CsNet
+    {
+        get
+        {
+            return this.csnet;
+        }
+        set
+        {
+            this.csnet = value;
+        }
+    }
+
+    public CS_DBT_SCAN CsScan
+    {
+        get
+        {
+            return this.csscan;
+        }
+        set
+        {
+            this.csscan = value;
+        }
+    }
+
+    public CS_DBT_GS CsGeneralSettings
+    {
+        get
+        {
+            return this.csgs;
+        }
+        set
+        {
+            this.csgs = value;
+        }
+    }
+
+    public CS_DBT_GROUP_LIST CsGroupList
+    {
+        get
+        {
+            return csgrouplist;
+        }
+        set
+        {
+            csgrouplist = value;
+        }
+    }
+    /// <summary>
+    /// The list getters hand out the stored list itself, not a copy. Adding to or clearing the
+    /// returned list changes this object's contents directly.
+    /// </summary>
+    public IList<NS_DBT_ONECALL> NsOneCalls
+    {
+        get
+        {
+            return this.numOnecall;
+        }
+        // The setter stores the given list as is. A list shared with another object stays shared,
+        // so edits through either reference show up in both.
+        set
+        {
+            this.numOnecall = value;
+        }
+    }
+
+    public IList<NS_DBT_SCAN_LIST> NsScanLists
+    {
+        get
+        {
+            return this.numScanlist;
+        }
+        set
+        {
+            this.numScanlist = value;
+        }
+    }
+    public IList<NS_DBT_AALARM> NsAnalogAlarms
+    {
+        get
+        {
+            return this.numAalarm;
+        }
+        set
+        {
+            this.numAalarm = value;
+        }
+    }
+
+    public IList<NS_DBT_DALARM> NsDigitalAlarms
+    {
+        get
+        {
+            return this.numDalarm;
+        }
+        set
+        {
+            this.numDalarm = value;
+        }
+    }
+
+    public CS_DBT_DMR_ENCRYPT_KEY CsDmrEncryptKey
+    {
+        get
+        {
+            return csDmrencryptkey;
+        }
+        set
+        {
+            csDmrencryptkey = value;
+        }
+    }
+    /// <summary>
+    /// The key lists come in three forms: plain, ARC4 and AES. They are held and replaced
+    /// independently, so nothing here keeps their counts or contents in step.
+    /// </summary>
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T> NsDmrEncryptKeys
+    {
+        get
+        {
+            return numDmrEmrInfo;
+        }
+        set
+        {
+            numDmrEmrInfo = value;
+        }
+    }
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4> NsDmrArc4Keys
+    {
+        get
+        {
+            return numDmrEmrInfoArc4;
+        }
+        set
+        {
+            numDmrEmrInfoArc4 = value;
+        }
+    }
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T_AES> NsDmrAesKeys
+    {
+        get
+        {
+            return numDmrEmrInfoAES;
+        }
+        set
+        {
+            numDmrEmrInfoAES = value;
+        }
+    }
+    
+    public IList<NS_DBT_CHANNEL> NsChannels
+    {
+        get
+        {
+            return this.numChannel;
+        }
+        set
+        {
+            this.numChannel = value;
+        }
+    }
+
+    public IList<NS_DBT_RXGROUP> NsRxGroups
+    {
+        get
+        {
+            return this.numRxgroup;
+        }
+        set
+        {
+            this.numRxgroup = value;
+        }
+    }
+
+    public IList<NS_DBT_DCONTACT> NsDigitalContacts
+    {
+        get
+        {
+            return this.numDcontact;
+        }
+        set
+        {
+            this.numDcontact = value;
+        }
+    }
+
+    public IList<NS_DBT_SMS> NsSms
+    {
+        get
+        {
+            return this.numSms;
+        }
+        set
+        {
+            this.numSms = value;
+        }
+    }
+    public IList<NS_DBT_ZONE> NsZones
+    {
+        get
+        {
+            return this.numZone;
+        }
+        set
+        {
+            this.numZone = value;
+        }
+    }
+    
+    public IList<CS_DBT_ONECALL> CsOneCalls
+    {
+        get
+        {
+            return this.csOnecall;
+        }
+        set
+        {
+            this.csOnecall = value;
+        }
+    }
+
+    public IList<CS_DBT_FIXED_CH_LIST> CsFixedChannelLists
+    {
+        get
+        {
+            return this.csFixedChList;
+        }
+        set
+        {
+            this.csFixedChList = value;
+        }
+    }
+
+    public IList<CS_DBT_FLEX_CH_LIST> CsFlexChannelLists
+    {
+        get
+        {
+            return this.csFlexChList;
+        }
+        set
+        {
+            this.csFlexChList = value;
+        }
+    }
+    public IList<CS_DBT_DMRCONTACT_LIST> CsDmrContactLists
+    {
+        get
+        {
+            return csDmrcontactlist;
+        }
+        set
+        {
+            csDmrcontactlist = value;
+        }
+    }
+    /// <summary>
+    /// These Cs key lists mirror the Ns key lists above, but the two sets are separate lists.
+    /// Changing one does not touch the other.
+    /// </summary>
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T> CsDmrEncryptKeys
+    {
+        get
+        {
+            return csDmrEmrInfo;
+        }
+        set
+        {
+            csDmrEmrInfo = value;
+        }
+    }
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> CsDmrArc4Keys
+    {
+        get
+        {
+            return csDmrEmrInfoArc4;
+        }
+        set
+        {
+            csDmrEmrInfoArc4 = value;
+        }
+    }
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> CsDmrAesKeys
+    {
+        get
+        {
+            return csDmrEmrInfoAES;
+        }
+        set
+        {
+            csDmrEmrInfoAES = value;
+        }
+    }
+    public IList<CS_DBT_GROUP> CsGroups
+    {
+        get
+        {
+            return this.csGroups;
+        }
+        set
+        {
+            this.csGroups = value;
+        }
+    }
+
+    public IList<CS_DBT_SMS> CsSms
+    {
+        get
+        {
+            return this.csSms;
+        }
+        set
+        {
+            this.csSms = value;
+        }
+    }
+
+    public IList<CS_DBT_STATUS> CsStatuses
+    {
+        get
+        {
+            return this.csStatus;
+        }
+        set
+        {
+            this.csStatus = value;
+        }
+    }
+    #endregion
+
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Reads a value on demand; check IsAvailable before ReadValue.
+/// </summary>
+internal interface IValueSource
+{
+	bool IsAvailable();
+
+	object ReadValue();
+
+	void Reset();
+}

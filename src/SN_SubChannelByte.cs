@@ -1,0 +1,96 @@
+using System;
+using JALBETIX.Common;
+using JALBETIX.Windows.Forms;
+
+/// <summary>
+/// 数组元素, 数组需要特殊处理
+/// </summary>
+internal sealed class SN_SubChannelByte : er
+{
+	private Array arrayValues;
+
+	private int[] indexValues;
+
+	public Array GetArrayValues()
+	{
+		SN_SubChannelByte item = this;
+		Array result = item.arrayValues;
+		return result;
+	}
+
+	public void SetArrayValues(Array value)
+	{
+		arrayValues = value;
+	}
+
+	public int[] GetIndexValues()
+	{
+		SN_SubChannelByte item = this;
+		int[] result = item.indexValues;
+		return result;
+	}
+
+	public void SetIndexValues(int[] value)
+	{
+		indexValues = value;
+	}
+
+	public override object GetElement()
+	{
+		// The element is read through the shared array at the stored multi-dimensional index, so
+		// the node holds no value of its own.
+		object result = this.GetArrayValues().GetValue(this.GetIndexValues());
+		return result;
+	}
+
+	public override void SetElement(object value)
+	{
+		this.GetArrayValues().SetValue(value, this.GetIndexValues());
+	}
+
+
+	public override ValueNode Clone()
+	{
+		SN_SubChannelByte copy = new SN_SubChannelByte();
+		// Clone shares the same array instance and index array, so the copy still points at the
+		// same element as the original.
+		copy.SetArrayValues(this.GetArrayValues());
+		copy.SetIndexValues(this.GetIndexValues());
+		copy.dee(dee());
+		copy.tl(this.tl());
+		return copy;
+	}
+
+	public override ValueKind GetKind()
+	{
+		return ValueKind.ModelSN_SubChannelByte;
+	}
+	
+	public override ValueNode CopyFrom(ValueNode source)
+	{
+		this.tl(source.tl());
+		ValueKind dt = source.GetKind();
+		if (dt == ValueKind.ModelSN_SubChannelByte)
+		{
+			SN_SubChannelByte sn = (SN_SubChannelByte)source;
+            this.SetArrayValues(sn.GetArrayValues());
+            this.SetIndexValues(sn.GetIndexValues());
+			this.dee(sn.dee());
+		}
+		else
+		{
+			// Only another element node of the same kind is accepted; any other kind throws rather
+			// than being partly copied.
+			throw new ArgumentOutOfRangeException();
+		}
+		return this;
+	}
+
+    public override bool IsValueEqual(er t2)
+    {
+        // The cast throws if t2 is not this type. Equality means the same array instance
+        // (reference comparison) and equal index contents.
+        SN_SubChannelByte realT2 = (SN_SubChannelByte)t2;
+        return this.GetArrayValues() == realT2.GetArrayValues() && IntArrayComparer.ArrayEquals(this.GetIndexValues(), realT2.GetIndexValues());
+    }
+}
