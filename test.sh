@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build tests/Program.Tests.csproj -c Release -nologo -v q
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export MONO_IOMAP=all
+status=0
+xvfb-run -a mono "$runner" tests/bin/Release/net48/Program.Tests.dll -noshadow -parallel none \
+  | tee test-output.txt || status=$?
+summary=$(grep -E "Total: [0-9]+" test-output.txt | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit $status
