@@ -58,10 +58,10 @@ public sealed partial class AlarmEditControl : UserControl
     private void InitListText()
     {
         cmbAlarmType.DisplayMember = "Caption";
-        cmbAlarmType.ValueMember = "Value";
+        cmbAlarmType.ValueMember = "Key";
         cmbAlarmType.DataSource = GetAlarmType();
         cmbAlarmMode.DisplayMember = "Caption";
-        cmbAlarmMode.ValueMember = "Value";
+        cmbAlarmMode.ValueMember = "Key";
         cmbAlarmMode.DataSource = GetAlarmMode();
         labCaption.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686940754)];
         labAlarmType.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686945773)];

@@ -84,26 +84,26 @@ public sealed class ChannelListBuilder
 	/// Leading special entries come first: 65535 in scan and roam modes, 65534 unless P_3 is itself
 	/// 65534, and 65533 only in All mode.
 	/// </summary>
-	public IList<BFDX.Common.ListItem> BuildChannelItems(TD930_Model.DBT_SCAN P_0, ProgrammingIds.ListFilterMode P_1, IList<TD930_Model.DBT_CHANNEL> P_2, ushort P_3)
+	public IList<BFDX_Common.ListItem> BuildChannelItems(TD930_Model.DBT_SCAN P_0, ProgrammingIds.ListFilterMode P_1, IList<TD930_Model.DBT_CHANNEL> P_2, ushort P_3)
 	{
 		int i = 0;
-		IList<BFDX.Common.ListItem> list = new List<BFDX.Common.ListItem>();
-		BFDX.Common.ListItem listItem = null;
+		IList<BFDX_Common.ListItem> list = new List<BFDX_Common.ListItem>();
+		BFDX_Common.ListItem listItem = null;
 		if (P_1 == ProgrammingIds.ListFilterMode.Scan || P_1 == ProgrammingIds.ListFilterMode.Roam)
 		{
 			int num = 65535;
-			listItem = new BFDX.Common.ListItem(num.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902996)]);
+			listItem = new BFDX_Common.ListItem(num.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902996)]);
 			list.Add(listItem);
 		}
 		if ((int)P_3 != 65534)
 		{
 			int num2 = 65534;
-			listItem = new BFDX.Common.ListItem(num2.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902959)]);
+			listItem = new BFDX_Common.ListItem(num2.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902959)]);
 			list.Add(listItem);
 		}
 		if (P_1 == ProgrammingIds.ListFilterMode.All)
 		{
-			listItem = new BFDX.Common.ListItem(65533.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902946)]);
+			listItem = new BFDX_Common.ListItem(65533.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902946)]);
 			list.Add(listItem);
 		}
 		string text = string.Empty;
@@ -118,7 +118,7 @@ public sealed class ChannelListBuilder
 					text = this.FindChannelName(P_0.usnChArray[i], P_2);
 					if (text != string.Empty)
 					{
-						listItem = new BFDX.Common.ListItem(P_0.usnChArray[i].ToString(), text);
+						listItem = new BFDX_Common.ListItem(P_0.usnChArray[i].ToString(), text);
 						list.Add(listItem);
 					}
 					else
@@ -136,7 +136,7 @@ public sealed class ChannelListBuilder
 			{
 				if (current.usChId != 65535)
 				{
-					listItem = new BFDX.Common.ListItem(current.usChId.ToString(), current.strName);
+					listItem = new BFDX_Common.ListItem(current.usChId.ToString(), current.strName);
 					list.Add(listItem);
 				}
 			}
@@ -148,11 +148,11 @@ public sealed class ChannelListBuilder
 	/// Channels are sorted by type before listing, then anything already in the scan, with id
 	/// 65535, or flagged as a virtual cluster is left out.
 	/// </summary>
-	public IList<BFDX.Common.ListItem> BuildUnassignedItems(TD930_Model.DBT_SCAN P_0, IList<TD930_Model.DBT_CHANNEL> P_1)
+	public IList<BFDX_Common.ListItem> BuildUnassignedItems(TD930_Model.DBT_SCAN P_0, IList<TD930_Model.DBT_CHANNEL> P_1)
 	{
 		bool flag = false;
-		IList<BFDX.Common.ListItem> list = new List<BFDX.Common.ListItem>();
-		BFDX.Common.ListItem listItem = null;
+		IList<BFDX_Common.ListItem> list = new List<BFDX_Common.ListItem>();
+		BFDX_Common.ListItem listItem = null;
 		flag = false;
 		IList<TD930_Model.DBT_CHANNEL> source = P_1;
 		P_1 = source.OrderBy(ChannelListBuilder.GetChannelType).ToList<TD930_Model.DBT_CHANNEL>();
@@ -174,7 +174,7 @@ public sealed class ChannelListBuilder
 				}
 				if (!flag)
 				{
-					listItem = new BFDX.Common.ListItem(current.usChId.ToString(), current.strName);
+					listItem = new BFDX_Common.ListItem(current.usChId.ToString(), current.strName);
 					list.Add(listItem);
 				}
 			}

@@ -80,11 +80,11 @@ public sealed partial class ContactEditForm : UserControl
         lb_ContactRing.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686936974)]; //铃响方式
         lb_CallType.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686907486)];
         cb_ContactRing.DisplayMember = "Text";//数据表对应的列
-        cb_ContactRing.ValueMember = "Value";
+        cb_ContactRing.ValueMember = "Key";
         cb_ContactRing.DataSource = GetContactRingSource();
 
         cb_CallType.DisplayMember = "Text";
-        cb_CallType.ValueMember = "Value";
+        cb_CallType.ValueMember = "Key";
         cb_CallType.DataSource = GetCallTypeSource();
     }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using JALBETIX.IO;
 using JALBETIX.IO.SubControl;
 using JALBETIX_Common;
+using ListItem = BFDX_Common.ListItem;
 using Protocol_Model;
 using TD930_Model;
 using TD930DT_Model;

@@ -252,22 +252,22 @@ public sealed class GpsSettingsPanel : System.Windows.Forms.UserControl
 
          //<<位置系统>>、<<航向>>、<<时区>>与<<速度单位>>
         this.cbxGpsMode.DisplayMember = "Text";
-        this.cbxGpsMode.ValueMember = "Value";
+        this.cbxGpsMode.ValueMember = "Key";
         // Setting DataSource raises SelectedIndexChanged, which can run cbxGpsModeOnChanged before
         // the other combos are bound.
         this.cbxGpsMode.DataSource = this.GetComboBoxGpsMode();
 
         this.cbxSpeedUnit.DisplayMember = "Text";
-        this.cbxSpeedUnit.ValueMember = "Value";
+        this.cbxSpeedUnit.ValueMember = "Key";
         this.cbxSpeedUnit.DataSource = this.GetComboBoxSpeedUnit();
 
         this.lblNavigation.Text = CodeplugHelpers.LocalizedStrings[ControllerText.NAVIGATION];
         this.cbxNavigation.DisplayMember = "Text";
-        this.cbxNavigation.ValueMember = "Value";
+        this.cbxNavigation.ValueMember = "Key";
         this.cbxNavigation.DataSource = this.GetComboBoxNavigationInfo();
 
         this.cbxTimeZone.DisplayMember = "Text";
-        this.cbxTimeZone.ValueMember = "Value";
+        this.cbxTimeZone.ValueMember = "Key";
         this.cbxTimeZone.DataSource = this.GetComboBoxTimeZone();
     }
     /**********  框体事件  ***********/

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JALBETIX_Common;
+using BFDX_Common;
 using TD930DT_Model;
 public sealed class GroupEditor : UserControl
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JALBETIX_Common;
+using BFDX_Common;
 
 /// <summary>
 /// Starts from the current logger settings on load and applies them only when OK is pressed.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using JALBETIX_Common;
+using BFDX_Common;
 using TD930_Model;
 
 /// <summary>

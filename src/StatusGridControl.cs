@@ -63,7 +63,7 @@ public sealed class StatusGridControl : UserControl
 		list.Add(new ListItem("1", CodeplugHelpers.LocalizedStrings["ItemText001"]));
 		list.Add(new ListItem("2", CodeplugHelpers.LocalizedStrings["ItemText002"]));
 		contentTypeColumn.DisplayMember = "Display";
-		contentTypeColumn.ValueMember = "Value";
+		contentTypeColumn.ValueMember = "Key";
 		contentTypeColumn.DataSource = list;
 	}
 
