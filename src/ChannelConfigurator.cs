@@ -1023,7 +1023,7 @@ public sealed class ChannelConfigurator
 
     public TD930_Model.DBT_CHANNEL CloneChannel(TD930_Model.DBT_CHANNEL source)
     {
-        TD930_Model.DBT_CHANNEL target = ObjectCloner.Copy<TD930_Model.DBT_CHANNEL>(source);
+        TD930_Model.DBT_CHANNEL target = ObjectCloner.DeepCopy<TD930_Model.DBT_CHANNEL>(source);
         return target;
     }
 

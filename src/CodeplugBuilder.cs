@@ -699,9 +699,9 @@ public sealed class CodeplugBuilder
         for (i = 0; i < dtCpsContent.Channels().Count; i++)
         {
             bFound = false;
-            // When the model's squelch flag is set, zone channels with the virtual-cluster bit set
+            // When the model has virtual clusters, zone channels with the virtual-cluster bit set
             // are left out.
-            if (dtCpsContent.ConnectionState().ModelFunction.Analog().lstSquelchType().dMDCCoderType())
+            if (dtCpsContent.ConnectionState().ModelFunction.khj().kht().dlr())
             {
                 for (int j = 0; j < dtCpsContent.Zones().Count; j++)
                 {
@@ -990,10 +990,10 @@ public sealed class CodeplugBuilder
         CryptoProvider.SetAesKeyFromText(string.Empty);
         lstAllBytes = new List<byte>();
         builder = new DbResponseBuilder();
-        // Ids run to 43, or to 45 when the model's squelch flag is set, so models with the flag
-        // also hash the ids in that range that the switch names.
+        // Ids run to 43, or to 45 (CPS_DB_ID_VC) when the model has virtual clusters, so those
+        // models also hash the ids in that range that the switch names.
         int maxId = 43;
-        if (dtCpsContent.ConnectionState().ModelFunction.Analog().lstSquelchType().dMDCCoderType())
+        if (dtCpsContent.ConnectionState().ModelFunction.khj().kht().dlr())
         {
             maxId = 45;
         }

@@ -66,6 +66,17 @@ public sealed class CodeplugHelpers
     public static Dictionary<string, string> LocalizedStrings = null;
 
     /// <summary>
+    /// The same text table as LocalizedStrings.
+    /// </summary>
+    public static Dictionary<string, string> LabelTable
+    {
+        get
+        {
+            return LocalizedStrings;
+        }
+    }
+
+    /// <summary>
     /// Returns the shared PairSlot instance; SetSharedHelper replaces it for all callers.
     /// </summary>
     internal static PairSlot GetSharedHelper()

@@ -76,6 +76,46 @@ internal sealed partial class CodeplugIO
 				SetCallNumber(0);
 				SetName(string.Empty);
 			}
+
+			public ushort GetContactId()
+			{
+				return contactId;
+			}
+
+			public void SetContactId(ushort value)
+			{
+				contactId = value;
+			}
+
+			public int GetCallType()
+			{
+				return callType;
+			}
+
+			public void SetCallType(int value)
+			{
+				callType = value;
+			}
+
+			public int GetCallNumber()
+			{
+				return callNumber;
+			}
+
+			public void SetCallNumber(int value)
+			{
+				callNumber = value;
+			}
+
+			public string GetName()
+			{
+				return name;
+			}
+
+			public void SetName(string value)
+			{
+				name = value;
+			}
 		}
 
 		internal sealed class RoamEntry
@@ -162,6 +202,166 @@ internal sealed partial class CodeplugIO
 			private ushort defaultContactId;
 
 			private byte channelAccess;
+
+			public ushort GetChannelId()
+			{
+				return channelId;
+			}
+
+			public void SetChannelId(ushort value)
+			{
+				channelId = value;
+			}
+
+			public byte GetChannelType()
+			{
+				return channelType;
+			}
+
+			public void SetChannelType(byte value)
+			{
+				channelType = value;
+			}
+
+			public string GetName()
+			{
+				return name;
+			}
+
+			public void SetName(string value)
+			{
+				name = value;
+			}
+
+			public byte GetScanOrRoamId()
+			{
+				return scanOrRoamId;
+			}
+
+			public void SetScanOrRoamId(byte value)
+			{
+				scanOrRoamId = value;
+			}
+
+			public byte GetColorCode()
+			{
+				return colorCode;
+			}
+
+			public void SetColorCode(byte value)
+			{
+				colorCode = value;
+			}
+
+			public byte GetTimeSlot()
+			{
+				return timeSlot;
+			}
+
+			public void SetTimeSlot(byte value)
+			{
+				timeSlot = value;
+			}
+
+			public bool GetEncrypt()
+			{
+				return encrypt;
+			}
+
+			public void SetEncrypt(bool value)
+			{
+				encrypt = value;
+			}
+
+			public byte GetEncryptKeyId()
+			{
+				return encryptKeyId;
+			}
+
+			public void SetEncryptKeyId(byte value)
+			{
+				encryptKeyId = value;
+			}
+
+			public byte GetEncryptType()
+			{
+				return encryptType;
+			}
+
+			public void SetEncryptType(byte value)
+			{
+				encryptType = value;
+			}
+
+			public bool GetDecryptMultiKey()
+			{
+				return decryptMultiKey;
+			}
+
+			public void SetDecryptMultiKey(bool value)
+			{
+				decryptMultiKey = value;
+			}
+
+			public bool GetEncryptRandomKey()
+			{
+				return encryptRandomKey;
+			}
+
+			public void SetEncryptRandomKey(bool value)
+			{
+				encryptRandomKey = value;
+			}
+
+			public uint GetRxFrequency()
+			{
+				return rxFrequency;
+			}
+
+			public void SetRxFrequency(uint value)
+			{
+				rxFrequency = value;
+			}
+
+			public uint GetTxFrequency()
+			{
+				return txFrequency;
+			}
+
+			public void SetTxFrequency(uint value)
+			{
+				txFrequency = value;
+			}
+
+			public byte GetRxGroupListId()
+			{
+				return rxGroupListId;
+			}
+
+			public void SetRxGroupListId(byte value)
+			{
+				rxGroupListId = value;
+			}
+
+			public ushort GetDefaultContactId()
+			{
+				return defaultContactId;
+			}
+
+			public void SetDefaultContactId(ushort value)
+			{
+				defaultContactId = value;
+			}
+
+			public byte GetChannelAccess()
+			{
+				return channelAccess;
+			}
+
+			public void SetChannelAccess(byte value)
+			{
+				channelAccess = value;
+			}
 		}
 
 		internal sealed class RssiSettings
@@ -186,6 +386,36 @@ internal sealed partial class CodeplugIO
 			private int maximum;
 
 			private int minimum;
+
+			public string GetModelCode()
+			{
+				return modelCode;
+			}
+
+			public void SetModelCode(string value)
+			{
+				modelCode = value;
+			}
+
+			public int GetMaximum()
+			{
+				return maximum;
+			}
+
+			public void SetMaximum(int value)
+			{
+				maximum = value;
+			}
+
+			public int GetMinimum()
+			{
+				return minimum;
+			}
+
+			public void SetMinimum(int value)
+			{
+				minimum = value;
+			}
 		}
 
 		internal sealed class ScanList
@@ -290,6 +520,16 @@ internal sealed partial class CodeplugIO
 		internal sealed partial class EncryptionSettings
 		{
 			private byte encryptEnable;
+
+			public byte GetEncryptEnable()
+			{
+				return encryptEnable;
+			}
+
+			public void SetEncryptEnable(byte value)
+			{
+				encryptEnable = value;
+			}
 		}
 
 		internal sealed class Zone
@@ -342,6 +582,51 @@ internal sealed partial class CodeplugIO
 			private string alias;
 
 			private bool enabled;
+
+			public byte GetKeyId()
+			{
+				return keyId;
+			}
+
+			public void SetKeyId(byte value)
+			{
+				keyId = value;
+			}
+
+			public byte GetKeyCode()
+			{
+				return keyCode;
+			}
+
+			public void SetKeyCode(byte value)
+			{
+				keyCode = value;
+			}
+
+			public string GetKeyValue()
+			{
+				return keyValue;
+			}
+
+			public void SetKeyValue(string value)
+			{
+				keyValue = value;
+			}
+
+			public string GetAlias()
+			{
+				return alias;
+			}
+
+			public void SetAlias(string value)
+			{
+				alias = value;
+			}
+
+			public void SetEnabled(bool value)
+			{
+				enabled = value;
+			}
 		}
 
 		internal sealed class ScanTiming
@@ -376,6 +661,26 @@ internal sealed partial class CodeplugIO
 			private uint repeaterId;
 
 			private byte voxLevel;
+
+			public uint GetRepeaterId()
+			{
+				return repeaterId;
+			}
+
+			public void SetRepeaterId(uint value)
+			{
+				repeaterId = value;
+			}
+
+			public byte GetVoxLevel()
+			{
+				return voxLevel;
+			}
+
+			public void SetVoxLevel(byte value)
+			{
+				voxLevel = value;
+			}
 		}
 
 		internal sealed partial class RxGroup
@@ -385,6 +690,36 @@ internal sealed partial class CodeplugIO
 			private string name;
 
 			private ushort[] memberIds;
+
+			public byte GetGroupId()
+			{
+				return groupId;
+			}
+
+			public void SetGroupId(byte value)
+			{
+				groupId = value;
+			}
+
+			public string GetName()
+			{
+				return name;
+			}
+
+			public void SetName(string value)
+			{
+				name = value;
+			}
+
+			public ushort[] GetMemberIds()
+			{
+				return memberIds;
+			}
+
+			public void SetMemberIds(ushort[] value)
+			{
+				memberIds = value;
+			}
 		}
 	}
 

@@ -1110,7 +1110,7 @@ public sealed class ConfigTreeForm : Form
 			// The import dialog is limited to the free capacity. For example, a capacity of 32
 			// with 30 lists leaves 2 importable.
 			int remaining = ItemLimits.ChannelCapacity - this.Document.RxGroupLists().Count;
-			ChannelScanForm form = new ChannelScanForm(remaining, this.Document, ProgrammingIds.AddMode.Append, ProgrammingIds.ImportSource.RxGroup);
+			ChannelScanForm form = new ChannelScanForm(remaining, this.Document, ProgrammingIds.AddMode.Append, ProgrammingIds.ImportSource.RxGroupList);
 			if (form.ShowDialog() == DialogResult.OK && CodeplugBuilder.AllRxGroups.Count > 0)
 			{
 				this.AddRxGroups(node, CodeplugBuilder.AllRxGroups);
@@ -2162,15 +2162,15 @@ public sealed class ConfigTreeForm : Form
 		case 36:
 			if (panel == null)
 			{
-				id zoneListPanel = new id();
-				zoneListPanel.eam(new EventHandler<ZoneTreeArgs>(this.OnZoneSelected));
+				ZoneSelector zoneListPanel = new ZoneSelector();
+				zoneListPanel.AddZoneSelected(new EventHandler<ZoneTreeArgs>(this.OnZoneSelected));
 				this.splitContainer.Panel2.Controls.Add(zoneListPanel);
 				zoneListPanel.Dock = DockStyle.Fill;
-				zoneListPanel.eam(e.Node, this.Document);
+				zoneListPanel.LoadZones(e.Node, this.Document);
 				this.ShowPanelForNode(e.Node.Name);
 				return;
 			}
-			((id)panel).eam(e.Node, this.Document);
+			((ZoneSelector)panel).LoadZones(e.Node, this.Document);
 			return;
 		case 37:
 		{
@@ -2233,17 +2233,17 @@ public sealed class ConfigTreeForm : Form
 		case 41:
 			if (panel == null)
 			{
-				bo sitePanel = new bo();
-				sitePanel.bcr(new EventHandler<bp>(this.OnSiteChanged));
+				SiteFrequencyControl sitePanel = new SiteFrequencyControl();
+				sitePanel.AddSiteInfoChanged(new EventHandler<SiteInfoChangedEventArgs>(this.OnSiteChanged));
 				this.splitContainer.Panel2.Controls.Add(sitePanel);
 				sitePanel.Dock = DockStyle.Fill;
 				sitePanel.Name = StringResolver.GetString(1687017321);
 				// Site IDs are stored as ushort in Tag and narrowed to byte for this panel.
-				sitePanel.bcr(this.Document, Convert.ToByte(e.Node.Tag));
+				sitePanel.LoadSite(this.Document, Convert.ToByte(e.Node.Tag));
 				this.ShowPanelForNode(e.Node.Name);
 				return;
 			}
-			((bo)panel).bcr(this.Document, Convert.ToByte(e.Node.Tag));
+			((SiteFrequencyControl)panel).LoadSite(this.Document, Convert.ToByte(e.Node.Tag));
 			return;
 		}
 	}
@@ -2640,12 +2640,12 @@ public sealed class ConfigTreeForm : Form
 		}
 	}
 
-	private void OnSiteChanged(object sender, bp e)
+	private void OnSiteChanged(object sender, SiteInfoChangedEventArgs e)
 	{
 		// After a site's frequency list is edited, any channel tied to that site whose
 		// receive/transmit pair is no longer listed is detached. Setting its site to 255 does
 		// this, the same value used elsewhere to mark an unset slot.
-		DBT_SITE_INFO site = e.bcy();
+		DBT_SITE_INFO site = e.GetSiteInfo();
 		foreach (DBT_CHANNEL channel in this.Document.Channels())
 		{
 			if (channel.tDigital.ueSite != site.ID)

@@ -331,7 +331,7 @@ public sealed partial class ContactEditorControl : UserControl
         }
         // Remaining capacity; for example, Max 1000 with 990 contacts lets 10 be imported.
         int iCanSelect = Max - m_DeviceHandle.DigitalContacts().Count;
-        ChannelScanForm frmListFromDevice = new ChannelScanForm(iCanSelect, m_DeviceHandle, ProgrammingIds.AddMode.Contact, ProgrammingIds.ImportSource.BuiltInCallMode);
+        ChannelScanForm frmListFromDevice = new ChannelScanForm(iCanSelect, m_DeviceHandle, ProgrammingIds.AddMode.Contact, ProgrammingIds.ImportSource.DigitalContact);
         if (frmListFromDevice.ShowDialog() == DialogResult.OK)
         {
             cboType_SelectedIndexChanged(null, null);

@@ -243,7 +243,7 @@ public sealed class ContactListControl : UserControl
         // Import is offered only the free slots, e.g. TotalCallSlots minus the current count;
         // RefreshGrid keeps this from being reached at zero by disabling the button.
         int num = ItemLimits.TotalCallSlots - ((ConfigTreeForm)(this.ParentForm)).Document.cxm.Count;
-        ChannelScanForm scanForm = new ChannelScanForm(num, ((ConfigTreeForm)(this.ParentForm)).Document, ProgrammingIds.AddMode.Default, ProgrammingIds.ImportSource.Contact);
+        ChannelScanForm scanForm = new ChannelScanForm(num, ((ConfigTreeForm)(this.ParentForm)).Document, ProgrammingIds.AddMode.Default, ProgrammingIds.ImportSource.PersonalContact);
         // The grid is rebuilt only when the import dialog returns OK.
         if (scanForm.ShowDialog() == DialogResult.OK)
         {

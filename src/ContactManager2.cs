@@ -2076,9 +2076,8 @@ public sealed class ContactManager2
         if (data.NsDigitalContacts().Count > 1)
         {
             IList<TD930DT_Model.NS_DBT_DCONTACT> Result1 = new ContactSorter2<TD930DT_Model.NS_DBT_DCONTACT>(data.NsDigitalContacts(), StringResolver.GetString(1686902813)).InsertionSort();
-            // The sorted list is handed to CsDmrAesKeys. The renumbering then works on
-            // NsDigitalContacts, so the sort IDs follow whatever order that list holds at that
-            // point.
+            // The sorted list replaces NsDigitalContacts, and the sort IDs are then renumbered in
+            // its order.
             data.CsDmrAesKeys(Result1);
             RenumberContactSortIds(data);
         }

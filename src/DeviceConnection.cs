@@ -510,7 +510,7 @@ internal sealed class DeviceConnection
         System.Net.IPAddress address;
         // An empty or unparsable IP falls back to IPAddress.Any.
         System.Net.IPAddress iP = System.Net.IPAddress.TryParse(GetIpAddress(), out address) ? address : System.Net.IPAddress.Any;
-        string localip = NetworkUtility.FindLocalAddressFor(iP);
+        string localip = LocalAddressHelper.FindLocalAddressFor(iP);
         SetUdpClient(new UdpCommunication(localip, GetPort(), iP));
         // Removing before adding keeps the handler attached only once even if the client object
         // were reused.
@@ -590,7 +590,7 @@ internal sealed class DeviceConnection
         CreateTcpClient();
         System.Net.IPAddress address;
         System.Net.IPAddress iP = System.Net.IPAddress.TryParse(GetIpAddress(), out address) ? address : System.Net.IPAddress.Any;
-        string localip = NetworkUtility.FindLocalAddressFor(iP);
+        string localip = LocalAddressHelper.FindLocalAddressFor(iP);
         // The port comes from SetPort and defaults to 0 if never set.
         GetTcpClient().Connect(GetIpAddress(), GetPort(),localip);
         // The mode is set after Connect, so receive events raised during Connect are ignored by

@@ -304,6 +304,26 @@ public sealed class DeviceDescriptor
         return compact;
     }
 
+    internal bool bsu()
+    {
+        return compact;
+    }
+
+    internal bool HasOptionalFunction()
+    {
+        return compact;
+    }
+
+    internal bool HasOptionalFunctions()
+    {
+        return compact;
+    }
+
+    internal bool IsDefective()
+    {
+        return compact;
+    }
+
     private void SetCompact(bool value)
     {
         compact = value;

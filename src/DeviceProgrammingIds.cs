@@ -1,4 +1,4 @@
-public sealed class DeviceProgrammingIds
+public sealed partial class DeviceProgrammingIds
 {
 		/// <summary>
 		/// First device layout; from CPS_DB_ID_PS_GPIO onward V2 numbers differ, so IDs must not be

@@ -788,4 +788,133 @@ public sealed class DeviceSettings
     }
     #endregion
 
+    #region 调用方使用的其他名称
+    /// <summary>
+    /// Other names the editors use for the same parts. Each one reads or replaces the part of its
+    /// own type, so the overloads of one name store different parts.
+    /// </summary>
+    public DeviceDescriptor kst() { return Transport; }
+    public DBT_PRODUCT_INFO ksu() { return ProductInfo; }
+    public CS_DBT_GS ktr() { return CsGeneralSettings; }
+    public CS_DBT_GS GetGeneralSettings() { return CsGeneralSettings; }
+    public CS_DBT_GS GetRPDTExd() { return CsGeneralSettings; }
+    public void SetGeneralSettings(CS_DBT_GS value) { CsGeneralSettings = value; }
+    public CS_DBT_DMR_ENCRYPT_KEY GetRadioInfo() { return CsDmrEncryptKey; }
+    public IList<NS_DBT_DALARM> ktw() { return NsDigitalAlarms; }
+    public IList<NS_DBT_DCONTACT> kud() { return NsDigitalContacts; }
+    public IList<CS_DBT_FIXED_CH_LIST> kuh() { return CsFixedChannelLists; }
+    public IList<CS_DBT_FLEX_CH_LIST> kui() { return CsFlexChannelLists; }
+    public IList<CS_DBT_GROUP> kun() { return CsGroups; }
+    public IList<NS_DBT_SCAN_LIST> GetScanLists() { return NsScanLists; }
+    public IList<NS_DBT_ONECALL> OneCalls() { return NsOneCalls; }
+    public IList<NS_DBT_SMS> SmsList() { return NsSms; }
+    public void SetSmsList(IList<NS_DBT_SMS> value) { NsSms = value; }
+    public IList<NS_DBT_RXGROUP> NsGroupList { get { return NsRxGroups; } }
+    public void SetNetSettings(CS_DBT_NET value) { CsNet = value; }
+    public void SetGps(PS_DBT_GPS value) { PsGps = value; }
+    public void SetGpio(PS_DBT_GPIO value) { PsGpio = value; }
+    public void SetDBTAlarm(CS_DBT_ALARM value) { CsAlarm = value; }
+    public void SendPS_DBT_WORKALONE(PS_DBT_WORKALONE value) { PsWorkAlone = value; }
+    public void UpdateGroupList(CS_DBT_GROUP_LIST value) { CsGroupList = value; }
+    public void hfe(CS_DBT_GS value) { CsGeneralSettings = value; }
+    public void hfe(CS_DBT_SCAN value) { CsScan = value; }
+    public void hfe(PS_DBT_UI value) { PsUi = value; }
+    public void hfe(PS_DBT_UPEND value) { PsUpend = value; }
+    public void hfe(PS_DBT_BLUETOOTH value) { PsBluetooth = value; }
+    public void hfe(IList<CS_DBT_FIXED_CH_LIST> value) { CsFixedChannelLists = value; }
+    public void hfe(IList<CS_DBT_FLEX_CH_LIST> value) { CsFlexChannelLists = value; }
+
+    // Each encryption editor stores its settings record and its key list under names of its own.
+    public void UpdateEncryptSet(NS_DBT_ENCRYPTSET value) { NsEncryptSet = value; }
+    public void Save(NS_DBT_ENCRYPTSET value) { NsEncryptSet = value; }
+    public void Save(IList<NS_DBT_DMR_ENCRYPT_KEY_T> value) { NsDmrEncryptKeys = value; }
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T> GetAllDMREncryptKey() { return NsDmrEncryptKeys; }
+    public void SaveData(NS_DBT_ENCRYPTSET value) { NsEncryptSet = value; }
+    public void SaveData(IList<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4> value) { NsDmrArc4Keys = value; }
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4> GetAllEncryptSubKeyList() { return NsDmrArc4Keys; }
+    public void EncryptReadWrite(NS_DBT_ENCRYPTSET value) { NsEncryptSet = value; }
+    public void EncryptKeySetAes(IList<NS_DBT_DMR_ENCRYPT_KEY_T_AES> value) { NsDmrAesKeys = value; }
+    public IList<NS_DBT_DMR_ENCRYPT_KEY_T_AES> EncryptKeyGetAes() { return NsDmrAesKeys; }
+    public void update(CS_DBT_DMR_ENCRYPT_KEY value) { CsDmrEncryptKey = value; }
+    public void update(IList<CS_DBT_DMR_ENCRYPT_KEY_T> value) { CsDmrEncryptKeys = value; }
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T> query() { return CsDmrEncryptKeys; }
+    public void UpdateDMR_ENCRYPT_KEYTable1(CS_DBT_DMR_ENCRYPT_KEY value) { CsDmrEncryptKey = value; }
+    public void UpdateDMR_ENCRYPT_KEY_T1(IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> value) { CsDmrArc4Keys = value; }
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> SelectDMR_ENCRYPT_KEY_T_Data() { return CsDmrArc4Keys; }
+    public void WriteRecord(CS_DBT_DMR_ENCRYPT_KEY value) { CsDmrEncryptKey = value; }
+    public void WriteRecord(IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> value) { CsDmrAesKeys = value; }
+    public IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> ReadCcsAesKeyRecordList() { return CsDmrAesKeys; }
+    #endregion
+}
+
+/// <summary>
+/// The method forms in which most callers use the properties of DeviceSettings: X() reads the
+/// property and X(value) replaces it. CsDmrAesKeys(list) is also the name under which callers store
+/// the one-call, fixed-channel, SMS, status and Ns contact lists; each overload stores the list of
+/// its own type.
+/// </summary>
+public static class DeviceSettingsCalls
+{
+    public static DeviceDescriptor Transport(this DeviceSettings settings) { return settings.Transport; }
+    public static void Transport(this DeviceSettings settings, DeviceDescriptor value) { settings.Transport = value; }
+    public static DBT_PRODUCT_INFO ProductInfo(this DeviceSettings settings) { return settings.ProductInfo; }
+    public static DBT_CLUSTER_INFO ClusterInfo(this DeviceSettings settings) { return settings.ClusterInfo; }
+    public static PS_DBT_GS PsGeneralSettings(this DeviceSettings settings) { return settings.PsGeneralSettings; }
+    public static PS_DBT_UI PsUi(this DeviceSettings settings) { return settings.PsUi; }
+    public static PS_DBT_WORKALONE PsWorkAlone(this DeviceSettings settings) { return settings.PsWorkAlone; }
+    public static PS_DBT_UPEND PsUpend(this DeviceSettings settings) { return settings.PsUpend; }
+    public static PS_DBT_GPIO PsGpio(this DeviceSettings settings) { return settings.PsGpio; }
+    public static PS_DBT_GPS PsGps(this DeviceSettings settings) { return settings.PsGps; }
+    public static PS_DBT_BLUETOOTH PsBluetooth(this DeviceSettings settings) { return settings.PsBluetooth; }
+    public static GsSettingsData NsGeneralSettings(this DeviceSettings settings) { return settings.NsGeneralSettings; }
+    public static void NsGeneralSettings(this DeviceSettings settings, GsSettingsData value) { settings.NsGeneralSettings = value; }
+    public static NS_DBT_VOICE NsVoice(this DeviceSettings settings) { return settings.NsVoice; }
+    public static NS_DBT_MENU NsMenu(this DeviceSettings settings) { return settings.NsMenu; }
+    public static NS_DBT_SCANSETTING NsScanSetting(this DeviceSettings settings) { return settings.NsScanSetting; }
+    public static NS_DBT_DMRSETTING NsDmrSetting(this DeviceSettings settings) { return settings.NsDmrSetting; }
+    public static void NsDmrSetting(this DeviceSettings settings, NS_DBT_DMRSETTING value) { settings.NsDmrSetting = value; }
+    public static NS_DBT_ENCRYPTSET NsEncryptSet(this DeviceSettings settings) { return settings.NsEncryptSet; }
+    public static CS_DBT_VOICE CsVoice(this DeviceSettings settings) { return settings.CsVoice; }
+    public static CS_DBT_BUTTON CsButton(this DeviceSettings settings) { return settings.CsButton; }
+    public static void CsButton(this DeviceSettings settings, CS_DBT_BUTTON value) { settings.CsButton = value; }
+    public static CS_DBT_MENU CsMenu(this DeviceSettings settings) { return settings.CsMenu; }
+    public static CS_DBT_ALARM CsAlarm(this DeviceSettings settings) { return settings.CsAlarm; }
+    public static void CsAlarm(this DeviceSettings settings, CS_DBT_ALARM value) { settings.CsAlarm = value; }
+    public static CS_DBT_NET CsNet(this DeviceSettings settings) { return settings.CsNet; }
+    public static void CsNet(this DeviceSettings settings, CS_DBT_NET value) { settings.CsNet = value; }
+    public static CS_DBT_SCAN CsScan(this DeviceSettings settings) { return settings.CsScan; }
+    public static CS_DBT_GS CsGeneralSettings(this DeviceSettings settings) { return settings.CsGeneralSettings; }
+    public static void CsGeneralSettings(this DeviceSettings settings, CS_DBT_GS value) { settings.CsGeneralSettings = value; }
+    public static CS_DBT_GROUP_LIST CsGroupList(this DeviceSettings settings) { return settings.CsGroupList; }
+    public static void CsGroupList(this DeviceSettings settings, CS_DBT_GROUP_LIST value) { settings.CsGroupList = value; }
+    public static IList<NS_DBT_ONECALL> NsOneCalls(this DeviceSettings settings) { return settings.NsOneCalls; }
+    public static IList<NS_DBT_SCAN_LIST> NsScanLists(this DeviceSettings settings) { return settings.NsScanLists; }
+    public static IList<NS_DBT_AALARM> NsAnalogAlarms(this DeviceSettings settings) { return settings.NsAnalogAlarms; }
+    public static IList<NS_DBT_DALARM> NsDigitalAlarms(this DeviceSettings settings) { return settings.NsDigitalAlarms; }
+    public static CS_DBT_DMR_ENCRYPT_KEY CsDmrEncryptKey(this DeviceSettings settings) { return settings.CsDmrEncryptKey; }
+    public static void CsDmrEncryptKey(this DeviceSettings settings, CS_DBT_DMR_ENCRYPT_KEY value) { settings.CsDmrEncryptKey = value; }
+    public static IList<NS_DBT_DMR_ENCRYPT_KEY_T> NsDmrEncryptKeys(this DeviceSettings settings) { return settings.NsDmrEncryptKeys; }
+    public static IList<NS_DBT_DMR_ENCRYPT_KEY_T_ARC4> NsDmrArc4Keys(this DeviceSettings settings) { return settings.NsDmrArc4Keys; }
+    public static IList<NS_DBT_DMR_ENCRYPT_KEY_T_AES> NsDmrAesKeys(this DeviceSettings settings) { return settings.NsDmrAesKeys; }
+    public static IList<NS_DBT_CHANNEL> NsChannels(this DeviceSettings settings) { return settings.NsChannels; }
+    public static IList<NS_DBT_RXGROUP> NsRxGroups(this DeviceSettings settings) { return settings.NsRxGroups; }
+    public static IList<NS_DBT_DCONTACT> NsDigitalContacts(this DeviceSettings settings) { return settings.NsDigitalContacts; }
+    public static IList<NS_DBT_SMS> NsSms(this DeviceSettings settings) { return settings.NsSms; }
+    public static IList<NS_DBT_ZONE> NsZones(this DeviceSettings settings) { return settings.NsZones; }
+    public static void NsZones(this DeviceSettings settings, IList<NS_DBT_ZONE> value) { settings.NsZones = value; }
+    public static IList<CS_DBT_ONECALL> CsOneCalls(this DeviceSettings settings) { return settings.CsOneCalls; }
+    public static IList<CS_DBT_FIXED_CH_LIST> CsFixedChannelLists(this DeviceSettings settings) { return settings.CsFixedChannelLists; }
+    public static IList<CS_DBT_FLEX_CH_LIST> CsFlexChannelLists(this DeviceSettings settings) { return settings.CsFlexChannelLists; }
+    public static IList<CS_DBT_DMRCONTACT_LIST> CsDmrContactLists(this DeviceSettings settings) { return settings.CsDmrContactLists; }
+    public static IList<CS_DBT_DMR_ENCRYPT_KEY_T> CsDmrEncryptKeys(this DeviceSettings settings) { return settings.CsDmrEncryptKeys; }
+    public static IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> CsDmrArc4Keys(this DeviceSettings settings) { return settings.CsDmrArc4Keys; }
+    public static IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> CsDmrAesKeys(this DeviceSettings settings) { return settings.CsDmrAesKeys; }
+    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_ONECALL> value) { settings.CsOneCalls = value; }
+    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_FIXED_CH_LIST> value) { settings.CsFixedChannelLists = value; }
+    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_SMS> value) { settings.CsSms = value; }
+    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_STATUS> value) { settings.CsStatuses = value; }
+    public static void CsDmrAesKeys(this DeviceSettings settings, IList<NS_DBT_DCONTACT> value) { settings.NsDigitalContacts = value; }
+    public static IList<CS_DBT_GROUP> CsGroups(this DeviceSettings settings) { return settings.CsGroups; }
+    public static IList<CS_DBT_SMS> CsSms(this DeviceSettings settings) { return settings.CsSms; }
+    public static IList<CS_DBT_STATUS> CsStatuses(this DeviceSettings settings) { return settings.CsStatuses; }
 }

@@ -443,7 +443,7 @@ public sealed partial class FeatureOptions
 
             private bool option1;
 
-            public bool Option1()
+            public bool dlr()
             {
                 return option1;
             }

@@ -6,7 +6,7 @@ internal sealed class HandlerRegistry
     /// Each handler is created once and shared. SenaryHandler is listed in Handlers, while
     /// QuinaryHandler is created but never added, so FindHandler cannot return it.
     /// </summary>
-    public static BaseForm PrimaryHandler = new cp();
+    public static BaseForm PrimaryHandler = new SourceCheckResult();
     public static BaseForm SecondaryHandler = new StatusMessage();
     public static BaseForm TertiaryHandler = new DeviceInfoRequest();
     public static BaseForm QuaternaryHandler = new StartupMessage();

@@ -13,7 +13,7 @@ public sealed class ListItemBuilder
     /// <summary>
     /// Lists the channels of the zone whose ucZoneId matches; if several match, the last one wins.
     /// </summary>
-    public IList<ListItem> BuildChannelItems(ov settings, byte zoneId, bool includeNone)
+    public IList<ListItem> BuildChannelItems(DeviceSettings settings, byte zoneId, bool includeNone)
 	{
 		IList<ListItem> list = new List<ListItem>();
 		int i;
@@ -56,7 +56,7 @@ public sealed class ListItemBuilder
 		return list;
 	}
 
-    public IList<ListItem> BuildZoneItems(ov settings, bool includeNone)
+    public IList<ListItem> BuildZoneItems(DeviceSettings settings, bool includeNone)
 	{
         IList<ListItem> list = new List<ListItem>();
         if (includeNone)

@@ -1411,7 +1411,7 @@ public sealed class MainForm2 : Form
             // The import dialog is given the remaining capacity, so it cannot add more than the
             // limit allows.
             int iRemain = SizeLimits.MaxSiteFrequencies - Document.RxGroupLists().Count;
-            ChannelScanForm frm = new ChannelScanForm(iRemain, Document, ProgrammingIds.AddMode.Digital, ProgrammingIds.ImportSource.RxGroup);
+            ChannelScanForm frm = new ChannelScanForm(iRemain, Document, ProgrammingIds.AddMode.Digital, ProgrammingIds.ImportSource.RxGroupList);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (CodeplugBuilder.AllRxGroups.Count > 0)
@@ -2086,13 +2086,13 @@ public sealed class MainForm2 : Form
                 ZoneSelector selector = new ZoneSelector();
                 // The zone selector reports picked zones back through ZoneSelector_ZoneSelected,
                 // which selects the matching tree node.
-                selector.eaw(new EventHandler<ZoneTreeArgs>(this.ZoneSelector_ZoneSelected));
+                selector.AddZoneSelected(new EventHandler<ZoneTreeArgs>(this.ZoneSelector_ZoneSelected));
                 AttachPanel(selector);
-                selector.eaw(tn, Document);
+                selector.LoadZones(tn, Document);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((ZoneSelector)panel).eaw(tn, Document);
+            ((ZoneSelector)panel).LoadZones(tn, Document);
         }
         else if (key == Str(1686899591))
         {

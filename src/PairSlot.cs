@@ -4,12 +4,12 @@ internal sealed class PairSlot
 
 	private object state;
 
-	internal ChannelMode GetItem()
+	internal ChannelMode GetClipboardMode()
 	{
 		return this.item;
 	}
 
-	public object GetState()
+	public object GetClipboardData()
 	{
 		return this.state;
 	}
@@ -26,9 +26,24 @@ internal sealed class PairSlot
 	/// <summary>
 	/// Sets both parts together so the mode and its value always change as a pair.
 	/// </summary>
-	public void Assign(ChannelMode A_0, object A_1)
+	public void SetClipboard(ChannelMode A_0, object A_1)
 	{
 		this.item = A_0;
 		this.state = A_1;
+	}
+
+	internal ChannelMode atf()
+	{
+		return this.item;
+	}
+
+	public object kai()
+	{
+		return this.state;
+	}
+
+	public void atf(ChannelMode A_0, object A_1)
+	{
+		this.SetClipboard(A_0, A_1);
 	}
 }

@@ -1,4 +1,4 @@
-public sealed class ProgrammingIds
+public sealed partial class ProgrammingIds
 {
 		/// <summary>
 		/// Record IDs sent to the device; the numbers must stay as they are, since each value

@@ -131,7 +131,7 @@ public sealed partial class RxGroupEditor : UserControl
     public void LoadGroup(Codeplug icsTD9100DTInfo, ushort nRxGroupId)
     {
         this.icsTD9100DTInfo = icsTD9100DTInfo;
-        this.icsTD9100DTModelID = icsTD9100DTInfo.ConnectionState.ModelCode;
+        this.icsTD9100DTModelID = icsTD9100DTInfo.ConnectionState().ModelCode;
         this.icsRxGroupID = nRxGroupId;
 
         // Keeps the group record from the codeplug, so later edits to its array go into that data.

@@ -233,7 +233,7 @@ public sealed class RfDataFileIO
 
     public static void SaveToFile(string fileName, Codeplug TD930Model, IList<DBT_RF_DATA> LstDtbCFG)
     {
-        lo.DbIdentifier dbid = lo.DbIdentifier.CPS_DB_ID_NONE;
+        ProgrammingIds.DbIdentifier dbid = ProgrammingIds.DbIdentifier.CPS_DB_ID_NONE;
         byte[] retytedata = null;
         RadioDbPacketBuilder gstreeSortL2 = new RadioDbPacketBuilder();
         byte[] data = null;
@@ -256,15 +256,15 @@ public sealed class RfDataFileIO
         {
             int dataCount = 1;
 
-            dbid = (lo.DbIdentifier)i;
+            dbid = (ProgrammingIds.DbIdentifier)i;
 
-            if (gstreeSortL2.IsIdSupported((ushort)dbid, all_version, PMR, PMR_ENCRYPT) == true && dbid != lo.DbIdentifier.CPS_DB_ID_W_PK && dbid != lo.DbIdentifier.CPS_DB_ID_R_PK)
+            if (gstreeSortL2.IsIdSupported((ushort)dbid, all_version, PMR, PMR_ENCRYPT) == true && dbid != ProgrammingIds.DbIdentifier.CPS_DB_ID_W_PK && dbid != ProgrammingIds.DbIdentifier.CPS_DB_ID_R_PK)
             {
-                lo.OperationKind operateType = (lo.OperationKind)gstreeSortL2.GetOptType(dbid);
+                ProgrammingIds.OperationKind operateType = (ProgrammingIds.OperationKind)gstreeSortL2.GetOptType(dbid);
 
                 switch (operateType)
                 {
-                    case lo.OperationKind.O_UPDATE:
+                    case ProgrammingIds.OperationKind.O_UPDATE:
                         data = gstreeSortL2.ReadTableData(dbid, TD930Model, 0, ref dataCount);
                         if (data == null)
                         {
@@ -276,7 +276,7 @@ public sealed class RfDataFileIO
 
                         data_array.Add(BFDX_EncodingConvert.ByteArrayToHexString(retytedata));
                         break;
-                    case lo.OperationKind.O_INSERT:
+                    case ProgrammingIds.OperationKind.O_INSERT:
                         byte[] data2 = gstreeSortL2.ReadTableData(dbid, TD930Model, 0, ref dataCount);
                         if (data2 != null)
                         {
@@ -369,7 +369,7 @@ public sealed class RfDataFileIO
 
                 if (!bstrRFManager)
                 {
-                    lo.DbIdentifier vDataID = (lo.DbIdentifier)analysisData[0];
+                    ProgrammingIds.DbIdentifier vDataID = (ProgrammingIds.DbIdentifier)analysisData[0];
 
                     byte[] vDataPar = new byte[analysisData.Length - 8];
                     Array.Copy(analysisData, 8, vDataPar, 0, vDataPar.Length);

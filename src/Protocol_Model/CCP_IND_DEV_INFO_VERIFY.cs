@@ -1,0 +1,6 @@
+namespace Protocol_Model
+{
+	public class CCP_IND_DEV_INFO_VERIFY
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Protocol_Model
+{
+	public class CCP_IND_MAC_ADDR_SET
+	{
+		public string MAC;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Protocol_Model
+{
+	public class CCP_MAC_ADDR
+	{
+		public string MAC;
+	}
+}
