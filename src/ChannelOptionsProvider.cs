@@ -953,5 +953,25 @@ public sealed partial class ChannelOptionsProvider
     private sealed partial class PresetContext
     {
         public GsSettingsData GlobalSettings;
+
+        public bool MatchesPresetZone1(NS_DBT_ZONE zone)
+        {
+            return zone.ucZoneId == GlobalSettings.ucPresetZone1;
+        }
+
+        public bool MatchesPresetZone2(NS_DBT_ZONE zone)
+        {
+            return zone.ucZoneId == GlobalSettings.ucPresetZone2;
+        }
+
+        public bool MatchesPresetZone3(NS_DBT_ZONE zone)
+        {
+            return zone.ucZoneId == GlobalSettings.ucPresetZone3;
+        }
+
+        public bool MatchesPresetZone4(NS_DBT_ZONE zone)
+        {
+            return zone.ucZoneId == GlobalSettings.ucPresetZone4;
+        }
     }
 }

@@ -733,7 +733,7 @@ internal sealed partial class CodeplugIO
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.InitialDirectory = AppPaths.GetUserDataFolder();
-			openFileDialog.Filter = AppPaths.GetBackupFileName();
+			openFileDialog.Filter = "XML (*.xml)|*.xml";
 			openFileDialog.ValidateNames = true;
 			openFileDialog.CheckFileExists = true;
 			openFileDialog.CheckPathExists = true;
@@ -1998,7 +1998,7 @@ internal sealed partial class CodeplugIO
 					SaveFileDialog saveFileDialog = new SaveFileDialog();
 					saveFileDialog.InitialDirectory = AppPaths.GetUserDataFolder();
 					saveFileDialog.FileName = Path.GetFileNameWithoutExtension(filePath);
-					saveFileDialog.Filter = AppPaths.GetBackupFileName();
+					saveFileDialog.Filter = "XML (*.xml)|*.xml";
 					saveFileDialog.ValidateNames = true;
 					saveFileDialog.AddExtension = true;
 					saveFileDialog.CreatePrompt = false;

@@ -1836,15 +1836,15 @@ public sealed class ConfigTreeForm : Form
 			// The category nodes share one caption panel, which only shows the node text.
 			if (panel == null)
 			{
-				CaptionPanel captionPanel = new CaptionPanel();
+				TitleLabelControl captionPanel = new TitleLabelControl();
 				captionPanel.Name = StringResolver.GetString(1686900401);
 				this.splitContainer.Panel2.Controls.Add(captionPanel);
 				captionPanel.Dock = DockStyle.Fill;
-				captionPanel.bub(e.Node.Text);
+				captionPanel.Title(e.Node.Text);
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((CaptionPanel)panel).bub(e.Node.Text);
+			((TitleLabelControl)panel).Title(e.Node.Text);
 			return;
 		case 11:
 			if (panel == null)
@@ -2118,14 +2118,14 @@ public sealed class ConfigTreeForm : Form
 		case 32:
 			if (panel == null)
 			{
-				SmsPresetPanel smsPanel = new SmsPresetPanel();
+				PresetSmsEditor smsPanel = new PresetSmsEditor();
 				this.splitContainer.Panel2.Controls.Add(smsPanel);
 				smsPanel.Dock = DockStyle.Fill;
-				smsPanel.LoadDevice(this.Document);
+				smsPanel.BindPresets(this.Document);
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((SmsPresetPanel)panel).LoadDevice(this.Document);
+			((PresetSmsEditor)panel).BindPresets(this.Document);
 			return;
 		case 33:
 			if (panel == null)
@@ -3080,7 +3080,6 @@ public sealed class ConfigTreeForm : Form
 	private void InitializeComponent()
 	{
 		this.components = new Container();
-		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ConfigTreeForm));
 		this.splitContainer = new SplitContainer();
 		this.treeView = new TreeView();
 		this.imageList = new ImageList(this.components);
@@ -3115,7 +3114,11 @@ public sealed class ConfigTreeForm : Form
 		this.treeView.AfterSelect += new TreeViewEventHandler(this.OnAfterSelect);
 		this.treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.OnNodeMouseClick);
 		this.treeView.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.OnNodeMouseDoubleClick);
-		this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject(StringResolver.GetString(1686956067));
+		// The node images are blank placeholders, one for each keyed slot below.
+		for (int i = 0; i < 55; i++)
+		{
+			this.imageList.Images.Add(new Bitmap(16, 16));
+		}
 		this.imageList.TransparentColor = Color.Transparent;
 		this.imageList.Images.SetKeyName(0, StringResolver.GetString(1686956032));
 		this.imageList.Images.SetKeyName(1, StringResolver.GetString(1686956055));

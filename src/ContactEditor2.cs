@@ -58,12 +58,12 @@ public sealed partial class ContactEditor2 : UserControl
     private void ApplyTexts()
     {
 
-        titleLabel.Text = CodeplugBuilder.ListItemNames[1142];
-        nameLabel.Text = CodeplugBuilder.ListItemNames[1127];
-        directionLabel.Text = CodeplugBuilder.ListItemNames[1114];
-        phoneLabel.Text = CodeplugBuilder.ListItemNames[1141];
-        okButton.Text = CodeplugBuilder.ListItemNames[1096];
-        closeButton.Text = CodeplugBuilder.ListItemNames[1140];
+        titleLabel.Text = CodeplugBuilder.ListItemNames["1142"];
+        nameLabel.Text = CodeplugBuilder.ListItemNames["1127"];
+        directionLabel.Text = CodeplugBuilder.ListItemNames["1114"];
+        phoneLabel.Text = CodeplugBuilder.ListItemNames["1141"];
+        okButton.Text = CodeplugBuilder.ListItemNames["1096"];
+        closeButton.Text = CodeplugBuilder.ListItemNames["1140"];
     }
 
     private void FillDirectionItems()
@@ -74,11 +74,11 @@ public sealed partial class ContactEditor2 : UserControl
         // selected here.
         if (contactManager.HasSpecialCaller(codeplug) && canChangeType)
         {
-            directionComboBox.Items.AddRange(new object[] { CodeplugBuilder.ListItemNames[1083], CodeplugBuilder.ListItemNames[1102] });
+            directionComboBox.Items.AddRange(new object[] { CodeplugBuilder.ListItemNames["1083"], CodeplugBuilder.ListItemNames["1102"] });
             return;
         }
 
-        directionComboBox.Items.AddRange(new object[] { CodeplugBuilder.ListItemNames[1083], CodeplugBuilder.ListItemNames[1102], CodeplugBuilder.ListItemNames[1320] });
+        directionComboBox.Items.AddRange(new object[] { CodeplugBuilder.ListItemNames["1083"], CodeplugBuilder.ListItemNames["1102"], CodeplugBuilder.ListItemNames["1320"] });
     }
 
     /// <summary>
@@ -215,20 +215,20 @@ public sealed partial class ContactEditor2 : UserControl
         // duplicate check and before it is stored.
         if (nameTextBox.Text.Trim() == string.Empty)
         {
-            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames[1129]);
+            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames["1129"]);
             return result;
         }
 
         if (contactManager.IsContactNameTaken(nameTextBox.Text.Trim(), contact.usContactId, codeplug))
         {
-            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames[1145]);
+            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames["1145"]);
             return result;
         }
 
         // Type 3, combo index 2, skips the number check, since the number stays fixed at 16777215.
         if (directionComboBox.SelectedIndex + 1 != 3 && !CheckNumber())
         {
-            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames[1113]);
+            DeviceSession.ShowErrorMessage(ownerForm, CodeplugBuilder.ListItemNames["1113"]);
             // After a failed check the box reverts to the last decoded number.
             phoneUpDown.Value = callNumber;
             return result;
@@ -288,7 +288,7 @@ public sealed partial class ContactEditor2 : UserControl
             {
                 // Selecting index 2 also sets the name to that type's label text, which overwrites
                 // any typed name.
-                nameTextBox.Text = CodeplugBuilder.ListItemNames[1320];
+                nameTextBox.Text = CodeplugBuilder.ListItemNames["1320"];
                 phoneUpDown.Enabled = false;
                 phoneUpDown.Maximum = 16777215;
                 phoneUpDown.Value = 16777215;

@@ -237,7 +237,7 @@ public sealed partial class ContactEditorControl : UserControl
         // Header row and header column clicks (index -1) are ignored.
         if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
         {
-            DialogHost frmNewCommon = new DialogHost();
+            HostForm frmNewCommon = new HostForm();
             DBT_DCONTACT contact = (DBT_DCONTACT)m_dgvContactList.Rows[e.RowIndex].DataBoundItem;
             ContactEditor2 uctEditContact = new ContactEditor2(ParentForm, contact, m_DeviceHandle, false);
             uctEditContact.Dock = DockStyle.Fill;
@@ -250,7 +250,7 @@ public sealed partial class ContactEditorControl : UserControl
     }
     private void btnNew_Click(object sender, EventArgs e)
     {
-        DialogHost frmNewCommon = new DialogHost();
+        HostForm frmNewCommon = new HostForm();
         DBT_DCONTACT newData = m_modelFactory.CreateDContact(ProgrammingIds.CallerState.BuiltInCallMode, m_DeviceHandle);
         ContactEditor2 uctEditContact = new ContactEditor2(this.ParentForm, newData, m_DeviceHandle, true);
         uctEditContact.Dock = DockStyle.Fill;

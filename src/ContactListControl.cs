@@ -159,7 +159,7 @@ public sealed class ContactListControl : UserControl
     /// <param name="e"></param>
     private void addButton_Click(object sender, EventArgs e)
     {
-        DialogHost skinForm = new DialogHost();
+        HostForm skinForm = new HostForm();
         // A new contact comes from the factory for the current document; the editor is opened in
         // add mode (true), and the grid is refreshed however the dialog closes.
         DBT_PCONTACT dBT_PCONTACT = this.radioModelFactory.CreatePContact(((ConfigTreeForm)(this.ParentForm)).Document);
@@ -220,7 +220,7 @@ public sealed class ContactListControl : UserControl
         // Header clicks (index -1) open no editor.
         if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
         {
-            DialogHost skinForm = new DialogHost();
+            HostForm skinForm = new HostForm();
             DBT_PCONTACT dBT_PCONTACT = (DBT_PCONTACT)this.contactGrid.Rows[e.RowIndex].DataBoundItem;
             // The bound contact itself is handed to the editor in edit mode (false), so changes
             // apply to the document's entry directly.

@@ -2218,7 +2218,7 @@ public sealed class ContactManager2
         var Result =
              from c in data.CsDmrContactLists().Cast<TD930DT_Model.CS_DBT_DMRCONTACT_LIST>()
              where (c.ucContactID != usSortID)
-             where c.strIPAddress == IP
+             where c.strPhoneId == IP
              select c;
         return Result.Count() > 0;
     }

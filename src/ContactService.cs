@@ -150,26 +150,56 @@ public sealed partial class ContactService
     {
         public ushort ContactId;
         public string Name;
+
+        public bool Matches(DBT_PCONTACT contact)
+        {
+            return contact.usContactId != ContactId && contact.strName == Name;
+        }
     }
 
     private sealed partial class FreeIdScan
     {
         public int Index;
+
+        public bool IsUsed(DBT_PCONTACT contact)
+        {
+            return contact.usContactId == Index;
+        }
     }
 
     private sealed partial class FreeIndexScan
     {
         public int Index;
+
+        public bool IsUsed(DBT_PCONTACT contact)
+        {
+            return contact.usSortId == Index;
+        }
     }
 
     private sealed partial class NameMatchFilter
     {
         public string Name;
         public ushort ContactId;
+
+        public bool Matches(DBT_PCONTACT contact)
+        {
+            return contact.usContactId != ContactId && contact.strName == Name;
+        }
     }
 
     private sealed partial class PhoneNumberScan
     {
         public string PhoneNumber;
+
+        public bool IsUsed(DBT_PCONTACT contact)
+        {
+            return contact.strPhoneNum == PhoneNumber;
+        }
+
+        public bool IsUsedAfterWrap(DBT_PCONTACT contact)
+        {
+            return contact.strPhoneNum == PhoneNumber;
+        }
     }
 }

@@ -1814,7 +1814,7 @@ public sealed class MainForm2 : Form
         }
 
         string key = GetBaseName(tn.Name);
-        // These keys are folder nodes that only show their title in the shared CaptionPanel.
+        // These keys are folder nodes that only show their title in the shared TitleLabelControl.
         if (key == string.Empty || MatchesAny(key,
             1686899980, 1686900185, 1686899750, 1686899716, 1686900157, 1686899964,
             1686900096, 1686899926, 1686899819, 1686900591, 1686900546, 1686900526,
@@ -1822,16 +1822,16 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                CaptionPanel caption = new CaptionPanel();
+                TitleLabelControl caption = new TitleLabelControl();
                 caption.Name = CaptionPanelName;
                 AttachPanel(caption);
                 // A new caption panel is attached before its text is set, then ShowPanelFor hides
                 // the other panels.
-                caption.bub(tn.Text);
+                caption.Title(tn.Text);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((CaptionPanel)panel).bub(tn.Text);
+            ((TitleLabelControl)panel).Title(tn.Text);
         }
         else if (key == Str(1686945550))
         {
@@ -2822,7 +2822,6 @@ public sealed class MainForm2 : Form
     private void InitializeComponent()
     {
         this.components = new Container();
-        ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm2));
         this.m_splitContainer = new SplitContainer();
         this.m_trvDataProgram = new TreeView();
         this.m_imageList = new ImageList(this.components);
@@ -2866,7 +2865,11 @@ public sealed class MainForm2 : Form
         // 
         // m_imageList
         // 
-        this.m_imageList.ImageStream = ((ImageListStreamer)(resources.GetObject(Str(1686956067))));
+        // The node images are blank placeholders, one for each keyed slot below.
+        for (int i = 0; i < 56; i++)
+        {
+            this.m_imageList.Images.Add(new Bitmap(16, 16));
+        }
         this.m_imageList.TransparentColor = Color.Transparent;
         this.m_imageList.Images.SetKeyName(0, Str(1686956032));
         this.m_imageList.Images.SetKeyName(1, Str(1686956055));

@@ -2721,7 +2721,7 @@ public sealed class ProgramEditorForm : Form
 				case 57:
 					if (control == null)
 					{
-						NetSettingsPanel netSettings = new NetSettingsPanel(this.Project.CsNet());
+						NetworkSettingsPanel netSettings = new NetworkSettingsPanel(this.Project.CsNet());
 						this.splitContainer.Panel2.Controls.Add(netSettings);
 						netSettings.Dock = DockStyle.Fill;
 						this.ShowPanelForNode(e.Node.Name.ToString());
@@ -3521,7 +3521,6 @@ public sealed class ProgramEditorForm : Form
 	private void InitializeComponent()
 	{
 		this.components = new Container();
-		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ProgramEditorForm));
 		this.splitContainer = new SplitContainer();
 		this.treeView = new TreeView();
 		this.imageList = new ImageList(this.components);
@@ -3555,7 +3554,11 @@ public sealed class ProgramEditorForm : Form
 		this.treeView.AfterLabelEdit += new NodeLabelEditEventHandler(this.OnTreeAfterLabelEdit);
 		this.treeView.AfterSelect += new TreeViewEventHandler(this.OnTreeAfterSelect);
 		this.treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.OnTreeNodeMouseClick);
-		this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject(StringResolver.GetString(1686956067));
+		// The node images are blank placeholders, one for each keyed slot below.
+		for (int i = 0; i < 53; i++)
+		{
+			this.imageList.Images.Add(new Bitmap(16, 16));
+		}
 		this.imageList.TransparentColor = Color.Transparent;
 		this.imageList.Images.SetKeyName(0, StringResolver.GetString(1686956032));
 		this.imageList.Images.SetKeyName(1, StringResolver.GetString(1686956055));

@@ -534,7 +534,7 @@ public sealed partial class RadioSettingsControl : UserControl
             // it when the contacts are rebuilt.
             this.Save();
 
-            this.contactManager.ResetContacts( ((MainForm2)(this.ParentForm)).Document, true );
+            this.contactManager.ResetContacts( this.channel, true );
 
             // Passing true moves the Radio ID to the lower bound of the new range. For example,
             // switching to group call sets it to 32820200.
@@ -616,7 +616,7 @@ public sealed partial class RadioSettingsControl : UserControl
                 lastGroupQueue = (byte)cbxGroupQueue.SelectedIndex;
 
                 this.Save();
-                this.contactManager.ResetContacts( ((MainForm2)(this.ParentForm)).Document, false );
+                this.contactManager.ResetContacts( this.channel, false );
             }
             else
             {

@@ -11,7 +11,7 @@ namespace DP3800.Properties
 
 		public static Settings Default => defaultInstance;
 
-		[DefaultSettingValue("en-US")]
+		[DefaultSettingValue("en-us")]
 		[DebuggerNonUserCode]
 		[UserScopedSetting]
 		public string Language

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using Xunit;
+
+public class CoreRulesTests
+{
+	[Fact]
+	public void ReportedCodeFindsAFreshDescriptorAndFirmwarePicksTheEntry()
+	{
+		RadioModelCatalog catalog = new RadioModelCatalog();
+		byte[] primary = Encoding.ASCII.GetBytes(RadioModelCatalog.PrimaryModel.ModelCode);
+
+		DeviceDescriptor found = catalog.FindModelFromBytes(primary, new Version(1, 0, 50));
+		Assert.NotSame(RadioModelCatalog.PrimaryModel, found);
+		Assert.Equal(RadioModelCatalog.PrimaryModel.ModelCode, found.ModelCode);
+		Assert.Equal(1, found.Version);
+		Assert.Same(HandlerRegistry.PrimaryHandler, found.OptionalFunction);
+		Assert.Equal(0, catalog.FindModelFromBytes(primary, new Version(1, 0, 49)).Version);
+
+		// Two entries share this code; the firmware threshold chooses between them.
+		byte[] shared = Encoding.ASCII.GetBytes(RadioModelCatalog.PrimaryAltModel.ModelCode);
+		Assert.Same(RadioModelCatalog.PrimaryAltModel.ModelFunction, catalog.FindModelFromBytes(shared, new Version(2, 2, 0)).ModelFunction);
+		Assert.Same(RadioModelCatalog.StandardModel.ModelFunction, catalog.FindModelFromBytes(shared, new Version(2, 1, 9)).ModelFunction);
+
+		Assert.Null(catalog.FindModelFromBytes(Encoding.ASCII.GetBytes("NOMODEL0"), new Version(2, 2, 0)));
+	}
+
+	[Fact]
+	public void FamilyPredicatesSortCodesByEditor()
+	{
+		string lowEnd = RadioModelCatalog.LowEndModel.ModelCode;
+		Assert.True(RadioModelCatalog.IsPrimaryModelCode(lowEnd));
+		Assert.True(RadioModelCatalog.IsLowEndModelCode(lowEnd));
+
+		string mobileB = RadioModelCatalog.MobileModelB.ModelCode;
+		Assert.True(RadioModelCatalog.IsSpecialModelCode(mobileB));
+		Assert.False(RadioModelCatalog.IsPrimaryModelCode(mobileB) || RadioModelCatalog.IsSecondaryModelCode(mobileB));
+
+		string portable = RadioModelCatalog.DigitalModelA.ModelCode;
+		Assert.True(RadioModelCatalog.IsPortableModelCode(portable));
+		Assert.False(RadioModelCatalog.IsPrimaryModelCode(portable) || RadioModelCatalog.IsSecondaryModelCode(portable) || RadioModelCatalog.IsSpecialModelCode(portable));
+		Assert.True(RadioModelCatalog.IsMobileModelCode(RadioModelCatalog.DigitalModelB.ModelCode));
+		Assert.True(RadioModelCatalog.IsLegacyModelCode(RadioModelCatalog.LegacyModel.ModelCode));
+	}
+
+	[Fact]
+	public void OptionalFunctionCodeCarriesItsThreeFlags()
+	{
+		BaseForm all = HandlerRegistry.FindHandler(7);
+		Assert.Same(HandlerRegistry.SenaryHandler, all);
+		Assert.True(all.knf() && all.kng() && all.knh());
+		Assert.Equal(7, all.GetCode());
+
+		// Code 5 has no registered handler, so one is built from its bits; its text comes from the
+		// language table.
+		Dictionary<string, string> table = RadioModelCatalog.LookupTable;
+		RadioModelCatalog.LookupTable = new Dictionary<string, string> { { StringResolver.GetString(1686954872), "text" } };
+		try
+		{
+			BaseForm built = HandlerRegistry.FindHandler(5);
+			Assert.True(built.HasExtendedFunction());
+			Assert.False(built.HasAdvancedFunction());
+			Assert.True(built.isHaveBuldRectifier());
+			Assert.Equal(5, built.ToCode());
+			Assert.Equal("text", built.ToCommonString());
+		}
+		finally
+		{
+			RadioModelCatalog.LookupTable = table;
+		}
+	}
+
+	[Fact]
+	public void ModelFlagsAreReadUnderTheirShortNames()
+	{
+		// Only the models with virtual clusters and sites carry the tables 0x2D and 0x2E.
+		FeatureOptions sites = RadioModelCatalog.MobileModelB.ModelFunction;
+		Assert.True(sites.khj().kht().dlr());
+		Assert.True(sites.khj().khw().dns());
+		FeatureOptions plain = RadioModelCatalog.PrimaryModel.ModelFunction;
+		Assert.False(plain.khj().kht().dlr());
+		Assert.False(plain.khj().khw().dns());
+
+		FeatureOptions digital = RadioModelCatalog.DigitalModelA.ModelFunction;
+		Assert.True(digital.khk().kho().dkm());
+		Assert.False(plain.khk().kho().dkm());
+		Assert.True(plain.khi().kic().doc());
+		Assert.True(plain.khj().khu().dmq());
+		Assert.False(plain.khj().khu().dmf());
+	}
+}
