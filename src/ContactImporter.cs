@@ -48,6 +48,43 @@ internal sealed partial class ContactImporter
 		}
 	}
 
+	/// <summary>
+	/// The organizations of the file.
+	/// </summary>
+	public class ru : List<Organization>
+	{
+		public Organization iiu(string dmrId, bool isVirtual)
+		{
+			return Find(o => o.DmrID == dmrId && o.IsVirtual == isVirtual);
+		}
+
+		public Organization iiu(string name)
+		{
+			return Find(o => o.Name == name);
+		}
+	}
+
+	/// <summary>
+	/// The devices of the file.
+	/// </summary>
+	public class DeviceList : List<Device>
+	{
+		/// <summary>
+		/// The devices whose own organization has this DMR id.
+		/// </summary>
+		public DeviceList iit(string orgDmrId)
+		{
+			DeviceList devices = new DeviceList();
+			devices.AddRange(FindAll(d => d.OrganizationDmrID == orgDmrId));
+			return devices;
+		}
+
+		public Device kyj(string name)
+		{
+			return Find(d => d.Name == name);
+		}
+	}
+
 	[DataContract]
 	public class Device
 	{

@@ -1,34 +1,45 @@
 public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 {
+	public DeviceIdForm(object settings, DeviceDescriptor device)
+	{
+		this.InitializeComponent();
+		this.session = new DeviceSession();
+		this.settings = settings;
+		this.device = device;
+		this.minIds = new int[2];
+		this.maxIds = new int[2];
+		// Only DeviceSettings carry a caller ID, which gets the second stepping row.
+		this.dualIdMode = settings is DeviceSettings;
+	}
 	public void LocalizeControls()
 	{
 
-		this.Text = RadioModelCatalog.LookupTable[0];
+		this.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(0)];
 		idGroupBox.Visible = true;
-		passwordLabel.Text = RadioModelCatalog.LookupTable[1];
-		idGroupBox.Text = RadioModelCatalog.LookupTable[62];
+		passwordLabel.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(1)];
+		idGroupBox.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(62)];
 		// Dual mode shows a second stepping row for the caller ID. Otherwise only the radio ID row
 		// is visible.
 		if (dualIdMode) {
 			idIncrementCheckBox.Visible = true;
 			idValueLabel.Visible = true;
-			idIncrementCheckBox.Text = RadioModelCatalog.LookupTable[56];
-			idValueLabel.Text = RadioModelCatalog.LookupTable[57];
+			idIncrementCheckBox.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(56)];
+			idValueLabel.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(57)];
 			idIncrement2CheckBox.Visible = true;
 			idValue2Label.Visible = true;
-			idIncrement2CheckBox.Text = RadioModelCatalog.LookupTable[62];
-			idValue2Label.Text = RadioModelCatalog.LookupTable[57];
+			idIncrement2CheckBox.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(62)];
+			idValue2Label.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(57)];
 		} else {
 			idIncrementCheckBox.Visible = true;
 			idValueLabel.Visible = true;
-			idIncrementCheckBox.Text = RadioModelCatalog.LookupTable[26];
-			idValueLabel.Text = RadioModelCatalog.LookupTable[57];
+			idIncrementCheckBox.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(26)];
+			idValueLabel.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(57)];
 			idIncrement2CheckBox.Visible = false;
 			idValue2Label.Visible = false;
 		}
-		testButton.Text = RadioModelCatalog.LookupTable[27];
-		startButton.Text = RadioModelCatalog.LookupTable[28];
-		cancelButton.Text = RadioModelCatalog.LookupTable[29];
+		testButton.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(27)];
+		startButton.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(28)];
+		cancelButton.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(29)];
 	}
 	private void DeviceIdForm_Load(object sender, global::System.EventArgs e)
 	{
@@ -86,7 +97,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 			idIncrement2CheckBox.Checked = global::DP3800.Properties.Settings.Default.IDIncrement2;
 			UpdateIncrementControls();
 		} else {
-			global::System.Windows.Forms.MessageBox.Show(this, RadioModelCatalog.LookupTable[61]);
+			global::System.Windows.Forms.MessageBox.Show(this, RadioModelCatalog.LookupTable[StringResolver.GetString(61)]);
 			idIncrementCheckBox.Enabled = false;
 			idIncrementCheckBox.Checked = false;
 			idIncrement2CheckBox.Enabled = false;
@@ -105,11 +116,11 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 	private void UpdateConnectionState(bool connected)
 	{
 		if (connected) {
-			stateLabel.Text = RadioModelCatalog.LookupTable[25];
+			stateLabel.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(25)];
 			stateLabel.BackColor = global::System.Drawing.Color.LimeGreen;
 			startButton.Enabled = true;
 		} else {
-			stateLabel.Text = RadioModelCatalog.LookupTable[24];
+			stateLabel.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(24)];
 			stateLabel.BackColor = this.BackColor;
 			startButton.Enabled = false;
 		}
@@ -124,7 +135,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 		if (!KeyAccess.IsEnabled()) {
 			// The buttons are enabled again so the user can retry or close after the key check
 			// fails.
-			global::System.Windows.Forms.DialogResult result = DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[30]);
+			global::System.Windows.Forms.DialogResult result = DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[StringResolver.GetString(30)]);
 			this.cancelButton.Enabled = true;
 			this.startButton.Enabled = true;
 			return;
@@ -142,12 +153,12 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 				progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Marquee;
 				this.worker.RunWorkerAsync();
 			} else {
-				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[31]);
+				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[StringResolver.GetString(31)]);
 				cancelButton.Enabled = true;
 				startButton.Enabled = true;
 			}
 		} else {
-			DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[32]);
+			DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[StringResolver.GetString(32)]);
 			cancelButton.Enabled = true;
 			startButton.Enabled = true;
 		}
@@ -172,7 +183,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 		if (RadioModelCatalog.IsPrimaryModelCode(this.device.ModelCode) || RadioModelCatalog.IsSecondaryModelCode(this.device.ModelCode) || RadioModelCatalog.IsLowEndModelCode(this.device.ModelCode) || RadioModelCatalog.IsSpecialModelCode(this.device.ModelCode)) {
 			Codeplug codeplug = (Codeplug)this.settings;
 			if (codeplug.Zones().Count == 0 || codeplug.Channels().Count == 0) {
-				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[33]);
+				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[StringResolver.GetString(33)]);
 				return;
 			}
 			// This path clears dualIdMode. The flag only changes which controls LocalizeControls
@@ -198,7 +209,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 		} else if (RadioModelCatalog.IsPortableModelCode(this.device.ModelCode) || RadioModelCatalog.IsMobileModelCode(this.device.ModelCode) || RadioModelCatalog.IsLegacyModelCode(this.device.ModelCode)) {
 			DeviceSettings deviceSettings = (DeviceSettings)this.settings;
 			if (deviceSettings.NsZones().Count == 0 || deviceSettings.NsChannels().Count == 0) {
-				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[33]);
+				DeviceSession.ShowErrorMessage(this, RadioModelCatalog.LookupTable[StringResolver.GetString(33)]);
 				return;
 			}
 			TD930DT_Model.NS_DBT_DMRSETTING dmrSetting = deviceSettings.NsDmrSetting();

@@ -47,6 +47,11 @@ public sealed class DeviceSession
     public static bool Switchdatabase = false;
 
     /// <summary>
+    /// Set when the restart dialog closes; a running Connect then makes no further attempt.
+    /// </summary>
+    public static volatile bool AbortRequested;
+
+    /// <summary>
     /// Is USB Connect?
     /// </summary>
     /// <returns></returns>
@@ -99,9 +104,10 @@ public sealed class DeviceSession
         byte[] payload = frameBuilder.ReadAllChunks();
         byte[] frame = frameBuilder.BuildFrame(ProtocolEnums.CommandCode.SIGNATURE_VERIFY, 0, payload);
         Logger.LogTrace(string.Format(StringResolver.GetString(1686955383), modelCatalog.BytesToHexString(frame)));
-        // Only a missing reply is retried, up to 3 times. Any reply, valid or not, ends the
-        // attempt after one check.
-        for (int i = 0; i < 3; i++)
+        // Only a missing reply is retried, up to 3 times, and not once a closing dialog asked to
+        // abort. Any reply, valid or not, ends the attempt after one check.
+        AbortRequested = false;
+        for (int i = 0; i < 3 && !AbortRequested; i++)
         {
             SendFrame(frame);
             PollResponse();

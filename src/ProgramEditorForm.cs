@@ -2424,7 +2424,7 @@ public sealed class ProgramEditorForm : Form
 				case 35:
 					if (control == null)
 					{
-						ScanSettingsPanel scanSettings = new ScanSettingsPanel(this.Project.NsScanSetting());
+						NsScanSettingsPanel scanSettings = new NsScanSettingsPanel(this.Project.NsScanSetting());
 						this.splitContainer.Panel2.Controls.Add(scanSettings);
 						scanSettings.Dock = DockStyle.Fill;
 						this.ShowPanelForNode(e.Node.Name.ToString());

@@ -116,7 +116,7 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
 
         // The frequency must be set on the channel before AssignValue, because the change handler
         // reads it back when it sends.
-        m_trackBarInfoLink.GetChannels()[0].jjx(freq);
+        m_trackBarInfoLink.GetChannels()[0].SetValue(freq);
         m_trackBarInfoLink.AssignValue(paraValue, 0);
     }
 
@@ -219,13 +219,13 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
             Protocol_Model.CCP_DB_RF_PARA_DT tempObj = new Protocol_Model.CCP_DB_RF_PARA_DT();
             if (m_receive)
             {
-                tempObj.ulRxFreq = (uint)m_trackBarInfoLink.GetChannels()[0].lda();
+                tempObj.ulRxFreq = (uint)m_trackBarInfoLink.GetChannels()[0].GetValue();
                 tempObj.ulTxFreq = 0;
             }
             else
             {
                 tempObj.ulRxFreq = 0;
-                tempObj.ulTxFreq = (uint)m_trackBarInfoLink.GetChannels()[0].lda();
+                tempObj.ulTxFreq = (uint)m_trackBarInfoLink.GetChannels()[0].GetValue();
             }
             tempObj.usParaValue = (ushort)trackBar.Value;
             tempDBT_RF_DATA_DT.lstRMPara.Add(tempObj);
@@ -298,7 +298,7 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
                 rfMode = 0;
                 buttonSamSend.Text = m_controlText;
             }
-            RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].lda(), m_tableID, rfMode, m_ln);
+            RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, rfMode, m_ln);
         }
         catch
         {
@@ -347,7 +347,7 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
             // Sends only when this control is active, then restores the idle caption.
             if (buttonSamSend.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686944284)])
             {
-                RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].lda(), m_tableID, 0, m_ln);
+                RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, 0, m_ln);
                 buttonSamSend.Text = m_controlText;
             }
         }

@@ -113,7 +113,7 @@ public sealed class RfSettingsPanel : UserControl
             m_rdtts[i].AddValueChanged(new ItemFilter(SetPanel));
             m_rdtts[i].AddReverted(new ItemFilter(GetPanel));
             m_rdtts[i].AddChangeRequested(new ItemFilter(SendPanel));
-            m_rdtts[i].GetChannels()[0].jjx(targetTxFreq);
+            m_rdtts[i].GetChannels()[0].SetValue(targetTxFreq);
             m_rdtts[i].AssignValue(relatedRx[i], i);
         }
     }
@@ -171,7 +171,7 @@ public sealed class RfSettingsPanel : UserControl
             dbtRfData.ucSubItemCnt = 1;
             dbtRfData.lstRMPara = new List<CCP_DB_RF_PARA_DT>();
             CCP_DB_RF_PARA_DT crPaDt = new CCP_DB_RF_PARA_DT();
-            crPaDt.ulRxFreq = (uint)m_rdtts[rv.GetGroup()].GetChannels()[0].lda();
+            crPaDt.ulRxFreq = (uint)m_rdtts[rv.GetGroup()].GetChannels()[0].GetValue();
             crPaDt.ulTxFreq = (uint)0;
             crPaDt.usParaValue = (ushort)GetPLL(rv.GetGroup());
             dbtRfData.lstRMPara.Add(crPaDt);
@@ -256,7 +256,7 @@ public sealed class RfSettingsPanel : UserControl
             try
             {
                 CCP_IND_RF_TX_CONTROL rm = new CCP_IND_RF_TX_CONTROL();
-                rm.ucFrequency = (uint)m_rdtts[0].GetChannels()[0].lda();
+                rm.ucFrequency = (uint)m_rdtts[0].GetChannels()[0].GetValue();
                 rm.ucID = (byte)(int)m_rfParaTable[0];
                 if (this.btnTestStart.Text != CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686944284)])
                 {
@@ -306,7 +306,7 @@ public sealed class RfSettingsPanel : UserControl
                 CCP_IND_RF_TX_CONTROL rm = new CCP_IND_RF_TX_CONTROL();
                 rm.ucID = (byte)(int)m_rfParaTable[0];
                 rm.ucState = 0;
-                rm.ucFrequency = (uint)m_rdtts[0].GetChannels()[0].lda();
+                rm.ucFrequency = (uint)m_rdtts[0].GetChannels()[0].GetValue();
                 if (this.btnTestStart.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686944284)])
                 {
                     m_osf.SetRfTxControl(null, rm);

@@ -11,7 +11,7 @@ public sealed class RfTransmitPanel : UserControl
 {
     #region 成员
     private ByteValueHandler frequencyChanged;
-    private ValueDebouncer freqVarProtect;
+    private ChannelValueTracker freqVarProtect;
     private DeviceSession logicCtrl;
     private Form owner;
     private IContainer components;
@@ -97,15 +97,15 @@ public sealed class RfTransmitPanel : UserControl
         {
             val = min;
         }
-        freqVarProtect = new ValueDebouncer(min, max);
-        freqVarProtect.AddValueChanging(new RecordFilter(WhenValueProtect));
-        freqVarProtect.AddValueChanged(new RecordFilter(WhenValueAndNum));
-        freqVarProtect.AddValueValidating(new RecordFilter(WhenTrackValue));
+        freqVarProtect = new ChannelValueTracker(min, max);
+        freqVarProtect.AddValueChanged(new ItemFilter(WhenValueProtect));
+        freqVarProtect.AddReverted(new ItemFilter(WhenValueAndNum));
+        freqVarProtect.AddChangeRequested(new ItemFilter(WhenTrackValue));
         // Slot 0 holds the frequency in Hz; later writes and transmit commands read it back from
         // here.
-        freqVarProtect.Slots()[0].SetId(freq);
-        // ForceValue sets the starting position and fills both controls.
-        freqVarProtect.ForceValue(val, 0);
+        freqVarProtect.GetChannels()[0].SetValue(freq);
+        // AssignValue sets the starting position and fills both controls.
+        freqVarProtect.AssignValue(val, 0);
     }
     #endregion
 
@@ -169,12 +169,12 @@ public sealed class RfTransmitPanel : UserControl
     /// </summary>
     /// <param name="f"></param>
     /// <returns></returns>
-    private bool WhenValueProtect(ValuePairEventArgs f)
+    private bool WhenValueProtect(ContactEventArgs f)
     {
         // The updating flag stays set while the controls are synchronised, so their ValueChanged
         // handlers do not feed the value back in.
         SetUpdating(true);
-        WhenModifyTrackAndNum(tbFreq, nuFreq, f.GetSecondValue(), true);
+        WhenModifyTrackAndNum(tbFreq, nuFreq, f.GetNumber(), true);
         SetUpdating(false);
         return true;
     }
@@ -184,10 +184,10 @@ public sealed class RfTransmitPanel : UserControl
     /// </summary>
     /// <param name="f"></param>
     /// <returns></returns>
-    private bool WhenValueAndNum(ValuePairEventArgs f)
+    private bool WhenValueAndNum(ContactEventArgs f)
     {
         SetUpdating(true);
-        WhenModifyTrackAndNum(tbFreq, nuFreq, f.GetSecondValue(), false);
+        WhenModifyTrackAndNum(tbFreq, nuFreq, f.GetNumber(), false);
         SetUpdating(false);
         return true;
     }
@@ -197,7 +197,7 @@ public sealed class RfTransmitPanel : UserControl
     /// </summary>
     /// <param name="f"></param>
     /// <returns></returns>
-    private bool WhenTrackValue(ValuePairEventArgs f)
+    private bool WhenTrackValue(ContactEventArgs f)
     {
         // Nothing is written to the radio while the controls are being updated by code.
         if (IsUpdating())
@@ -206,10 +206,10 @@ public sealed class RfTransmitPanel : UserControl
         }
         // No write happens until a previous value has been set; the result of the write is
         // returned as the validation result.
-        if (f.GetFirstValue() != ValueDebouncer.Unset())
+        if (f.GetGroup() != ChannelValueTracker.NoSelection())
         {
             CCP_DB_RF_PARA para = new CCP_DB_RF_PARA();
-            para.ulFreq = (uint)freqVarProtect.Slots()[0].GetValue();
+            para.ulFreq = (uint)freqVarProtect.GetChannels()[0].GetValue();
             // The value sent comes from the slider, which WhenValueProtect keeps in step with the
             // number box.
             para.usParaValue = (ushort)tbFreq.Value;
@@ -266,7 +266,7 @@ public sealed class RfTransmitPanel : UserControl
         try
         {
             CCP_IND_RF_TX_CONTROL cfg = new CCP_IND_RF_TX_CONTROL();
-            cfg.ucFrequency = (uint)freqVarProtect.Slots()[0].GetValue();
+            cfg.ucFrequency = (uint)freqVarProtect.GetChannels()[0].GetValue();
             cfg.ucID = (byte)_RFPara;
             cfg.ucSineWave = RadioModelCatalog.StatusCode;
             byte state;
@@ -344,7 +344,7 @@ public sealed class RfTransmitPanel : UserControl
             cfg.ucID = (byte)_RFPara;
             cfg.ucState = 0;
             cfg.ucSineWave = RadioModelCatalog.StatusCode;
-            cfg.ucFrequency = (uint)freqVarProtect.Slots()[0].GetValue();
+            cfg.ucFrequency = (uint)freqVarProtect.GetChannels()[0].GetValue();
             // The stop command is sent only when this panel shows the transmitting caption.
             if (btOut.Text == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686944284)])
             {

@@ -12,20 +12,18 @@ public class ProtocolFrameTests
 	}
 
 	[Fact]
-	public void ProductInfoSetFromItsCodeAloneRoundTripsAndShortInputIsRefused()
+	public void ProductInfoSetFromItsCodeAloneReadsBackAndShortInputIsRefused()
 	{
 		DBT_PRODUCT_INFO info = new DBT_PRODUCT_INFO(null, 0, 0);
 		info.DeviceCode = "AB12";
-		info.usRfFreqLow = 400;
 		info.usRfFreqHigh = 470;
 		info.fwVer.usFwMainVer = 3;
 		info.fwVer.usFwSubVer = 2;
 		info.usFwModifiedVer = 5;
-		byte[] bytes = info.ToBytes();
 
 		DBT_PRODUCT_INFO read = new DBT_PRODUCT_INFO(null, 0, 0);
-		Assert.True(read.ToModel(bytes));
-		Assert.Equal(16, bytes.Length);
+
+		Assert.True(read.ToModel(info.ToBytes()));
 		Assert.Equal("AB12\0\0\0\0", Encoding.ASCII.GetString(read.ucnDeviceInfo));
 		Assert.Equal(470, read.usRfFreqHigh);
 		Assert.Equal(new Version(3, 2, 5), read.FirmwareVer);

@@ -1,53 +1,55 @@
-// Stand-in for the radio: the state of a new radio, made from the program's own defaults. Its
-// tables are the program's default codeplug of the low-end model (a model whose codeplugs the
-// program may write), encoded table by table as the program encodes them; its passwords are empty
-// (the digest of the empty text, the program's default key); each RF calibration table and each RF
-// tuning table holds one point at the lower edge of the model's band.
+// Stand-in for the radio: the state of a new radio, made from the program's own defaults. It is a
+// radio of the program's low-end model (a model whose codeplugs the program may write): the
+// product record carries the catalog's model code and band with firmware 3.2.2, as in the
+// program's default codeplug; the identity record is blank; AddCodeplugTables (RadioCodeplugSeed.cs)
+// adds the default codeplug's tables as the program encodes them; the passwords are empty (the
+// digest of the empty text, the program's default key); each RF calibration table and each RF
+// tuning table holds one point at the lower edge of the band.
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
+using Protocol_Model;
 
 namespace RadioStandIn
 {
-	internal static class RadioSeed
+	internal static partial class RadioSeed
 	{
 		public static RadioState Create()
 		{
 			RadioState state = new RadioState();
-			Codeplug codeplug = new CodeplugBuilder().BuildCodeplug(RadioModelCatalog.LowEndModel, false);
-			RadioDbPacketBuilder builder = new RadioDbPacketBuilder();
-			for (int id = 1; id <= builder.GetFlagCode(true); id++)
-			{
-				int count = 1;
-				byte[] record = builder.ReadTableData((ProgrammingIds.DbIdentifier)id, codeplug, 0, ref count);
-				if (record == null)
-				{
-					continue;
-				}
-				RadioTable table = state.Table(id, record.Length);
-				table.Records.Add(record);
-				for (int i = 1; builder.IsListTable((ushort)id) && i < count; i++)
-				{
-					table.Records.Add(builder.ReadTableData((ProgrammingIds.DbIdentifier)id, codeplug, i, ref count));
-				}
-			}
+			DeviceDescriptor model = RadioModelCatalog.LowEndModel;
+			DBT_PRODUCT_INFO product = new DBT_PRODUCT_INFO(null, (ushort)model.Frequency.Minimum, (ushort)model.Frequency.Maximum);
+			product.DeviceCode = model.ModelCode;
+			product.fwVer.usFwMainVer = 3;
+			product.fwVer.usFwSubVer = 2;
+			product.usFwModifiedVer = 2;
+			Put(state, (int)ProtocolEnums.DbTableKind.PRODUCT_INFO, product.ToBytes());
+			Put(state, (int)ProtocolEnums.DbTableKind.IDENTITY_INFO, new DBT_IDENTITY_INFO().ToBytes());
+			AddCodeplugTables(state, model);
 			using (MD5 md5 = MD5.Create())
 			{
 				byte[] empty = md5.ComputeHash(Encoding.ASCII.GetBytes(string.Empty));
-				state.Tables[(int)ProtocolEnums.DbTableKind.FirmwarePassword] = new RadioTable { ItemSize = 16, Records = { empty } };
-				state.Tables[(int)ProtocolEnums.DbTableKind.ConfigPassword] = new RadioTable { ItemSize = 16, Records = { empty } };
+				Put(state, (int)ProtocolEnums.DbTableKind.FirmwarePassword, empty);
+				Put(state, (int)ProtocolEnums.DbTableKind.ConfigPassword, empty);
 			}
-			uint low = codeplug.ProductInfo().usRfFreqLow * 1000000u;
+			uint low = product.usRfFreqLow * 1000000u;
 			for (int id = 0x30; id <= 0x51; id++)
 			{
-				state.Tables[id] = new RadioTable { ItemSize = 8, Records = { Point(low) } };
+				Put(state, id, Point(low));
 			}
 			for (int id = 0x30; id <= 0x4C; id++)
 			{
 				state.Tuning[id] = new List<byte[]> { Point(low, low) };
 			}
 			return state;
+		}
+
+		static partial void AddCodeplugTables(RadioState state, DeviceDescriptor model);
+
+		private static void Put(RadioState state, int id, byte[] record)
+		{
+			state.Tables[id] = new RadioTable { ItemSize = record.Length, Records = { record } };
 		}
 
 		/// <summary>
