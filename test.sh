@@ -4,10 +4,13 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/Program.Tests.csproj -c Release -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
-runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+out=tests/bin/Release/net48
+# The runner is run from the test output folder, so that the program's start-up path holds its
+# Language folder as it does beside Program.exe.
+cp "$packages/xunit.runner.console/2.9.3/tools/net48/"xunit.* "$out/"
 export MONO_IOMAP=all
 status=0
-xvfb-run -a mono "$runner" tests/bin/Release/net48/Program.Tests.dll -noshadow -parallel none \
+xvfb-run -a mono "$out/xunit.console.exe" "$out/Program.Tests.dll" -noshadow -parallel none \
   | tee test-output.txt || status=$?
 summary=$(grep -E "Total: [0-9]+" test-output.txt | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
