@@ -4,4 +4,24 @@
 internal sealed class BoolNode : ValueNode
 {
 	private bool value;
+
+	public bool Value()
+	{
+		return value;
+	}
+
+	public override object GetBoxedValue()
+	{
+		return value;
+	}
+
+	public override void SetValue(object value)
+	{
+		this.value = System.Convert.ToBoolean(value);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.Boolean;
+	}
 }

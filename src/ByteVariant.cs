@@ -20,7 +20,7 @@ internal sealed class ByteVariant : ValueNode
     {
         var copy = new ByteVariant();
         copy.SetByte(value);
-        copy.SetTag(GetTag());
+        copy.Tag(Tag());
 
         return copy;
     }
@@ -91,7 +91,7 @@ internal sealed class ByteVariant : ValueNode
     /// </summary>
     public override ValueNode Assign(ValueNode some)
     {
-        SetTag(some.GetTag());
+        Tag(some.Tag());
         switch (some.Kind())
         {
             case ValueKind.Boolean:

@@ -4,4 +4,24 @@
 internal sealed class CharNode : ValueNode
 {
 	private char value;
+
+	public char Value()
+	{
+		return value;
+	}
+
+	public override object GetBoxedValue()
+	{
+		return value;
+	}
+
+	public override void SetValue(object value)
+	{
+		this.value = System.Convert.ToChar(value);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.Char;
+	}
 }

@@ -1876,11 +1876,11 @@ public sealed class ConfigTreeForm : Form
 				ChannelSetPanel channelSetPanel = new ChannelSetPanel();
 				this.splitContainer.Panel2.Controls.Add(channelSetPanel);
 				channelSetPanel.Dock = DockStyle.Fill;
-				channelSetPanel.ehe(this.Document, this.Document.ConnectionState().ModelCode);
+				channelSetPanel.LoadSettings(this.Document, this.Document.ConnectionState().ModelCode);
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((ChannelSetPanel)panel).ehe(this.Document, this.Document.ConnectionState().ModelCode);
+			((ChannelSetPanel)panel).LoadSettings(this.Document, this.Document.ConnectionState().ModelCode);
 			return;
 		case 14:
 			if (panel == null)
@@ -1912,11 +1912,11 @@ public sealed class ConfigTreeForm : Form
 				DeviceInfoPanel2 deviceInfoPanel2 = new DeviceInfoPanel2();
 				this.splitContainer.Panel2.Controls.Add(deviceInfoPanel2);
 				deviceInfoPanel2.Dock = DockStyle.Fill;
-				deviceInfoPanel2.cmp(this.Document.GpsConfig(), this.Document.ConnectionState());
+				deviceInfoPanel2.LoadSettings(this.Document.GpsConfig(), this.Document.ConnectionState());
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((DeviceInfoPanel2)panel).cmp(this.Document.GpsConfig(), this.Document.ConnectionState());
+			((DeviceInfoPanel2)panel).LoadSettings(this.Document.GpsConfig(), this.Document.ConnectionState());
 			return;
 		case 17:
 			if (panel == null)
@@ -1936,11 +1936,11 @@ public sealed class ConfigTreeForm : Form
 				ScanListPanel scanListPanel = new ScanListPanel();
 				this.splitContainer.Panel2.Controls.Add(scanListPanel);
 				scanListPanel.Dock = DockStyle.Fill;
-				scanListPanel.flf(this.Document.WorkAlone());
+				scanListPanel.LoadSettings(this.Document.WorkAlone());
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((ScanListPanel)panel).flf(this.Document.WorkAlone());
+			((ScanListPanel)panel).LoadSettings(this.Document.WorkAlone());
 			return;
 		case 19:
 		{
@@ -1980,11 +1980,11 @@ public sealed class ConfigTreeForm : Form
 				OptionPanel optionPanel = new OptionPanel();
 				this.splitContainer.Panel2.Controls.Add(optionPanel);
 				optionPanel.Dock = DockStyle.Fill;
-				optionPanel.cso(this.Document);
+				optionPanel.LoadSettings(this.Document);
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((OptionPanel)panel).cso(this.Document);
+			((OptionPanel)panel).LoadSettings(this.Document);
 			return;
 		case 22:
 		{
@@ -2006,12 +2006,12 @@ public sealed class ConfigTreeForm : Form
 			{
 				VersionPanel versionPanel = new VersionPanel();
 				this.splitContainer.Panel2.Controls.Add(versionPanel);
-				versionPanel.jor(this.Document.RoamBasic());
+				versionPanel.LoadSettings(this.Document.RoamBasic());
 				versionPanel.Dock = DockStyle.Fill;
 				this.ShowPanelForNode(e.Node.Name.ToString());
 				return;
 			}
-			((VersionPanel)panel).jor(this.Document.RoamBasic());
+			((VersionPanel)panel).LoadSettings(this.Document.RoamBasic());
 			return;
 		case 24:
 		{
@@ -2191,16 +2191,16 @@ public sealed class ConfigTreeForm : Form
 		case 38:
 			if (panel == null)
 			{
-				sx channelPanel = new sx();
-				channelPanel.jmt(new EventHandler<ChannelSelectedEventArgs2>(this.OnChannelChanged));
+				AnalogChannelPanel channelPanel = new AnalogChannelPanel();
+				channelPanel.AddChannelChanged(new EventHandler<ChannelSelectedEventArgs2>(this.OnChannelChanged));
 				this.splitContainer.Panel2.Controls.Add(channelPanel);
 				channelPanel.Dock = DockStyle.Fill;
 				channelPanel.Name = StringResolver.GetString(1686931345);
-				channelPanel.jmt(e.Node, this.Document);
+				channelPanel.LoadChannel(e.Node, this.Document);
 				this.ShowPanelForNode(e.Node.Name);
 				return;
 			}
-			((sx)panel).jmt(e.Node, this.Document);
+			((AnalogChannelPanel)panel).LoadChannel(e.Node, this.Document);
 			return;
 		case 39:
 			if (panel == null)
@@ -2398,7 +2398,7 @@ public sealed class ConfigTreeForm : Form
 						}
 						else if (nodeType == StringResolver.GetString(1686931345))
 						{
-							((sx)panel).jmt(label);
+							((AnalogChannelPanel)panel).SetChannelName(label);
 						}
 						else
 						{

@@ -98,14 +98,11 @@ internal sealed class DisplayOptions : HandleFactory
     }
 
     /// <summary>
-    /// Kind always reports ItemKind.None for this holder, whatever its fields contain.
+    /// GetItemKind always reports ItemKind.None for this holder, whatever its fields contain.
     /// </summary>
-    public override ItemKind Kind
+    public override ItemKind GetItemKind()
     {
-        get
-        {
-            return ItemKind.None;
-        }
+        return ItemKind.None;
     }
     #endregion
 }

@@ -4,4 +4,24 @@
 internal sealed class DoubleNode : ValueNode
 {
 	private double value;
+
+	public double Value()
+	{
+		return value;
+	}
+
+	public override object GetBoxedValue()
+	{
+		return value;
+	}
+
+	public override void SetValue(object value)
+	{
+		this.value = System.Convert.ToDouble(value);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.Double;
+	}
 }

@@ -28,7 +28,7 @@ internal sealed class FieldBinding : UnsupportedVariant
 	
 	#region  克隆方式实现对象的复制
 	
-	override public ValueKind GetKind()
+	override public ValueKind Kind()
 	{
 		return ValueKind.FieldBinding;
 	}
@@ -39,8 +39,8 @@ internal sealed class FieldBinding : UnsupportedVariant
 	/// </summary>
 	override public ValueNode Assign(ValueNode sender)
 	{
-		this.tl(sender.tl());
-		ValueKind kind = sender.GetKind();
+		this.Tag(sender.Tag());
+		ValueKind kind = sender.Kind();
 		switch (kind)
 		{
 			case ValueKind.FieldBinding:
@@ -60,7 +60,7 @@ internal sealed class FieldBinding : UnsupportedVariant
 		FieldBinding request = new FieldBinding();
 		request.SetValue2(this.ps);
 		request.SetFieldInfo(this.fieh);
-		request.tl(this.tl());
+		request.Tag(this.Tag());
 		return request;
 	}
 	

@@ -42,7 +42,7 @@ internal sealed class IntValue : ValueNode
 	{
 		IntValue bit = new IntValue();
 		bit.Value(_value);
-		bit.SetDescription(GetDescription());
+		bit.Tag(Tag());
 		return bit;
 	}
 
@@ -53,11 +53,11 @@ internal sealed class IntValue : ValueNode
 
 	public override ValueNode Assign(ValueNode valueBase)
 	{
-		SetDescription(valueBase.GetDescription());
+		Tag(valueBase.Tag());
 		switch (valueBase.Kind())
 		{
 			case ValueKind.Bool:
-				Value(Convert.ToByte(((BoolNode)valueBase).GetValue()));
+				Value(Convert.ToByte(((BoolNode)valueBase).Value()));
 				break;
 			case ValueKind.Byte:
 				Value(((ByteVariant) valueBase).GetByte());
@@ -69,7 +69,7 @@ internal sealed class IntValue : ValueNode
 				Value(((IntValue) valueBase).Value());
 				break;
 			case ValueKind.Double:
-				Value((int)((DoubleVariant)valueBase).GetValue());
+				Value((int)((DoubleVariant)valueBase).Value());
 				break;
 			case ValueKind.UInt16:
 				Value(((UInt16Variant) valueBase).GetValue());
@@ -78,7 +78,7 @@ internal sealed class IntValue : ValueNode
 				Value(Convert.ToInt32(((LongValue) valueBase).Value()));
 				break;
 			case ValueKind.DateTime:
-				Value(Convert.ToInt32(((DateTimeVariant)valueBase).GetValue()));
+				Value(Convert.ToInt32(((DateTimeVariant)valueBase).Value()));
 				break;
 			case ValueKind.Object:
 				Value(Convert.ToInt32(((ObjectValue)valueBase).GetValue()));
@@ -87,19 +87,19 @@ internal sealed class IntValue : ValueNode
 				Value((int)(IntPtr)((PointerValue)valueBase).Value());
 				break;
 			case ValueKind.UIntPtr:
-				Value((int)(uint)(UIntPtr)((UIntPtrVariant)valueBase).GetValue());
+				Value((int)(uint)(UIntPtr)((UIntPtrVariant)valueBase).Value());
 				break;
 			case ValueKind.Float:
-				Value((int)((FloatNode)valueBase).GetValue());
+				Value((int)((FloatNode)valueBase).Value());
 				break;
 			case ValueKind.Number:
-				Value((int)((DoubleNode)valueBase).GetValue());
+				Value((int)((DoubleNode)valueBase).Value());
 				break;
 			case ValueKind.UInt64:
 				Value((int)((UInt64Variant)valueBase).Value());
 				break;
 			case ValueKind.Decimal:
-				Value((int)((DecimalVariant) valueBase).GetValue());
+				Value((int)((DecimalVariant) valueBase).Value());
 				break;
 			case ValueKind.None:
 			case ValueKind.NoValue:

@@ -17,7 +17,7 @@ internal sealed class LongValue : ValueNode
 		longValue = value;
 	}
 
-	public override object BoxedValue()
+	public override object GetBoxedValue()
 	{
 		return Value();
 	}

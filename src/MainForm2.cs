@@ -1857,11 +1857,11 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                AttachPanel(new ChannelSetPanel()).ehe(Document, Document.ConnectionState().ModelCode);
+                AttachPanel(new ChannelSetPanel()).LoadSettings(Document, Document.ConnectionState().ModelCode);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((ChannelSetPanel)panel).ehe(Document, Document.ConnectionState().ModelCode);
+            ((ChannelSetPanel)panel).LoadSettings(Document, Document.ConnectionState().ModelCode);
         }
         else if (key == Str(1686935034))
         {
@@ -1887,11 +1887,11 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                AttachPanel(new DeviceInfoPanel2()).cmp(Document.GpsConfig(), Document.ConnectionState());
+                AttachPanel(new DeviceInfoPanel2()).LoadSettings(Document.GpsConfig(), Document.ConnectionState());
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((DeviceInfoPanel2)panel).cmp(Document.GpsConfig(), Document.ConnectionState());
+            ((DeviceInfoPanel2)panel).LoadSettings(Document.GpsConfig(), Document.ConnectionState());
         }
         else if (key == Str(1686899187))
         {
@@ -1917,11 +1917,11 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                AttachPanel(new ScanListPanel()).flf(Document.WorkAlone());
+                AttachPanel(new ScanListPanel()).LoadSettings(Document.WorkAlone());
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((ScanListPanel)panel).flf(Document.WorkAlone());
+            ((ScanListPanel)panel).LoadSettings(Document.WorkAlone());
         }
         else if (key == Str(1686936220))
         {
@@ -1949,11 +1949,11 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                AttachPanel(new OptionPanel()).cso(Document);
+                AttachPanel(new OptionPanel()).LoadSettings(Document);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((OptionPanel)panel).cso(Document);
+            ((OptionPanel)panel).LoadSettings(Document);
         }
         else if (key == Str(1686922955))
         {
@@ -1970,11 +1970,11 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                AttachPanel(new VersionPanel()).jor(Document.RoamBasic());
+                AttachPanel(new VersionPanel()).LoadSettings(Document.RoamBasic());
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((VersionPanel)panel).jor(Document.RoamBasic());
+            ((VersionPanel)panel).LoadSettings(Document.RoamBasic());
         }
         else if (key == Str(1686921848))
         {
@@ -2109,13 +2109,13 @@ public sealed class MainForm2 : Form
         {
             if (panel == null)
             {
-                ZoneEditorPanel editor = AttachPanel(new ZoneEditorPanel());
+                AnalogChannelPanel editor = AttachPanel(new AnalogChannelPanel());
                 editor.Name = Str(1686931345);
-                editor.fzy(tn, Document);
+                editor.LoadChannel(tn, Document);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((ZoneEditorPanel)panel).fzy(tn, Document);
+            ((AnalogChannelPanel)panel).LoadChannel(tn, Document);
         }
         else if (key == Str(1686941694))
         {
@@ -2135,11 +2135,11 @@ public sealed class MainForm2 : Form
             {
                 ContactEditorPanel editor = AttachPanel(new ContactEditorPanel());
                 editor.Name = Str(1686941061);
-                editor.jgi(tn, Document);
+                editor.LoadChannel(tn, Document);
                 ShowPanelFor(tn.Name);
                 return;
             }
-            ((ContactEditorPanel)panel).jgi(tn, Document);
+            ((ContactEditorPanel)panel).LoadChannel(tn, Document);
         }
         else if (key == Str(1686945227))
         {
@@ -2253,11 +2253,11 @@ public sealed class MainForm2 : Form
                 }
                 else if (key == Str(1686931345))
                 {
-                    ((ZoneEditorPanel)panel).fzy(strName);
+                    ((AnalogChannelPanel)panel).SetChannelName(strName);
                 }
                 else
                 {
-                    ((ContactEditorPanel)panel).jgi(strName);
+                    ((ContactEditorPanel)panel).SetChannelName(strName);
                 }
             }
         }

@@ -90,7 +90,7 @@ internal sealed class MenuEntry : HandleFactory
     /// of item this is.
     /// </summary>
     [SpecialName]
-    public override ItemKind GetKind()
+    public override ItemKind GetItemKind()
     {
         return ItemKind.Menu;
     }

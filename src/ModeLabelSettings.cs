@@ -5,7 +5,7 @@ internal sealed class ModeLabelSettings : HandleFactory
 {
     private string _text;
 
-    public override ItemKind GetfrmProp_Type()
+    public override ItemKind GetItemKind()
     {
         return ItemKind.PROP_DMRMODE_ALIASID;
     }

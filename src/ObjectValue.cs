@@ -15,22 +15,22 @@ internal sealed class ObjectValue : ValueNode
         this.value = value;
     }
 
-    public override object Value
-    { get { return GetValue(); } }
+    public override object GetBoxedValue()
+    { return GetValue(); }
 
     public override void SetValue(object value)
     {
         SetValue3(value);
     }
 
-    public override ValueKind Kind
-    { get { return ValueKind.Object; } }
+    public override ValueKind Kind()
+    { return ValueKind.Object; }
 
     public override ValueNode Assign(ValueNode src)
     {
-        // The tl value is copied before the payload so the result matches src in both parts.
-        this.tl(src.tl());
-        this.SetValue3(src.Value);
+        // The tag is copied before the payload so the result matches src in both parts.
+        this.Tag(src.Tag());
+        this.SetValue3(src.GetBoxedValue());
 
         return (this);
     }
@@ -40,7 +40,7 @@ internal sealed class ObjectValue : ValueNode
         // Clone shares the same payload object, not a deep copy.
         ObjectValue copy = new ObjectValue();
         copy.SetValue3(value);
-        copy.tl(this.tl());
+        copy.Tag(this.Tag());
 
         return copy;
     }

@@ -36,7 +36,7 @@ internal sealed class PayloadRecord : UnsupportedVariant
 	/// 数据类型
 	/// </summary>
 	/// <returns></returns>
-	public override ValueKind GetKind()
+	public override ValueKind Kind()
 	{
 		return ValueKind.Record;
 	}
@@ -47,10 +47,10 @@ internal sealed class PayloadRecord : UnsupportedVariant
 	/// <returns></returns>
 	public override ValueNode Assign( ValueNode srcAttribute )
 	{
-		// The Id is copied before the kind check, so a failed Assign still leaves the source Id on
+		// The tag is copied before the kind check, so a failed Assign still leaves the source tag on
 		// this object.
-		this.SetId( srcAttribute.GetId() );
-		if (srcAttribute.GetKind() == ValueKind.Record)
+		this.Tag( srcAttribute.Tag() );
+		if (srcAttribute.Kind() == ValueKind.Record)
 		{
 			// Stores the same ValueNode reference as the source. The two records share one
 			// underlying node.
@@ -58,7 +58,7 @@ internal sealed class PayloadRecord : UnsupportedVariant
 		}
 		else
 		{
-			// Only another Record can be assigned. Any other kind throws after the Id has already
+			// Only another Record can be assigned. Any other kind throws after the tag has already
 			// changed.
 			throw new ArgumentOutOfRangeException();
 		}
@@ -73,7 +73,7 @@ internal sealed class PayloadRecord : UnsupportedVariant
 		PayloadRecord myAttribute = new PayloadRecord();
 		// Shallow clone: the new node refers to the same record object as this one.
 		myAttribute.SetRecord( this.GetRecord() );
-		myAttribute.SetId( this.GetId() );
+		myAttribute.Tag( this.Tag() );
 		return myAttribute;
 	}
 	#endregion

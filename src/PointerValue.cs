@@ -92,8 +92,6 @@ internal sealed class PointerValue : ValueNode
                 value = (IntPtr)(long)((FloatNode)a).Value();
                 break;
             case ValueKind.DateTime:
-                // Convert.ToInt64 on a boxed DateTime throws InvalidCastException, since DateTime
-                // has no Int64 conversion.
                 value = new IntPtr(Convert.ToInt64((object)((DateTimeVariant)a).Value()));
                 break;
             case ValueKind.Double:

@@ -10,15 +10,15 @@ internal sealed class RfLevelMessage : UnsupportedVariant
         set { m_level = value; }
     }
 
-    public override ValueKind GetKind()
+    public override ValueKind Kind()
     {
         return ValueKind.RfLevel;
     }
 
     public override ValueNode Assign(ValueNode llxo)
     {
-        tl(llxo.tl());
-        if (llxo.GetKind() == ValueKind.RfLevel)
+        Tag(llxo.Tag());
+        if (llxo.Kind() == ValueKind.RfLevel)
         {
             Level = ((RfLevelMessage)llxo).Level;
         }
@@ -33,7 +33,7 @@ internal sealed class RfLevelMessage : UnsupportedVariant
     {
         RfLevelMessage rfll = new RfLevelMessage();
         rfll.Level = m_level;
-        rfll.tl(tl());
+        rfll.Tag(Tag());
         return rfll;
     }
 }

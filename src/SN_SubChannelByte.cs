@@ -35,7 +35,7 @@ internal sealed class SN_SubChannelByte : er
 		indexValues = value;
 	}
 
-	public override object GetElement()
+	public override object GetBoxedValue()
 	{
 		// The element is read through the shared array at the stored multi-dimensional index, so
 		// the node holds no value of its own.
@@ -43,7 +43,7 @@ internal sealed class SN_SubChannelByte : er
 		return result;
 	}
 
-	public override void SetElement(object value)
+	public override void SetValue(object value)
 	{
 		this.GetArrayValues().SetValue(value, this.GetIndexValues());
 	}
@@ -57,19 +57,19 @@ internal sealed class SN_SubChannelByte : er
 		copy.SetArrayValues(this.GetArrayValues());
 		copy.SetIndexValues(this.GetIndexValues());
 		copy.dee(dee());
-		copy.tl(this.tl());
+		copy.Tag(this.Tag());
 		return copy;
 	}
 
-	public override ValueKind GetKind()
+	public override ValueKind Kind()
 	{
 		return ValueKind.ModelSN_SubChannelByte;
 	}
 	
-	public override ValueNode CopyFrom(ValueNode source)
+	public override ValueNode Assign(ValueNode source)
 	{
-		this.tl(source.tl());
-		ValueKind dt = source.GetKind();
+		this.Tag(source.Tag());
+		ValueKind dt = source.Kind();
 		if (dt == ValueKind.ModelSN_SubChannelByte)
 		{
 			SN_SubChannelByte sn = (SN_SubChannelByte)source;

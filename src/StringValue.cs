@@ -31,9 +31,9 @@ internal sealed class StringValue : ValueNode
 
 	public override ValueNode Assign(ValueNode P_0)
 	{
-		base.Key(P_0.Key());
+		base.Tag(P_0.Tag());
 		// Only a string node or an object node wrapping a string is accepted; any other kind
-		// throws, and the key has already been copied by then.
+		// throws, and the tag has already been copied by then.
 		switch (P_0.Kind())
 		{
 		default:
@@ -49,13 +49,13 @@ internal sealed class StringValue : ValueNode
 	}
 
 	/// <summary>
-	/// The copy carries the same text and key, so the clone is a separate node with equal content.
+	/// The copy carries the same text and tag, so the clone is a separate node with equal content.
 	/// </summary>
 	public override ValueNode Clone()
 	{
 		StringValue stringValue = new StringValue();
 		stringValue.Text(this.text);
-		stringValue.Key(base.Key());
+		stringValue.Tag(base.Tag());
 		return stringValue;
 	}
 }

@@ -102,7 +102,7 @@ namespace RadioStandIn
 				catch (Exception ex)
 				{
 					Console.Error.WriteLine(ex);
-					reply = Frame(COMMON_RSP, new byte[] { n > 4 ? request[4] : (byte)0, Refused, 0, 0 });
+					reply = Common(n > 4 ? request[4] : (byte)0, Refused);
 				}
 				socket.SendTo(reply, from);
 			}
@@ -270,7 +270,7 @@ namespace RadioStandIn
 					}
 					return Stored(Frame(DB_OPER_RSP, DbReply(id, 2, 0, 0, 0)));
 				case 3:
-					if (count == 0 || data.Length % count != 0)
+					if (count == 0 || data.Length == 0 || data.Length % count != 0)
 					{
 						return Frame(DB_OPER_RSP, DbReply(id, 2, Refused, 0, 0));
 					}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The top byte of a tagged value, kept in place (see TagExtractor).
+/// </summary>
+internal enum ValueTag
+{
+}

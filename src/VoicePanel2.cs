@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using TD930DT_Model;
+
+/// <summary>
+/// The page of the Cs voice node. The program edits no field of CS_DBT_VOICE, so the page holds no
+/// controls.
+/// </summary>
+public sealed class VoicePanel2 : UserControl
+{
+	public VoicePanel2(CS_DBT_VOICE voice, DeviceDescriptor transport)
+	{
+		// ProgramEditorForm finds the page again by this name, the key of its tree node.
+		Name = StringResolver.GetString(1687013875);
+	}
+}

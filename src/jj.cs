@@ -1,0 +1,6 @@
+/// <summary>
+/// Target of a TimingSettings entry.
+/// </summary>
+internal sealed class jj
+{
+}
