@@ -5,11 +5,6 @@ internal sealed class CharNode : ValueNode
 {
 	private char value;
 
-	public char Value()
-	{
-		return value;
-	}
-
 	public override object GetBoxedValue()
 	{
 		return value;
