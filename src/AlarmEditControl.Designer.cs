@@ -196,7 +196,7 @@ partial class AlarmEditControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tlpCtrl);
-        this.Name = "CtrlDBTAlarm";
+        this.Name = StringResolver.GetString(1686907169);
         this.Size = new System.Drawing.Size(535, 433);
         this.Load += new System.EventHandler(this.CtrlDBTAlarm_Load);
         this.Validated += CtrlDBTAlarm_Validated;

@@ -488,7 +488,7 @@ public sealed class AlarmEditorControl : UserControl
             }
         }
 
-        ((ProgramEditorForm)this.ParentForm).UpdateNodeTag(txtAlarmName.Text.Trim(), "Id : " + curDAlarm.ucDAlarmId.ToString(), curDAlarm);
+        ((ProgramEditorForm)this.ParentForm).UpdateNodeTag(txtAlarmName.Text.Trim(), StringResolver.GetString(1687011717) + StringResolver.GetString(1686948076) + curDAlarm.ucDAlarmId.ToString(), curDAlarm);
     }
     #endregion
     #endregion

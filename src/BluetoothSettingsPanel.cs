@@ -197,7 +197,7 @@ public sealed class BluetoothSettingsPanel : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tlpMAIN);
-        this.Name = "DT_BLUETOOTH_DataCtrl";
+        this.Name = StringResolver.GetString(1686932979);
         this.Size = new System.Drawing.Size(481, 108);
         this.Load += new System.EventHandler(this.DT_BLUETOOTH_DataCtrl_Load);
         this.Validated += new System.EventHandler(this.DT_BLUETOOTH_DataCtrl_Validated);

@@ -528,7 +528,7 @@ public sealed class ContactListControl3 : System.Windows.Forms.UserControl
         this.Controls.Add(this.cbxSel);
         this.Controls.Add(this.dgvContacts);
         this.Controls.Add(this.panel1);
-        this.Name = "ContactListControl3";
+        this.Name = StringResolver.GetString(1686912606);
         this.Size = new System.Drawing.Size(1008, 471);
         this.Load += new System.EventHandler(this.ContactListControl3_Load);
         ((System.ComponentModel.ISupportInitialize)(this.dgvContacts)).EndInit();

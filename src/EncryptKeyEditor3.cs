@@ -729,7 +729,7 @@ public sealed class EncryptKeyEditor3 : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.mainPanel);
-        this.Name = "EncryptKeyEditor3";
+        this.Name = StringResolver.GetString(1686907387);
         this.Size = new System.Drawing.Size(874, 418);
         this.Load += new System.EventHandler(this.EncryptKeyEditor3_Load);
         this.Validating += new System.ComponentModel.CancelEventHandler(this.EncryptKeyEditor3_Validating);

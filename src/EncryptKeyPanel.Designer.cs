@@ -209,7 +209,7 @@ sealed partial class EncryptKeyPanel
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tableLayoutPanel1);
-        this.Name = "EncryptKeyPanel";
+        this.Name = StringResolver.GetString(1686907146);
         this.Size = new System.Drawing.Size(909, 418);
         this.Load += new System.EventHandler(this.MultiLanguageChanged);
         this.Validating += new System.ComponentModel.CancelEventHandler(this.EditControl_Validating);

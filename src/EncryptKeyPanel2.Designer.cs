@@ -211,7 +211,7 @@ partial class EncryptKeyPanel2
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.m_tlpUpper);
-        this.Name = "CcsAesSet";
+        this.Name = StringResolver.GetString(1686907155);
         this.Size = new System.Drawing.Size(892, 418);
         this.Load += new System.EventHandler(this.Dbt_AesSet_Load);
         this.Validating += new System.ComponentModel.CancelEventHandler(this.CcsAesSet_Validating);

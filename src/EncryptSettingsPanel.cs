@@ -145,7 +145,7 @@ public sealed class EncryptSettingsPanel : UserControl
 		this.AutoScaleDimensions = new SizeF(6f, 12f);
 		this.AutoScaleMode = AutoScaleMode.Font;
 		this.Controls.Add(this.tlpMain);
-		this.Name = "EncryptKeySettingsPanel";
+		this.Name = StringResolver.GetString(1686907331);
 		this.Size = new Size(874, 418);
 		base.Load += new EventHandler(this.EncryptSettingsPanel_Load);
 		base.Validating += new CancelEventHandler(this.EncryptSettingsPanel_Validating);

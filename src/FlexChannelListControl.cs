@@ -670,7 +670,7 @@ public sealed class FlexChannelListControl : UserControl
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.Controls.Add(tlpFlexChannels);
-		base.Name = "FlexCoding";
+		base.Name = StringResolver.GetString(1686907799);
 		base.Size = new System.Drawing.Size(874, 418);
 		base.Load += FlexChannelListControl_Load;
 		base.Validating += FlexChannelListControl_Validating;

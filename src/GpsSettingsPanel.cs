@@ -556,7 +556,7 @@ public sealed class GpsSettingsPanel : System.Windows.Forms.UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tlpCtrlOptionGps);
-        this.Name = "ctrlOption_GPS";
+        this.Name = StringResolver.GetString(1687012420);
         this.Size = new System.Drawing.Size(501, 234);
         this.Load += new System.EventHandler(this.GpsSettingsPanel_Load);
         this.Validated += new System.EventHandler(this.GpsSettingsPanel_Validated);

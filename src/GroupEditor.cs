@@ -186,7 +186,7 @@ public sealed class GroupEditor : UserControl
 				}
 			}
 		}
-		((ProgramEditorForm)ParentForm).UpdateNodeTag(nameTextBox.Text.Trim(), StringResolver.GetString(1686908255) + group.ucGroupID, group);
+		((ProgramEditorForm)ParentForm).UpdateNodeTag(nameTextBox.Text.Trim(), StringResolver.GetString(1686908380) + StringResolver.GetString(1686948076) + group.ucGroupID, group);
 	}
 
 	private void AddButton_Click(object sender, EventArgs e)

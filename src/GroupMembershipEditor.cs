@@ -381,7 +381,7 @@ public sealed class GroupMembershipEditor : System.Windows.Forms.UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.panel1);
-        this.Name = "GroupMembershipEditor";
+        this.Name = StringResolver.GetString(1686908021);
         this.Size = new System.Drawing.Size(757, 442);
         this.Load += new System.EventHandler(this.GroupMembershipEditor_Load);
         this.Validated += new System.EventHandler(this.GroupMembershipEditor_Validated);

@@ -392,13 +392,13 @@ public sealed class ProgramEditorForm : Form
 	}
 
 	/// <summary>
-	/// Node Name is a key prefix plus the alarm id. GetNodeKey cuts the name back to the prefix for
-	/// dispatch, so every alarm node maps to the same handler.
+	/// Node Name is the dispatch key, the separator and the alarm id. GetNodeKey cuts the name back
+	/// to the key, so every alarm node maps to the same handler.
 	/// </summary>
 	private TreeNode AddDigitalAlarmNode(TreeNode parent, NS_DBT_DALARM alarm)
 	{
 		TreeNode treeNode = new TreeNode(alarm.strAlarmName);
-		treeNode.Name = StringResolver.GetString(1687011834) + alarm.ucDAlarmId.ToString();
+		treeNode.Name = StringResolver.GetString(1687011717) + StringResolver.GetString(1686948076) + alarm.ucDAlarmId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = alarm;
@@ -419,7 +419,7 @@ public sealed class ProgramEditorForm : Form
 	private TreeNode AddAnalogAlarmNode(TreeNode parent, NS_DBT_AALARM alarm)
 	{
 		TreeNode treeNode = new TreeNode(alarm.strAlarmName);
-		treeNode.Name = StringResolver.GetString(1687014620) + alarm.ucAAlarmId.ToString();
+		treeNode.Name = StringResolver.GetString(1687015197) + StringResolver.GetString(1686948076) + alarm.ucAAlarmId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = alarm;
@@ -437,13 +437,13 @@ public sealed class ProgramEditorForm : Form
 	}
 
 	/// <summary>
-	/// Same naming scheme as alarms: prefix plus ucScanId. The Tag holds the list object that the
-	/// editor panel binds to.
+	/// Same naming scheme as alarms: key, separator and ucScanId. The Tag holds the list object
+	/// that the editor panel binds to.
 	/// </summary>
 	private TreeNode AddScanNode(TreeNode parent, NS_DBT_SCAN_LIST scan)
 	{
 		TreeNode treeNode = new TreeNode(scan.strScanName);
-		treeNode.Name = StringResolver.GetString(1687012226) + scan.ucScanId.ToString();
+		treeNode.Name = StringResolver.GetString(1687011961) + StringResolver.GetString(1686948076) + scan.ucScanId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = scan;
@@ -475,7 +475,7 @@ public sealed class ProgramEditorForm : Form
 	private TreeNode AddRxGroupNode(TreeNode parent, NS_DBT_RXGROUP group)
 	{
 		TreeNode treeNode = new TreeNode(group.strRXName);
-		treeNode.Name = StringResolver.GetString(1687011627) + group.ucRglId.ToString();
+		treeNode.Name = StringResolver.GetString(1687011615) + StringResolver.GetString(1686948076) + group.ucRglId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = group;
@@ -576,9 +576,9 @@ public sealed class ProgramEditorForm : Form
 	private TreeNode AddZoneNode(TreeNode parent, NS_DBT_ZONE zone)
 	{
 		TreeNode treeNode = new TreeNode(zone.strZoneName);
-		// The zone id is appended without a separator-based lookup, so OnZoneSelected must build
-		// the key in exactly this form.
-		treeNode.Name = StringResolver.GetString(1687018348) + zone.ucZoneId;
+		// OnZoneSelected finds the node by this name, so it must build the name in exactly this
+		// form.
+		treeNode.Name = StringResolver.GetString(1687012703) + StringResolver.GetString(1686948076) + zone.ucZoneId;
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = zone;
@@ -708,12 +708,13 @@ public sealed class ProgramEditorForm : Form
 	}
 
 	/// <summary>
-	/// Same naming as the other list entries: prefix plus ucGroupID. Flag 4 offers delete only.
+	/// Same naming as the other list entries: key, separator and ucGroupID. Flag 4 offers delete
+	/// only.
 	/// </summary>
 	private TreeNode AddGroupNode(TreeNode parent, CS_DBT_GROUP group)
 	{
 		TreeNode treeNode = new TreeNode(group.strGroupName);
-		treeNode.Name = StringResolver.GetString(1686908255) + group.ucGroupID.ToString();
+		treeNode.Name = StringResolver.GetString(1686908380) + StringResolver.GetString(1686948076) + group.ucGroupID.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = group;
@@ -3161,16 +3162,16 @@ public sealed class ProgramEditorForm : Form
 	{
 		NS_DBT_CHANNEL channel = e.Channel();
 		TreeNode treeNode = e.Node();
-		string text = StringResolver.GetString(1687018424) + channel.usChId.ToString();
+		string text = StringResolver.GetString(1687015330) + StringResolver.GetString(1686948076) + channel.usChId.ToString();
 		if (channel.ucChType == 1)
 		{
-			text = StringResolver.GetString(1687018374) + channel.usChId.ToString();
+			text = StringResolver.GetString(1687014408) + StringResolver.GetString(1686948076) + channel.usChId.ToString();
 		}
 		else
 		{
 			if (channel.ucChType == 2)
 			{
-				text = StringResolver.GetString(1687018092) + channel.usChId.ToString();
+				text = StringResolver.GetString(1687015409) + StringResolver.GetString(1686948076) + channel.usChId.ToString();
 			}
 		}
 		TreeNode treeNode2 = this.FindChildNode(treeNode, text);
@@ -3187,7 +3188,7 @@ public sealed class ProgramEditorForm : Form
 	{
 		NS_DBT_ZONE zone = e.GetZone();
 		TreeNode treeNode = e.GetNode();
-		string str = StringResolver.GetString(1687018348) + zone.ucZoneId;
+		string str = StringResolver.GetString(1687012703) + StringResolver.GetString(1686948076) + zone.ucZoneId;
 		TreeNode treeNode2 = this.FindChildNode(treeNode, str);
 		if (treeNode2 != null)
 		{

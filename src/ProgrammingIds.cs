@@ -93,7 +93,16 @@ public sealed partial class ProgrammingIds
 		/// <summary>
 		/// One past the highest ID, for use as a count or upper bound; it names no record.
 		/// </summary>
-		CPS_DB_ID_NUM = 0x52
+		CPS_DB_ID_NUM = 0x52,
+		/// <summary>
+		/// Bounds of the RF panel groups that RfTransmitPanel compares against; they lie past the
+		/// record IDs and name no record.
+		/// </summary>
+		AT_SSB = 0x53,
+		AT_AM = 0x54,
+		PDT_PAON = 0x55,
+		DMR_48_PA = 0x56,
+		THREELINE_METHOD = 0x57
 	}
 
 	/// <summary>

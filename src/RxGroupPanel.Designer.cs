@@ -146,7 +146,7 @@ public sealed class RxGroupPanel : UserControl
                 break;
             }
         }
-        ((ProgramEditorForm)this.ParentForm).UpdateNodeTag(textBox_RegionName.Text.Trim(), "区域组 " + nsGroup.ucRglId.ToString(), nsGroup);
+        ((ProgramEditorForm)this.ParentForm).UpdateNodeTag(textBox_RegionName.Text.Trim(), StringResolver.GetString(1687011615) + StringResolver.GetString(1686948076) + nsGroup.ucRglId.ToString(), nsGroup);
     }
     /// <summary>
     /// 事件：未加入组合的区域名称列表
@@ -464,7 +464,7 @@ public sealed class RxGroupPanel : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tableLayoutPanel1);
-        this.Name = "SZ521GroupInfomationPannel";
+        this.Name = StringResolver.GetString(1687011615);
         this.Size = new System.Drawing.Size(703, 442);
         this.Load += new System.EventHandler(this.SZ521GroupInfomationPannel_Load);
         this.Validated += new System.EventHandler(this.SZ521GroupInfomationPannel_Validated);

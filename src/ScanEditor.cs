@@ -343,7 +343,7 @@ public sealed class ScanEditor : UserControl
                 }
             }
         }
-        ((ProgramEditorForm)ParentForm).UpdateNodeTag(nameTextBox.Text.Trim(), StringResolver.GetString(1687012226) + scan.ucScanId.ToString(),scan);
+        ((ProgramEditorForm)ParentForm).UpdateNodeTag(nameTextBox.Text.Trim(), StringResolver.GetString(1687011961) + StringResolver.GetString(1686948076) + scan.ucScanId.ToString(),scan);
     }
 
     ///<summary>

@@ -714,7 +714,7 @@ partial class SettingsPanel
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.layoutPanel);
-        this.Name = "_CtrlConfig";
+        this.Name = StringResolver.GetString(1687015130);
         this.Size = new System.Drawing.Size(540, 704);
         this.Load += new System.EventHandler(this.SettingsPanel_Load);
         this.Validated += new System.EventHandler(this.SettingsPanel_Validated);

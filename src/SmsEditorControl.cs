@@ -269,7 +269,7 @@ public sealed class SmsEditorControl : UserControl
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         AutoScaleMode = AutoScaleMode.Font;
         Controls.Add(m8_DataGridView);
-        Name = "M8_Text";
+        Name = StringResolver.GetString(1686912544);
         Size = new System.Drawing.Size(297, 283);
         Load += M8_Text_Load;
         Validated += Save;

@@ -495,7 +495,7 @@ public sealed class StatusGridControl : UserControl
 		AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 		AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		Controls.Add(layoutPanel);
-		Name = "AlertWindow02";
+		Name = StringResolver.GetString(1686909357);
 		Size = new System.Drawing.Size(874, 418);
 		base.Load += new System.EventHandler(OnControlLoad);
 		base.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);

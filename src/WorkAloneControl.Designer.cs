@@ -191,7 +191,7 @@ partial class WorkAloneControl
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.Controls.Add(this.TableLayout_UC_WorkAlone);
-		this.Name = "UC_WorkAlone";
+		this.Name = StringResolver.GetString(1687012946);
 		this.Size = new System.Drawing.Size(404, 348);
 		this.Load += new System.EventHandler(this.UC_WorkAlone_Load);
 		this.Validated += new System.EventHandler(this.WorkAloneControl_Validated);
