@@ -429,7 +429,7 @@ public sealed class ContactListControl2 : UserControl
             available, 
             ((ProgramEditorForm)this.ParentForm).Project,
             0,
-            DeviceProgrammingIds.ContactMode.Digital);
+            DeviceProgrammingIds.ContactMode.DigitalContact);
 
         if (dialog.ShowDialog() == DialogResult.OK)
         {

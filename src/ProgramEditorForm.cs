@@ -1439,7 +1439,7 @@ public sealed class ProgramEditorForm : Form
 			// The dialog may create at most as many groups as remain below the limit. For example,
 			// a limit of 32 with 30 groups gives 2.
 			int count = ProtocolLimits.BatchSize - this.Project.NsRxGroups().Count;
-			BulkCreateDialog dialog = new BulkCreateDialog(count, this.Project, 0, DeviceProgrammingIds.ContactMode.Rx);
+			BulkCreateDialog dialog = new BulkCreateDialog(count, this.Project, 0, DeviceProgrammingIds.ContactMode.RxGroup);
 			// The dialog returns its results in the static RxGroupList. That list is cleared after
 			// use so the next bulk run does not add them again.
 			if (dialog.ShowDialog() == DialogResult.OK && CodeplugHelpers.RxGroupList.Count > 0)
@@ -1757,7 +1757,7 @@ public sealed class ProgramEditorForm : Form
 			{
 				num = num2;
 			}
-			BulkCreateDialog dialog = new BulkCreateDialog(num, this.Project, 0, DeviceProgrammingIds.ContactMode.Rf);
+			BulkCreateDialog dialog = new BulkCreateDialog(num, this.Project, 0, DeviceProgrammingIds.ContactMode.Channel);
 			if (dialog.ShowDialog() == DialogResult.OK && CodeplugHelpers.ChannelList.Count > 0)
 			{
 				this.AddChannelsToZone(node, CodeplugHelpers.ChannelList, zone);

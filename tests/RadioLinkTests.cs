@@ -80,4 +80,18 @@ public class RadioLinkTests : IDisposable
 		Assert.Equal(data, parser.ParseDbOper(reply.ucnPara).ucnData);
 		Operate(ProtocolEnums.DeviceCommand.EXIT, 1);
 	}
+
+	[Fact]
+	public void EmptyUpdateStoresATableOfEmptyRecords()
+	{
+		Operate(ProtocolEnums.DeviceCommand.ENTER_WRITE, 1);
+		byte table = (byte)ProgrammingIds.DbIdentifier.CPS_DB_ID_UI;
+		CPS_FRAME reply = Exchange(ProtocolEnums.CommandCode.DB_OPER, 1, frames.BuildPayloadPacketMode3(table, 1, 0, 0, new byte[0]));
+		Assert.Equal(0, parser.ParseDbOper(reply.ucnPara).usRspPara);
+		reply = Exchange(ProtocolEnums.CommandCode.DB_OPER, 1, frames.BuildStatusPacket(table, 0));
+		CCP_RSP_DB_OPER read = parser.ParseDbOper(reply.ucnPara);
+		Assert.Equal(1, read.usRspPara);
+		Assert.Equal(0, read.usItemSize);
+		Operate(ProtocolEnums.DeviceCommand.EXIT, 1);
+	}
 }

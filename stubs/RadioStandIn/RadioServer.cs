@@ -238,7 +238,7 @@ namespace RadioStandIn
 					{
 						return Frame(DB_OPER_RSP, DbReply(id, 4, 0, 0, start));
 					}
-					int n = Math.Min(table.Records.Count - start, Math.Max(1, (MaxPayload - 8) / table.ItemSize));
+					int n = Math.Min(table.Records.Count - start, Math.Max(1, (MaxPayload - 8) / Math.Max(1, table.ItemSize)));
 					byte[] reply = DbReply(id, 4, n, table.ItemSize, start);
 					for (int i = 0; i < n; i++)
 					{
@@ -255,7 +255,7 @@ namespace RadioStandIn
 					return Stored(Frame(DB_OPER_RSP, DbReply(id, 2, 0, 0, 0)));
 				case 0:
 				case 1:
-					if (size == 0 || data.Length < count * size)
+					if (data.Length < count * size)
 					{
 						return Frame(DB_OPER_RSP, DbReply(id, 2, Refused, 0, 0));
 					}
@@ -270,20 +270,19 @@ namespace RadioStandIn
 					}
 					return Stored(Frame(DB_OPER_RSP, DbReply(id, 2, 0, 0, 0)));
 				case 3:
-					if (count == 0 || data.Length == 0 || data.Length % count != 0)
+					if (data.Length < count * size)
 					{
 						return Frame(DB_OPER_RSP, DbReply(id, 2, Refused, 0, 0));
 					}
-					size = data.Length / count;
 					if (id >= 0x30)
 					{
-						Merge(state.Table(id, size).Records, data, size, 4);
+						Merge(state.Table(id, size).Records, data, count, size, 4);
 					}
 					else
 					{
 						table = state.Table(id, size);
 						table.Records.Clear();
-						Merge(table.Records, data, size, 0);
+						Merge(table.Records, data, count, size, 0);
 					}
 					return Stored(Frame(DB_OPER_RSP, DbReply(id, 2, 0, 0, 0)));
 			}
@@ -304,7 +303,7 @@ namespace RadioStandIn
 			if (opt == 3)
 			{
 				byte[] data = Slice(p, 4, Math.Min(count * 12, p.Length - 4));
-				Merge(entries, data, 12, 8);
+				Merge(entries, data, data.Length / 12, 12, 8);
 				return Stored(Frame(RF_OPER_DT_RSP, new byte[] { 0, 2, 0, 0 }));
 			}
 			int n = Math.Min(entries.Count, (MaxPayload - 4) / 12);
@@ -350,14 +349,14 @@ namespace RadioStandIn
 		}
 
 		/// <summary>
-		/// Puts each entry of data in place of the stored entry with the same first keyLength bytes,
-		/// or adds it; keyLength 0 adds every entry.
+		/// Puts each of the count entries of data in place of the stored entry with the same first
+		/// keyLength bytes, or adds it; keyLength 0 adds every entry.
 		/// </summary>
-		private static void Merge(List<byte[]> entries, byte[] data, int size, int keyLength)
+		private static void Merge(List<byte[]> entries, byte[] data, int count, int size, int keyLength)
 		{
-			for (int offset = 0; offset + size <= data.Length; offset += size)
+			for (int i = 0; i < count; i++)
 			{
-				byte[] entry = Slice(data, offset, size);
+				byte[] entry = Slice(data, i * size, size);
 				int at = keyLength == 0 ? -1 : entries.FindIndex(e => Equal(e, entry, keyLength));
 				if (at < 0)
 				{
