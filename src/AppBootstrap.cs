@@ -1,8 +1,11 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
+using DP3800.Properties;
 
 /// <summary>
-/// The program's start: prepares Windows Forms and runs the main window.
+/// The program's start: prepares Windows Forms, the cipher, the language tables and the saved UDP
+/// address, then runs the main window.
 /// </summary>
 internal static class AppBootstrap
 {
@@ -10,5 +13,24 @@ internal static class AppBootstrap
 	{
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(false);
+		Prepare();
+		Application.Run(new MainForm());
+	}
+
+	/// <summary>
+	/// Everything the windows rely on before the first one opens.
+	/// </summary>
+	internal static void Prepare()
+	{
+		// Mono saves blank values for the settings not read in this process, so every setting is
+		// read once before anything saves them.
+		foreach (SettingsProperty property in Settings.Default.Properties)
+		{
+			object value = Settings.Default[property.Name];
+		}
+		CryptoProvider.Initialize();
+		LanguageManager.SelectLanguage();
+		DeviceConnection.SetIpAddress(Settings.Default.UDPIP);
+		DeviceConnection.SetPort((ushort)Settings.Default.UDPPORT);
 	}
 }

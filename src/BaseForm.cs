@@ -119,6 +119,11 @@ public abstract class BaseForm
 		return secondFlag;
 	}
 
+	public bool SupportsSecondaryMenu()
+	{
+		return secondFlag;
+	}
+
 	public bool isHaveBuldRectifier()
 	{
 		return thirdFlag;

@@ -7,7 +7,8 @@ using TD930_Model;
 
 public sealed class ChannelConfigurator
 {
-    private static double[] scaleValues;
+    // The analog subtone (CTCSS) frequencies in Hz; index 0 stands for no subtone.
+    private static double[] scaleValues = { 0, 67.0, 69.3, 71.9, 74.4, 77.0, 79.7, 82.5, 85.4, 88.5, 91.5, 94.8, 97.4, 100.0, 103.5, 107.2, 110.9, 114.8, 118.8, 123.0, 127.3, 131.8, 136.5, 141.3, 146.2, 151.4, 156.7, 159.8, 162.2, 165.5, 167.9, 171.3, 173.8, 177.3, 179.9, 183.5, 186.2, 189.9, 192.8, 196.6, 199.5, 203.5, 206.5, 210.7, 218.1, 225.7, 229.1, 233.6, 241.8, 250.3, 254.1 };
     private CodeplugBuilder builder = new CodeplugBuilder();
     private ContactManager contactManager = new ContactManager();
     private AlarmManager2 alarmManager = new AlarmManager2();
@@ -174,9 +175,8 @@ public sealed class ChannelConfigurator
     }
 
     /// <summary>
-    /// Index 0 of scaleValues is skipped. Each key is the value times ten. Example: 1.25 gives key
-    /// 12.5 formatted. scaleValues is never set in this class, so this throws if nothing else fills
-    /// it first.
+    /// Index 0 of scaleValues is skipped. Each key is the value times ten. Example: 67.0 gives key
+    /// 670 formatted.
     /// </summary>
     public IList<ListItem> GetScaleItems()
     {

@@ -59,6 +59,41 @@ public sealed partial class FeatureOptions
         return receiveOptions;
     }
 
+    public FeatureOptions.BodyOptions2 NsFunction()
+    {
+        return bodyOptions;
+    }
+
+    public FeatureOptions.BodyOptions2 GetFunctionGroup()
+    {
+        return bodyOptions;
+    }
+
+    public FeatureOptions.BodyOptions2 BasicParamFunction()
+    {
+        return bodyOptions;
+    }
+
+    public FeatureOptions.BodyOptions2 GetFunctionSupport()
+    {
+        return bodyOptions;
+    }
+
+    public FeatureOptions.HeaderOptions2 GetSettings()
+    {
+        return headerOptions;
+    }
+
+    public FeatureOptions.HeaderOptions2 SystemFunction
+    {
+        get { return headerOptions; }
+    }
+
+    public FeatureOptions.BodyOptions2.DozenBodyOptions ChannelFunction
+    {
+        get { return bodyOptions.khu(); }
+    }
+
     public sealed partial class ReceiveOptions2
     {
         public FeatureOptions.ReceiveOptions2.SingleFlagOptions khn()
@@ -304,6 +339,26 @@ public sealed partial class FeatureOptions
             return singleBodyToggle;
         }
 
+        public FeatureOptions.BodyOptions2.PairBodyOptions GetGeneralFunction()
+        {
+            return pairBodyOptions;
+        }
+
+        public FeatureOptions.BodyOptions2.SingleBodyOption EnableFun()
+        {
+            return singleBodyOption;
+        }
+
+        public FeatureOptions.BodyOptions2.DozenBodyOptions GetChannelFunctionSupport()
+        {
+            return dozenBodyOptions;
+        }
+
+        public FeatureOptions.BodyOptions2.DozenBodyOptions Zone()
+        {
+            return dozenBodyOptions;
+        }
+
         private void SetOptions(FeatureOptions.BodyOptions2.PairHeaderFlags value)
         {
             pairHeaderFlags = value;
@@ -462,6 +517,49 @@ public sealed partial class FeatureOptions
                 return option12;
             }
 
+            /// <summary>
+            /// The zone width flag: set, a zone holds 16 channels, otherwise 32. Building, reading
+            /// and copying zones must all read this same option.
+            /// </summary>
+            public bool Model_UsbTypeFunction()
+            {
+                return option3;
+            }
+
+            public bool GetChannelNumber()
+            {
+                return option3;
+            }
+
+            public bool IsSupported()
+            {
+                return option3;
+            }
+
+            public bool SupportsDataConfirm()
+            {
+                return option4;
+            }
+
+            /// <summary>
+            /// The slot-selection option (the one the auto-slot list reads) as a mode number: 1 when
+            /// set, otherwise 0.
+            /// </summary>
+            public int GetSlotMode()
+            {
+                return option7 ? 1 : 0;
+            }
+
+            public bool SupportsPositionDisplay()
+            {
+                return option10;
+            }
+
+            public bool SupportsMaxHop()
+            {
+                return option11;
+            }
+
             private void SetOption1(bool value)
             {
                 option1 = value;
@@ -539,6 +637,11 @@ public sealed partial class FeatureOptions
         public sealed partial class SingleBodyOption
         {
             public bool dmw()
+            {
+                return option;
+            }
+
+            public bool IsEnable()
             {
                 return option;
             }
@@ -708,6 +811,25 @@ public sealed partial class FeatureOptions
             return singleFlag;
         }
 
+        public FeatureOptions.HeaderOptions2.SingleHeaderToggle Gpio()
+        {
+            return singleToggle;
+        }
+
+        /// <summary>
+        /// The GPIO option: it also decides whether the first layout's PD table carries the GPIO
+        /// record or the upend record.
+        /// </summary>
+        public FeatureOptions.HeaderOptions2.SingleHeaderToggle Dmr
+        {
+            get { return singleToggle; }
+        }
+
+        public FeatureOptions.HeaderOptions2.PairHeaderOptions GetGps()
+        {
+            return pairOptions;
+        }
+
         private void SetOptions(FeatureOptions.HeaderOptions2.NonaHeaderOptions value)
         {
             nonaOptions = value;
@@ -776,6 +898,16 @@ public sealed partial class FeatureOptions
 
         public sealed partial class SingleHeaderToggle
         {
+            public bool IsSupported()
+            {
+                return option;
+            }
+
+            public bool AllowDualDmr
+            {
+                get { return option; }
+            }
+
             private void SetOption(bool value)
             {
                 option = value;
@@ -872,6 +1004,11 @@ public sealed partial class FeatureOptions
 
         public sealed partial class PairHeaderOptions
         {
+            public bool IsSupported()
+            {
+                return option1;
+            }
+
             private void SetOption1(bool value)
             {
                 option1 = value;
@@ -993,5 +1130,19 @@ public sealed partial class FeatureOptions
                 option = value;
             }
         }
+    }
+}
+
+/// <summary>
+/// PairBodyOptions is not partial, so its second name is given here.
+/// </summary>
+public static class PairBodyOptionsExtensions
+{
+    /// <summary>
+    /// The same option that adds the virtual cluster table, whose belong group the contacts use.
+    /// </summary>
+    public static bool IsBelongGroupEnabled(this FeatureOptions.BodyOptions2.PairBodyOptions options)
+    {
+        return options.dlr();
     }
 }

@@ -1358,7 +1358,7 @@ public sealed class ProgramEditorForm : Form
 			// The checker is responsible for clearing references and removing the alarm from the
 			// project. This form only updates the tree.
 			alarmRuleChecker.ClearAlarmAssignments(alarm.ucDAlarmId, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 		}
 	}
@@ -1389,7 +1389,7 @@ public sealed class ProgramEditorForm : Form
 		if (action == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686900318)])
 		{
 			alarmManager.RemoveAlarm(alarm.ucAAlarmId, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 		}
 	}
@@ -1419,7 +1419,7 @@ public sealed class ProgramEditorForm : Form
 		if (action == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686900318)])
 		{
 			channelPlanner.RemoveScanReferences(scan.ucScanId, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 		}
 	}
@@ -1465,7 +1465,7 @@ public sealed class ProgramEditorForm : Form
 		if (action == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686900318)])
 		{
 			rxGroupManager.RemoveGroupFromChannels(group.ucRglId, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 		}
 	}
@@ -1731,7 +1731,7 @@ public sealed class ProgramEditorForm : Form
 			// The manager removes the zone from the project. The neighbour captured above takes
 			// the selection.
 			zoneChannelManager.DeleteZone(zone.ucZoneId, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 			return;
 		}
@@ -1866,7 +1866,7 @@ public sealed class ProgramEditorForm : Form
 			// UpdateZone writes the shortened channel list back into the project's zone entry.
 			zoneChannelManager.UpdateZone(zone, this.Project);
 			node.Parent.Tag = zone;
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 			return;
 		}
@@ -1914,7 +1914,7 @@ public sealed class ProgramEditorForm : Form
 		if (action == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686900318)])
 		{
 			groupManager.RemoveGroup(group.ucGroupID, this.Project);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = treeNode;
 		}
 	}
