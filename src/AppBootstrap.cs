@@ -22,11 +22,11 @@ internal static class AppBootstrap
 	/// </summary>
 	internal static void Prepare()
 	{
-		// Mono saves blank values for the settings not read in this process, so every setting is
-		// read once before anything saves them.
+		// Mono saves blank values for the settings never assigned in this process, so every
+		// setting is assigned its own value before anything saves them.
 		foreach (SettingsProperty property in Settings.Default.Properties)
 		{
-			object value = Settings.Default[property.Name];
+			Settings.Default[property.Name] = Settings.Default[property.Name];
 		}
 		CryptoProvider.Initialize();
 		LanguageManager.SelectLanguage();

@@ -135,10 +135,22 @@ public sealed class ChannelListControl : UserControl
 		decimal txMhz = helpers.ComputeRatio((int)channel.ulTxFre, 1000000);
 		string txText = txMhz.ToString(StringResolver.GetString(1686959785));
 
-		channelGrid.Rows[e.RowIndex].Cells[0].Value = channel.strName;
-		channelGrid.Rows[e.RowIndex].Cells[1].Value = rxText;
-		channelGrid.Rows[e.RowIndex].Cells[2].Value = txText;
-		channelGrid.Rows[e.RowIndex].Cells[4].Value = GetChannelTypeText((DeviceProgrammingIds.ChannelType)channel.ucChType);
+		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[0], channel.strName);
+		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[1], rxText);
+		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[2], txText);
+		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[4], GetChannelTypeText((DeviceProgrammingIds.ChannelType)channel.ucChType));
+	}
+
+	/// <summary>
+	/// Mono repaints a cell on every assignment, even of an equal value, so assigning only a
+	/// changed value keeps the paint handler from repainting the grid without end.
+	/// </summary>
+	private static void SetCellValue(DataGridViewCell cell, object value)
+	{
+		if (!Equals(cell.Value, value))
+		{
+			cell.Value = value;
+		}
 	}
 
 	private void channelGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -141,19 +141,31 @@ public sealed class ContactListControl3 : System.Windows.Forms.UserControl
         Rectangle rectangle = new Rectangle(x, location.Y, this.dgvContacts.RowHeadersWidth - 4, bounds.Height);
         TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), this.dgvContacts.RowHeadersDefaultCellStyle.Font, rectangle, this.dgvContacts.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         CS_DBT_DMRCONTACT_LIST contact = (CS_DBT_DMRCONTACT_LIST)this.dgvContacts.Rows[e.RowIndex].DataBoundItem;
-        this.dgvContacts.Rows[e.RowIndex].Cells[1].Value = contact.strDMRName;
+        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[1], contact.strDMRName);
         // Refreshes callType and callNumber for this row; callNumber is shown when ucCallType is
         // 0, otherwise strPhoneId.
         this.contactManager.SplitCallId(contact.ucCallID, ref this.callType, ref this.callNumber, this.contactAdvanced);
-        this.dgvContacts.Rows[e.RowIndex].Cells[2].Value = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686939412)];
-        this.dgvContacts.Rows[e.RowIndex].Cells[3].Value = this.contactManager.GetCallTypeLabel(contact, this.callType);
+        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[2], CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686939412)]);
+        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[3], this.contactManager.GetCallTypeLabel(contact, this.callType));
 		if (contact.ucCallType == 0)
 		{
-            this.dgvContacts.Rows[e.RowIndex].Cells[4].Value = this.callNumber.ToString();
+            SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[4], this.callNumber.ToString());
 		}
 		else
 		{
-            this.dgvContacts.Rows[e.RowIndex].Cells[4].Value = contact.strPhoneId;
+            SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[4], contact.strPhoneId);
+		}
+	}
+
+	/// <summary>
+	/// Mono repaints a cell on every assignment, even of an equal value, so assigning only a
+	/// changed value keeps the paint handler from repainting the grid without end.
+	/// </summary>
+	private static void SetCellValue(DataGridViewCell cell, object value)
+	{
+		if (!Equals(cell.Value, value))
+		{
+			cell.Value = value;
 		}
 	}
 

@@ -61,8 +61,8 @@ public sealed class IntRange
 
 	public override string ToString()
 	{
-		// Both bounds print as four hex digits, e.g. 10 and 255 give "000AH-00FF".
-		return _minimum.ToString("X4") + "H-" + _maximum.ToString("X4");
+		// The band as the model dialogs list and parse it, e.g. "136-174".
+		return _minimum + "-" + _maximum;
 	}
 	/// <summary>
 	/// get binary data

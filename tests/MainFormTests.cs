@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,6 +74,66 @@ public class MainFormTests
 			Assert.Single(messages);
 			Assert.Empty(form.MdiChildren);
 		}
+	}
+
+	[Fact]
+	public void NewOpensAnEditorForTheModelAndBandChosenInTheModelDialog()
+	{
+		using (MainForm form = Start())
+		{
+			// OK takes the dialog's first product and band.
+			ModalDialogs.Answer(() => Click(form, "&New..."), dialog => Press(dialog, 1686952371));
+			DeviceDescriptor model = Assert.IsType<MainForm2>(Assert.Single(form.MdiChildren)).Document.ConnectionState();
+			Assert.Same(RadioModelCatalog.CurrentRadio, model);
+			Assert.Equal(new[] { 136, 174 }, new[] { model.Frequency.Minimum, model.Frequency.Maximum });
+		}
+	}
+
+	[Fact]
+	public void AJsonContactsFileImportsIntoTheActiveCodeplug()
+	{
+		RadioModelCatalog.CurrentRadio = RadioModelCatalog.PrimaryModel;
+		RadioModelCatalog.CurrentRadio.OptionalFunction = HandlerRegistry.PrimaryHandler;
+		string path = Path.Combine(Path.GetTempPath(), "contacts.json");
+		File.WriteAllText(path, "{\"orgs\":[{\"orgShortName\":\"Dispatch\",\"dmrId\":\"0x0010\",\"orgIsVirtual\":0}],"
+			+ "\"devices\":[{\"selfId\":\"Unit 7\",\"dmrId\":\"0x0107\",\"orgDmrId\":\"0x0010\"}],\"exportUser\":\"\",\"exportTime\":\"\"}");
+		using (MainForm form = Start())
+		{
+			Codeplug codeplug = ((MainForm2)form.OpenEditor(null, null, null)).Document;
+			int before = codeplug.DigitalContacts().Count;
+			ModalDialogs.Answer(() => Click(form, "Import Contacts..."), dialog =>
+			{
+				Press(dialog, 1687021655);
+				foreach (TreeNode organization in ModalDialogs.All(dialog).OfType<TreeView>().Single().Nodes[0].Nodes)
+				{
+					organization.Checked = organization.Nodes[0].Checked = true;
+				}
+				Press(dialog, 1686952371);
+				Press(dialog, 1686946965);
+			}, ModalDialogs.FileName(path));
+
+			Assert.Equal(before + 2, codeplug.DigitalContacts().Count);
+			Assert.Equal(new[] { "Dispatch:16", "Unit 7:263" }, codeplug.DigitalContacts().Skip(before).Select(contact => contact.strName + ":" + Number(codeplug, contact)));
+		}
+	}
+
+	private static void Press(Form dialog, int captionId)
+	{
+		string caption = CodeplugBuilder.ListItemNames[StringResolver.GetString(captionId)];
+		ModalDialogs.All(dialog).OfType<Button>().Single(button => button.Text == caption).PerformClick();
+	}
+
+	private static int Number(Codeplug codeplug, TD930_Model.DBT_DCONTACT contact)
+	{
+		int callType = 0;
+		int number = 0;
+		new ContactManager().DecodeCallerId(contact.ulCallerId, ref callType, ref number, codeplug.ConnectionState().ContactAdv, codeplug.DmrBasic().ucCallMode == 2);
+		return number;
+	}
+
+	private static void Click(MainForm form, string text)
+	{
+		form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).First(item => item.Text == text).PerformClick();
 	}
 
 	private static int ZoneCount(Form editor)

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using BFDX.Windows.Forms;
+using Xunit;
+
+public class TD930PanelTests : IDisposable
+{
+	private readonly Dictionary<string, string> table = RadioModelCatalog.LookupTable;
+
+	public TD930PanelTests()
+	{
+		RadioModelCatalog.PrimaryModel.OptionalFunction = HandlerRegistry.PrimaryHandler;
+		LanguageManager.LoadLanguageText(LanguageFile(), true);
+		// The editor hashes its document on load; without the cipher the load throws and Mono disposes the form.
+		CryptoProvider.Initialize();
+	}
+
+	public void Dispose()
+	{
+		RadioModelCatalog.LookupTable = table;
+		CodeplugBuilder.ListItemNames = table;
+		CodeplugHelpers.LocalizedStrings = table;
+	}
+
+	private static string LanguageFile([CallerFilePath] string path = "")
+	{
+		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
+	}
+
+	private static T Find<T>(Control parent) where T : Control
+	{
+		foreach (Control child in parent.Controls)
+		{
+			T found = child as T ?? Find<T>(child);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	private static MainForm2 ShowEditor(Codeplug doc)
+	{
+		MainForm2 form = new MainForm2(doc, null);
+		form.Show();
+		return form;
+	}
+
+	// Selects the node with the key and returns the one panel of that name.
+	private static Control Open(MainForm2 form, int key, out TreeNode node)
+	{
+		TreeView tree = Find<TreeView>(form);
+		node = tree.Nodes.Find(StringResolver.GetString(key), true)[0];
+		tree.SelectedNode = node;
+		return Assert.Single(form.Controls.Find(StringResolver.GetString(key), true));
+	}
+
+	[Theory]
+	[InlineData(1686927150, typeof(ChannelSetPanel))]
+	[InlineData(1686914860, typeof(DeviceInfoPanel2))]
+	[InlineData(1686899511, typeof(ScanListPanel))]
+	[InlineData(1686922624, typeof(VersionPanel))]
+	public void PanelOfARecordWithoutShownFieldsOpensUnderItsNodeLabel(int key, Type type)
+	{
+		using (MainForm2 form = ShowEditor(new CodeplugBuilder().BuildCodeplug(RadioModelCatalog.PrimaryModel, false)))
+		{
+			TreeNode node;
+			Control panel = Open(form, key, out node);
+			Assert.IsType(type, panel);
+			Assert.Equal(node.Text, Find<Label>(panel).Text);
+
+			// Coming back to the node shows the same panel again.
+			Find<TreeView>(form).SelectedNode = Find<TreeView>(form).Nodes[0];
+			Assert.False(panel.Visible);
+			Assert.Same(panel, Open(form, key, out node));
+			Assert.True(panel.Visible);
+		}
+	}
+
+	[Fact]
+	public void ScanSettingsShowTheSampleTimeAndTakeAnEdit()
+	{
+		Codeplug doc = new CodeplugBuilder().BuildCodeplug(RadioModelCatalog.PrimaryModel, false);
+		doc.ScanBasic().usScanSampleTime = 1000;
+		using (MainForm2 form = ShowEditor(doc))
+		{
+			TreeNode node;
+			OptionPanel panel = Assert.IsType<OptionPanel>(Open(form, 1686927732, out node));
+			ExNumericUpDown sampleTime = Find<ExNumericUpDown>(panel);
+			Assert.Equal(1000m, sampleTime.Value);
+
+			sampleTime.Value = 1250;
+			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { EventArgs.Empty });
+			Assert.Equal(1250, doc.ScanBasic().usScanSampleTime);
+		}
+	}
+}
