@@ -64,7 +64,7 @@ public sealed class AnalogAlarmEditor : UserControl
 		}
 		nameTextBox.Text = alarm.strAlarmName;
 		alarm.usRevertChId = ushort.Parse(revertChannelComboBox.SelectedValue.ToString());
-		editor.UpdateNodeTag(alarm.strAlarmName, StringResolver.GetString(1687014620) + alarm.ucAAlarmId.ToString(), alarm);
+		editor.UpdateNodeTag(alarm.strAlarmName, StringResolver.GetString(1687015197) + StringResolver.GetString(1686948076) + alarm.ucAAlarmId.ToString(), alarm);
 	}
 
 	private void InitializeComponent()
