@@ -231,7 +231,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddDigitalAlarmNode(TreeNode parent, DBT_DALARM alarm)
 	{
 		TreeNode treeNode = new TreeNode(alarm.strName);
-		treeNode.Name = StringResolver.GetString(1686900687) + alarm.ucDAlarmId.ToString();
+		treeNode.Name = StringResolver.GetString(1686942015) + StringResolver.GetString(1686948076) + alarm.ucDAlarmId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = alarm.ucDAlarmId;
@@ -251,7 +251,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddAnalogAlarmNode(TreeNode parent, DBT_AALARM alarm)
 	{
 		TreeNode treeNode = new TreeNode(alarm.strName);
-		treeNode.Name = StringResolver.GetString(1686900695) + alarm.ucAAlarmId.ToString();
+		treeNode.Name = StringResolver.GetString(1686936220) + StringResolver.GetString(1686948076) + alarm.ucAAlarmId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = alarm.ucAAlarmId;
@@ -290,7 +290,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddScanNode(TreeNode parent, DBT_SCAN scan)
 	{
 		TreeNode treeNode = new TreeNode(scan.strName);
-		treeNode.Name = StringResolver.GetString(1686900670) + scan.ucScanId.ToString();
+		treeNode.Name = StringResolver.GetString(1686922955) + StringResolver.GetString(1686948076) + scan.ucScanId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = scan.ucScanId;
@@ -319,7 +319,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddRoamNode(TreeNode parent, DBT_ROAM roam)
 	{
 		TreeNode treeNode = new TreeNode(roam.strName);
-		treeNode.Name = StringResolver.GetString(1686900621) + roam.ucRoamId.ToString();
+		treeNode.Name = StringResolver.GetString(1686921848) + StringResolver.GetString(1686948076) + roam.ucRoamId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = roam.ucRoamId;
@@ -376,7 +376,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddRxGroupNode(TreeNode parent, DBT_RX_GROUP_LIST group)
 	{
 		TreeNode treeNode = new TreeNode(group.strName);
-		treeNode.Name = StringResolver.GetString(1686900334) + group.usRglId.ToString();
+		treeNode.Name = StringResolver.GetString(1686944316) + StringResolver.GetString(1686948076) + group.usRglId.ToString();
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = group.usRglId;
@@ -420,7 +420,7 @@ public sealed class ConfigTreeForm : Form
 	private TreeNode AddZoneNode(TreeNode parent, DBT_ZONE zone)
 	{
 		TreeNode treeNode = new TreeNode(zone.strName);
-		treeNode.Name = StringResolver.GetString(1686900340) + zone.ucZoneId;
+		treeNode.Name = StringResolver.GetString(1686899591) + StringResolver.GetString(1686948076) + zone.ucZoneId;
 		treeNode.ImageIndex = parent.ImageIndex;
 		treeNode.SelectedImageIndex = parent.ImageIndex;
 		treeNode.Tag = zone.ucZoneId;
@@ -937,7 +937,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			alarmManager.RemoveAlarm(alarmId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -973,7 +973,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			alarmManager.RemoveAlarm(alarmId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1020,7 +1020,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			siteLists.RemoveSite(siteId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1045,7 +1045,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			scanBuilder.RemoveScan(scanId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1081,7 +1081,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			roamEditor.RemoveRoam(roamId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1134,7 +1134,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			groupHelper.RemoveGroup(groupId, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1324,7 +1324,7 @@ public sealed class ConfigTreeForm : Form
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900318)])
 		{
 			this.zoneManager.DeleteZone(zone.ucZoneId, this.Document, false);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -1542,7 +1542,7 @@ public sealed class ConfigTreeForm : Form
 			DBT_ZONE zone = this.zoneManager.FindZone((byte)node.Parent.Tag, this.Document);
 			zone.LstZoneChannel.Remove(channel);
 			this.zoneManager.UpdateZone(zone, this.Document);
-			this.treeView.Nodes.Remove(node);
+			node.Remove();
 			this.treeView.SelectedNode = nextNode;
 			return;
 		}
@@ -2632,7 +2632,7 @@ public sealed class ConfigTreeForm : Form
 	{
 		DBT_ZONE zone = e.GetZone();
 		TreeNode treeNode = e.GetTreeNode();
-		string name = StringResolver.GetString(1686900340) + zone.ucZoneId;
+		string name = StringResolver.GetString(1686899591) + StringResolver.GetString(1686948076) + zone.ucZoneId;
 		TreeNode found = this.FindChildNode(treeNode, name);
 		if (found != null)
 		{

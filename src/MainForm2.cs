@@ -320,7 +320,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddDigitalAlarmNode(TreeNode trn, DBT_DALARM alarm)
     {
         TreeNode tn = new TreeNode(alarm.strName);
-        tn.Name = Str(1686900687) + alarm.ucDAlarmId.ToString();
+        tn.Name = Str(1686942015) + NameSeparator + alarm.ucDAlarmId.ToString();
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = alarm.ucDAlarmId;
@@ -346,7 +346,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddAnalogAlarmNode(TreeNode trn, DBT_AALARM alarm)
     {
         TreeNode tn = new TreeNode(alarm.strName);
-        tn.Name = Str(1686900695) + alarm.ucAAlarmId.ToString();
+        tn.Name = Str(1686936220) + NameSeparator + alarm.ucAAlarmId.ToString();
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = alarm.ucAAlarmId;
@@ -394,7 +394,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddScanNode(TreeNode trn, DBT_SCAN scan)
     {
         TreeNode tn = new TreeNode(scan.strName);
-        tn.Name = Str(1686900670) + scan.ucScanId.ToString();
+        tn.Name = Str(1686922955) + NameSeparator + scan.ucScanId.ToString();
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = scan.ucScanId;
@@ -429,7 +429,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddRoamNode(TreeNode trn, DBT_ROAM roam)
     {
         TreeNode tn = new TreeNode(roam.strName);
-        tn.Name = Str(1686900621) + roam.ucRoamId.ToString();
+        tn.Name = Str(1686921848) + NameSeparator + roam.ucRoamId.ToString();
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = roam.ucRoamId;
@@ -549,7 +549,7 @@ public sealed class MainForm2 : Form
         }
 
         TreeNode tnDcg = new TreeNode(strTitle);
-        tnDcg.Name = Str(1686900636) + dcg.ucDcgId.ToString();
+        tnDcg.Name = Str(1686944514) + NameSeparator + dcg.ucDcgId.ToString();
         tnDcg.ImageIndex = trn.ImageIndex;
         tnDcg.SelectedImageIndex = trn.ImageIndex;
         tnDcg.Tag = dcg.ucDcgId;
@@ -584,7 +584,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddRxGroupNode(TreeNode trn, DBT_RX_GROUP_LIST group)
     {
         TreeNode tn = new TreeNode(group.strName);
-        tn.Name = Str(1686900334) + group.ucRglId.ToString();
+        tn.Name = Str(1686944316) + NameSeparator + group.ucRglId.ToString();
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = group.ucRglId;
@@ -599,7 +599,7 @@ public sealed class MainForm2 : Form
     private TreeNode AddZoneNode(TreeNode trn, DBT_ZONE zone)
     {
         TreeNode tn = new TreeNode(zone.strName);
-        tn.Name = Str(1686900340) + zone.ucZoneId;
+        tn.Name = Str(1686899591) + NameSeparator + zone.ucZoneId;
         tn.ImageIndex = trn.ImageIndex;
         tn.SelectedImageIndex = trn.ImageIndex;
         tn.Tag = zone.ucZoneId;
@@ -1190,8 +1190,7 @@ public sealed class MainForm2 : Form
         ContextMenu cmu = (ContextMenu)sender;
         TreeNode tn = m_trvDataProgram.SelectedNode;
         // The key is the node name cut at NameSeparator, so every item node of one kind shares a
-        // key with its siblings. Item nodes are named "<prefix><id>", or
-        // "<prefix><NameSeparator><id>" for channels.
+        // key with its siblings. Item nodes are named "<key><NameSeparator><id>".
         string key = GetBaseName(tn.Name);
 
         for (int i = 0; i < cmu.MenuItems.Count; i++)
@@ -1300,7 +1299,7 @@ public sealed class MainForm2 : Form
             // The item is removed from the document before its node is removed. The removal
             // delegate still sees the item it is meant to delete.
             removeItem();
-            m_trvDataProgram.Nodes.Remove(tn);
+            tn.Remove();
             m_trvDataProgram.SelectedNode = tnNext;
             return;
         }
@@ -1595,7 +1594,7 @@ public sealed class MainForm2 : Form
         if (strCmd == CmdDelete)
         {
             configurator.RemoveChannel(usChId, Document);
-            m_trvDataProgram.Nodes.Remove(tn);
+            tn.Remove();
             m_trvDataProgram.SelectedNode = tnNext;
             return;
         }
@@ -2404,7 +2403,7 @@ public sealed class MainForm2 : Form
         TreeNode tnParent = e.GetTreeNode();
         // Zone node names are rebuilt here the same way AddZoneNode builds them, so the two must
         // stay in step.
-        string strName = Str(1686900340) + zone.ucZoneId;
+        string strName = Str(1686899591) + NameSeparator + zone.ucZoneId;
         TreeNode tn = FindChildNode(tnParent, strName);
         if (tn != null)
         {

@@ -138,4 +138,23 @@ public class CodeplugEditorTests
 			Assert.Equal(new[] { added.strName, "Z" }, zones.Nodes.Cast<TreeNode>().Select(n => n.Text));
 		}
 	}
+
+	[Fact]
+	public void ZoneNodeOpensItsPanelAndItsMenuDeletesTheZone()
+	{
+		Codeplug codeplug = new CodeplugBuilder().BuildCodeplug(PrimaryModel(), false);
+		using (MainForm2 editor = new MainForm2(codeplug, null))
+		{
+			editor.Show();
+			TreeNode zones = Node(editor, 1686915021);
+			DBT_ZONE first = codeplug.Zones().Single();
+			ListBox channels = Descendants(Select<ZoneChannelEditor>(editor, zones.FirstNode)).OfType<ListBox>().Single(b => b.Name == StringResolver.GetString(1686922116));
+			Assert.Equal(first.LstZoneChannel.Select(c => c.strName), channels.Items.Cast<object>().Select(channels.GetItemText));
+
+			Command(zones, 1686900299);
+			Command(zones.LastNode, 1686900318);
+			Assert.Equal(new[] { first }, codeplug.Zones());
+			Assert.Equal(new[] { first.strName }, zones.Nodes.Cast<TreeNode>().Select(n => n.Text));
+		}
+	}
 }
