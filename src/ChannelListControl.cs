@@ -135,22 +135,10 @@ public sealed class ChannelListControl : UserControl
 		decimal txMhz = helpers.ComputeRatio((int)channel.ulTxFre, 1000000);
 		string txText = txMhz.ToString(StringResolver.GetString(1686959785));
 
-		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[0], channel.strName);
-		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[1], rxText);
-		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[2], txText);
-		SetCellValue(channelGrid.Rows[e.RowIndex].Cells[4], GetChannelTypeText((DeviceProgrammingIds.ChannelType)channel.ucChType));
-	}
-
-	/// <summary>
-	/// Mono repaints a cell on every assignment, even of an equal value, so assigning only a
-	/// changed value keeps the paint handler from repainting the grid without end.
-	/// </summary>
-	private static void SetCellValue(DataGridViewCell cell, object value)
-	{
-		if (!Equals(cell.Value, value))
-		{
-			cell.Value = value;
-		}
+		GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[0], channel.strName);
+		GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[1], rxText);
+		GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[2], txText);
+		GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[4], GetChannelTypeText((DeviceProgrammingIds.ChannelType)channel.ucChType));
 	}
 
 	private void channelGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

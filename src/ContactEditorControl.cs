@@ -163,12 +163,13 @@ public sealed partial class ContactEditorControl : UserControl
         Rectangle bounds = new Rectangle(x, location.Y, m_dgvContactList.RowHeadersWidth - 4, rectangle.Height);
         TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), m_dgvContactList.RowHeadersDefaultCellStyle.Font, bounds, m_dgvContactList.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         DBT_DCONTACT contactInfo = (DBT_DCONTACT)m_dgvContactList.Rows[e.RowIndex].DataBoundItem;
-        m_dgvContactList.Rows[e.RowIndex].Cells[1].Value = contactInfo.strName;
+        GridCellValue.Set(m_dgvContactList.Rows[e.RowIndex].Cells[1], contactInfo.strName);
         // The last argument is true only when the DMR call mode equals 2.
         m_contactManager.DecodeCallerId(contactInfo.ulCallerId, ref m_iCallerType, ref m_iBundle, m_DeviceHandle.ConnectionState().ContactAdv, m_DeviceHandle.DmrBasic().ucCallMode == 2);
-        m_dgvContactList.Rows[e.RowIndex].Cells[2].Value = _GetCallType(m_iCallerType);
-        m_dgvContactList.Rows[e.RowIndex].Cells[3].Value = m_iBundle.ToString();
+        GridCellValue.Set(m_dgvContactList.Rows[e.RowIndex].Cells[2], _GetCallType(m_iCallerType));
+        GridCellValue.Set(m_dgvContactList.Rows[e.RowIndex].Cells[3], m_iBundle.ToString());
     }
+
     /// <summary>
     /// 将数字 1 2 3 转化为字符串
     /// </summary>

@@ -82,8 +82,8 @@ public sealed class ContactListControl : UserControl
         // off and the columns carry no DataPropertyName; cells 1 and 2 must stay the name and
         // phone columns.
         DBT_PCONTACT dBT_PCONTACT = (DBT_PCONTACT)this.contactGrid.Rows[e.RowIndex].DataBoundItem;
-        this.contactGrid.Rows[e.RowIndex].Cells[1].Value = dBT_PCONTACT.strName;
-        this.contactGrid.Rows[e.RowIndex].Cells[2].Value = dBT_PCONTACT.strPhoneNum;
+        GridCellValue.Set(this.contactGrid.Rows[e.RowIndex].Cells[1], dBT_PCONTACT.strName);
+        GridCellValue.Set(this.contactGrid.Rows[e.RowIndex].Cells[2], dBT_PCONTACT.strPhoneNum);
 
     }
 

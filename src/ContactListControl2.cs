@@ -172,7 +172,7 @@ public sealed class ContactListControl2 : UserControl
             (NS_DBT_DCONTACT)this.contactGrid.Rows[e.RowIndex].DataBoundItem;
         // The display cells are filled while painting from the bound record, so they always
         // reflect the current data after a re-sort.
-        SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[1],
+        GridCellValue.Set(this.contactGrid.Rows[e.RowIndex].Cells[1],
             contact.strDContactName);
         // callType and callNumber are fields reused as ref outputs for each row painted, so they
         // only hold the values of the last row painted.
@@ -181,21 +181,9 @@ public sealed class ContactListControl2 : UserControl
             ref this.callType, 
             ref this.callNumber, 
             this.contactAdvanced);
-        SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[2], this.GetCallTypeText(this.callType));
-        SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[3],
+        GridCellValue.Set(this.contactGrid.Rows[e.RowIndex].Cells[2], this.GetCallTypeText(this.callType));
+        GridCellValue.Set(this.contactGrid.Rows[e.RowIndex].Cells[3],
             this.callNumber.ToString());
-    }
-
-    /// <summary>
-    /// Mono repaints a cell on every assignment, even of an equal value, so assigning only a
-    /// changed value keeps the paint handler from repainting the grid without end.
-    /// </summary>
-    private static void SetCellValue(DataGridViewCell cell, object value)
-    {
-        if (!Equals(cell.Value, value))
-        {
-            cell.Value = value;
-        }
     }
 
     /// <summary>

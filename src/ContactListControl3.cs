@@ -141,33 +141,22 @@ public sealed class ContactListControl3 : System.Windows.Forms.UserControl
         Rectangle rectangle = new Rectangle(x, location.Y, this.dgvContacts.RowHeadersWidth - 4, bounds.Height);
         TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), this.dgvContacts.RowHeadersDefaultCellStyle.Font, rectangle, this.dgvContacts.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         CS_DBT_DMRCONTACT_LIST contact = (CS_DBT_DMRCONTACT_LIST)this.dgvContacts.Rows[e.RowIndex].DataBoundItem;
-        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[1], contact.strDMRName);
+        GridCellValue.Set(this.dgvContacts.Rows[e.RowIndex].Cells[1], contact.strDMRName);
         // Refreshes callType and callNumber for this row; callNumber is shown when ucCallType is
         // 0, otherwise strPhoneId.
         this.contactManager.SplitCallId(contact.ucCallID, ref this.callType, ref this.callNumber, this.contactAdvanced);
-        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[2], CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686939412)]);
-        SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[3], this.contactManager.GetCallTypeLabel(contact, this.callType));
+        GridCellValue.Set(this.dgvContacts.Rows[e.RowIndex].Cells[2], CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686939412)]);
+        GridCellValue.Set(this.dgvContacts.Rows[e.RowIndex].Cells[3], this.contactManager.GetCallTypeLabel(contact, this.callType));
 		if (contact.ucCallType == 0)
 		{
-            SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[4], this.callNumber.ToString());
+            GridCellValue.Set(this.dgvContacts.Rows[e.RowIndex].Cells[4], this.callNumber.ToString());
 		}
 		else
 		{
-            SetCellValue(this.dgvContacts.Rows[e.RowIndex].Cells[4], contact.strPhoneId);
+            GridCellValue.Set(this.dgvContacts.Rows[e.RowIndex].Cells[4], contact.strPhoneId);
 		}
 	}
 
-	/// <summary>
-	/// Mono repaints a cell on every assignment, even of an equal value, so assigning only a
-	/// changed value keeps the paint handler from repainting the grid without end.
-	/// </summary>
-	private static void SetCellValue(DataGridViewCell cell, object value)
-	{
-		if (!Equals(cell.Value, value))
-		{
-			cell.Value = value;
-		}
-	}
 
 	/// <summary>
 	/// Only column 0 of a real row toggles. A null cell counts as unchecked, so the first click

@@ -122,16 +122,16 @@ public sealed class EncryptKeyEditor : UserControl
         // Cell values are rewritten from the bound record on every paint. This overwrites any user
         // text that the CellEndEdit handler rejected, and gives the hidden ID column a value for
         // CellEndEdit to parse.
-        this.m_dgvSubKey.Rows[e.RowIndex].Cells[0].Value = stData.ucKeyId.ToString();
-        this.m_dgvSubKey.Rows[e.RowIndex].Cells[1].Value = stData.ucKeyCode.ToString();
-        this.m_dgvSubKey.Rows[e.RowIndex].Cells[2].Value = this.mStringChange.DecodeUnicodeField(stData.ucKeyAlias);
+        GridCellValue.Set(this.m_dgvSubKey.Rows[e.RowIndex].Cells[0], stData.ucKeyId.ToString());
+        GridCellValue.Set(this.m_dgvSubKey.Rows[e.RowIndex].Cells[1], stData.ucKeyCode.ToString());
+        GridCellValue.Set(this.m_dgvSubKey.Rows[e.RowIndex].Cells[2], this.mStringChange.DecodeUnicodeField(stData.ucKeyAlias));
 
         // Hidden keys are made read-only and show a fixed placeholder, so their real value is
         // never put in the grid.
         if (stData.ifHide == true)
         {
             this.m_dgvSubKey.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            this.m_dgvSubKey.Rows[e.RowIndex].Cells[3].Value = StringResolver.GetString(1686942157);
+            GridCellValue.Set(this.m_dgvSubKey.Rows[e.RowIndex].Cells[3], StringResolver.GetString(1686942157));
         }
         else
         {
@@ -139,7 +139,7 @@ public sealed class EncryptKeyEditor : UserControl
             // Only the first 10 digits are shown, matching the key-value column's MaxInputLength
             // of 10. This assumes the converter returns at least 10 characters; shorter output
             // would throw.
-            this.m_dgvSubKey.Rows[e.RowIndex].Cells[3].Value = this.mStringChange.BytesToDecimalString(stData.ucKeyValue).Substring(0, 10);
+            GridCellValue.Set(this.m_dgvSubKey.Rows[e.RowIndex].Cells[3], this.mStringChange.BytesToDecimalString(stData.ucKeyValue).Substring(0, 10));
         }
     }
 

@@ -110,20 +110,19 @@ public sealed class EncryptKeyEditor2 : UserControl
 		// Cells are refilled from the bound struct on every row paint. Hidden keys show a fixed
 		// mask and are read-only, so the stored bytes never reach the grid.
 		NS_DBT_DMR_ENCRYPT_KEY_T_AES temp = (NS_DBT_DMR_ENCRYPT_KEY_T_AES)dataGridView_KeyList.Rows[e.RowIndex].DataBoundItem;
-		dataGridView_KeyList.Rows[e.RowIndex].Cells[0].Value = temp.ucKeyId.ToString();
-		dataGridView_KeyList.Rows[e.RowIndex].Cells[1].Value = temp.ucKeyCode.ToString();
-		dataGridView_KeyList.Rows[e.RowIndex].Cells[2].Value = m_dataHandle.DecodeUnicodeField(temp.ucKeyAlias);
+		GridCellValue.Set(dataGridView_KeyList.Rows[e.RowIndex].Cells[0], temp.ucKeyId.ToString());
+		GridCellValue.Set(dataGridView_KeyList.Rows[e.RowIndex].Cells[1], temp.ucKeyCode.ToString());
+		GridCellValue.Set(dataGridView_KeyList.Rows[e.RowIndex].Cells[2], m_dataHandle.DecodeUnicodeField(temp.ucKeyAlias));
 		if (temp.ifHide)
 		{
 			dataGridView_KeyList.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-			dataGridView_KeyList.Rows[e.RowIndex].Cells[3].Value = "********************************";
+			GridCellValue.Set(dataGridView_KeyList.Rows[e.RowIndex].Cells[3], "********************************");
 		}
 		else
 		{
 			dataGridView_KeyList.Rows[e.RowIndex].Cells[3].ReadOnly = false;
 			//密钥显示 只显示前64个字符
-			dataGridView_KeyList.Rows[e.RowIndex].Cells[3].Value =
-				m_dataHandle.BytesToDecimalString(temp.ucKeyValue).Substring(0, 64);
+			GridCellValue.Set(dataGridView_KeyList.Rows[e.RowIndex].Cells[3], m_dataHandle.BytesToDecimalString(temp.ucKeyValue).Substring(0, 64));
 		}
 	}
 

@@ -85,21 +85,22 @@ public sealed class EncryptKeyEditor3 : UserControl
         // Only the hidden column is data-bound, so the visible cells are refilled from the bound
         // item on every paint.
         CS_DBT_DMR_ENCRYPT_KEY_T item = (CS_DBT_DMR_ENCRYPT_KEY_T)dgv_key.Rows[e.RowIndex].DataBoundItem;
-        dgv_key.Rows[e.RowIndex].Cells[0].Value = item.ucKeyId.ToString();
-        dgv_key.Rows[e.RowIndex].Cells[1].Value = item.ucKeyCode.ToString();
-        dgv_key.Rows[e.RowIndex].Cells[2].Value = this.aliVALTranslator.DecodeUnicodeField(item.ucKeyAlias);
+        GridCellValue.Set(dgv_key.Rows[e.RowIndex].Cells[0], item.ucKeyId.ToString());
+        GridCellValue.Set(dgv_key.Rows[e.RowIndex].Cells[1], item.ucKeyCode.ToString());
+        GridCellValue.Set(dgv_key.Rows[e.RowIndex].Cells[2], this.aliVALTranslator.DecodeUnicodeField(item.ucKeyAlias));
         // Hidden keys show a placeholder text and are locked against editing.
         if (item.ifHide)
         {
             dgv_key.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            dgv_key.Rows[e.RowIndex].Cells[3].Value = StringResolver.GetString(1686942157);
+            GridCellValue.Set(dgv_key.Rows[e.RowIndex].Cells[3], StringResolver.GetString(1686942157));
         }
         else
         {
             dgv_key.Rows[e.RowIndex].Cells[3].ReadOnly = false;
-            dgv_key.Rows[e.RowIndex].Cells[3].Value = this.aliVALTranslator.DecodeTrimmedAscii(item.ucKeyValue);
+            GridCellValue.Set(dgv_key.Rows[e.RowIndex].Cells[3], this.aliVALTranslator.DecodeTrimmedAscii(item.ucKeyValue));
         }
     }
+
 
     private void button_addAsFollowing_Click(object sender, EventArgs e)
     {

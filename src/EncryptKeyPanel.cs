@@ -77,22 +77,22 @@ public sealed partial class EncryptKeyPanel:UserControl
         CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 keyT = (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4)keyDataGridView.Rows[e.RowIndex].DataBoundItem;
         // Every repaint rewrites the cells from the bound item, so a cell edit stays on screen
         // only once it reaches the bound item. Column 0 is the hidden id column.
-        keyDataGridView.Rows[e.RowIndex].Cells[0].Value = keyT.ucKeyId.ToString();
-        keyDataGridView.Rows[e.RowIndex].Cells[1].Value = keyT.ucKeyCode.ToString();
-        keyDataGridView.Rows[e.RowIndex].Cells[2].Value = csTextTool.DecodeUnicodeField(keyT.ucKeyAlias);
+        GridCellValue.Set(keyDataGridView.Rows[e.RowIndex].Cells[0], keyT.ucKeyId.ToString());
+        GridCellValue.Set(keyDataGridView.Rows[e.RowIndex].Cells[1], keyT.ucKeyCode.ToString());
+        GridCellValue.Set(keyDataGridView.Rows[e.RowIndex].Cells[2], csTextTool.DecodeUnicodeField(keyT.ucKeyAlias));
         if (keyT.ifHide)
         {
             // Hidden keys show only a mask and are read-only, so their value cannot be edited or
             // saved from the grid.
             keyDataGridView.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            keyDataGridView.Rows[e.RowIndex].Cells[3].Value = "********";
+            GridCellValue.Set(keyDataGridView.Rows[e.RowIndex].Cells[3], "********");
         }
         else
         {
             keyDataGridView.Rows[e.RowIndex].Cells[3].ReadOnly = false;
             // Shows the first 10 characters of the value, the same as the value column's
             // 10-character input limit.
-            keyDataGridView.Rows[e.RowIndex].Cells[3].Value = csTextTool.BytesToDecimalString(keyT.ucKeyValue).Substring(0, 10);
+            GridCellValue.Set(keyDataGridView.Rows[e.RowIndex].Cells[3], csTextTool.BytesToDecimalString(keyT.ucKeyValue).Substring(0, 10));
         }
     }
 

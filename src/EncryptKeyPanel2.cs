@@ -70,22 +70,22 @@ public sealed partial class EncryptKeyPanel2 : UserControl
         // Only column 0 has a DataPropertyName, so columns 1 to 3 are filled here on every repaint
         // from the bound entity rather than by data binding.
         CS_DBT_DMR_ENCRYPT_KEY_T_AES entity = (CS_DBT_DMR_ENCRYPT_KEY_T_AES)this.m_dgvCcsList.Rows[e.RowIndex].DataBoundItem;
-        this.m_dgvCcsList.Rows[e.RowIndex].Cells[0].Value = entity.ucKeyId.ToString();
-        this.m_dgvCcsList.Rows[e.RowIndex].Cells[1].Value = entity.ucKeyCode.ToString();
-        this.m_dgvCcsList.Rows[e.RowIndex].Cells[2].Value = this.m_convertData.DecodeUnicodeField(entity.ucKeyAlias);
+        GridCellValue.Set(this.m_dgvCcsList.Rows[e.RowIndex].Cells[0], entity.ucKeyId.ToString());
+        GridCellValue.Set(this.m_dgvCcsList.Rows[e.RowIndex].Cells[1], entity.ucKeyCode.ToString());
+        GridCellValue.Set(this.m_dgvCcsList.Rows[e.RowIndex].Cells[2], this.m_convertData.DecodeUnicodeField(entity.ucKeyAlias));
         // A hidden key is masked and made read-only, so its value can never be edited through the
         // grid.
         if (entity.ifHide)
         {
             this.m_dgvCcsList.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            this.m_dgvCcsList.Rows[e.RowIndex].Cells[3].Value = "********";
+            GridCellValue.Set(this.m_dgvCcsList.Rows[e.RowIndex].Cells[3], "********");
         }
         else
         {
             this.m_dgvCcsList.Rows[e.RowIndex].Cells[3].ReadOnly = false;
             // Shows only the first 64 characters, which matches the 64-character input limit of
             // the value column.
-            this.m_dgvCcsList.Rows[e.RowIndex].Cells[3].Value = this.m_convertData.BytesToDecimalString(entity.ucKeyValue).Substring(0, 64);
+            GridCellValue.Set(this.m_dgvCcsList.Rows[e.RowIndex].Cells[3], this.m_convertData.BytesToDecimalString(entity.ucKeyValue).Substring(0, 64));
         }
     }
 

@@ -114,20 +114,20 @@ public sealed class EncryptKeyPanel3 : UserControl
         var encItem = (DBT_DMR_ENCRYPT_KEY_T_AES)this.dgv_EncryptCfg.Rows[e.RowIndex].DataBoundItem;
         // Only the first column has a DataPropertyName. The other cells get their values here, on
         // every row paint, from the bound record.
-        this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[0].Value = encItem.ucKeyId.ToString();
-        this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[1].Value = encItem.ucKeyCode.ToString();
-        this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[2].Value = codeplugBuilder.DecodeUnicodeText(encItem.ucKeyAlias);
+        GridCellValue.Set(this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[0], encItem.ucKeyId.ToString());
+        GridCellValue.Set(this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[1], encItem.ucKeyCode.ToString());
+        GridCellValue.Set(this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[2], codeplugBuilder.DecodeUnicodeText(encItem.ucKeyAlias));
         if (encItem.ifHide)
         {
             this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3].Value = "************************";
+            GridCellValue.Set(this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3], "************************");
         }
         else
         {
             this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3].ReadOnly = false;
             // Only the first 64 characters of the converted key text are shown, matching the
             // column's MaxInputLength of 64.
-            this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3].Value = codeplugBuilder.BytesToDecimalText(encItem.ucKeyValue).Substring(0, 64);
+            GridCellValue.Set(this.dgv_EncryptCfg.Rows[e.RowIndex].Cells[3], codeplugBuilder.BytesToDecimalText(encItem.ucKeyValue).Substring(0, 64));
         }
     }
 

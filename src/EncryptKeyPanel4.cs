@@ -86,23 +86,24 @@ public sealed class EncryptKeyPanel4 : UserControl
         // is replaced by the model's values; only the first 10 characters of the value text are
         // shown.
         DBT_DMR_ENCRYPT_KEY_T_ARC4 arc4 = (DBT_DMR_ENCRYPT_KEY_T_ARC4)dgv.Rows[e.RowIndex].DataBoundItem;
-        dgv.Rows[e.RowIndex].Cells[0].Value = arc4.ucKeyId.ToString();
-        dgv.Rows[e.RowIndex].Cells[1].Value = arc4.ucKeyCode.ToString();
-        dgv.Rows[e.RowIndex].Cells[2].Value = radixConvert.DecodeUnicodeText(arc4.ucKeyAlias);
+        GridCellValue.Set(dgv.Rows[e.RowIndex].Cells[0], arc4.ucKeyId.ToString());
+        GridCellValue.Set(dgv.Rows[e.RowIndex].Cells[1], arc4.ucKeyCode.ToString());
+        GridCellValue.Set(dgv.Rows[e.RowIndex].Cells[2], radixConvert.DecodeUnicodeText(arc4.ucKeyAlias));
 
         if (arc4.ifHide)
         {
             dgv.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            dgv.Rows[e.RowIndex].Cells[3].Value = "* * * * * * * * *";
+            GridCellValue.Set(dgv.Rows[e.RowIndex].Cells[3], "* * * * * * * * *");
         }
         else
         {
             dgv.Rows[e.RowIndex].Cells[3].ReadOnly = false;
             // Substring(0, 10) needs the decimal text to be at least 10 characters long or it
             // throws.
-            dgv.Rows[e.RowIndex].Cells[3].Value = radixConvert.BytesToDecimalText(arc4.ucKeyValue).Substring(0, 10);
+            GridCellValue.Set(dgv.Rows[e.RowIndex].Cells[3], radixConvert.BytesToDecimalText(arc4.ucKeyValue).Substring(0, 10));
         }
     }
+
 
     private void btnSuperiorAdd_Click(object sender, EventArgs e)
     {

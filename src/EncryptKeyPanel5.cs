@@ -124,19 +124,19 @@ public sealed class EncryptKeyPanel5 : UserControl
 		// Cell values are rewritten from the bound key on every row paint, so the grid always
 		// shows the current key data.
 		DBT_DMR_ENCRYPT_KEY_T key = (DBT_DMR_ENCRYPT_KEY_T)dataGridViewKey.Rows[e.RowIndex].DataBoundItem;
-		dataGridViewKey.Rows[e.RowIndex].Cells[0].Value = key.ucKeyId.ToString();
-		dataGridViewKey.Rows[e.RowIndex].Cells[1].Value = key.ucKeyCode.ToString();
-		dataGridViewKey.Rows[e.RowIndex].Cells[2].Value = codeplugBuilder.DecodeUnicodeText(key.ucKeyAlias);
+		GridCellValue.Set(dataGridViewKey.Rows[e.RowIndex].Cells[0], key.ucKeyId.ToString());
+		GridCellValue.Set(dataGridViewKey.Rows[e.RowIndex].Cells[1], key.ucKeyCode.ToString());
+		GridCellValue.Set(dataGridViewKey.Rows[e.RowIndex].Cells[2], codeplugBuilder.DecodeUnicodeText(key.ucKeyAlias));
 		// Hidden keys show a fixed text instead of their value and are locked against editing.
 		if (key.ifHide)
 		{
 			dataGridViewKey.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-			dataGridViewKey.Rows[e.RowIndex].Cells[3].Value = StringResolver.GetString(1686942157);
+			GridCellValue.Set(dataGridViewKey.Rows[e.RowIndex].Cells[3], StringResolver.GetString(1686942157));
 		}
 		else
 		{
 			dataGridViewKey.Rows[e.RowIndex].Cells[3].ReadOnly = false;
-			dataGridViewKey.Rows[e.RowIndex].Cells[3].Value = codeplugBuilder.DecodeAsciiTrimmed(key.ucKeyValue);
+			GridCellValue.Set(dataGridViewKey.Rows[e.RowIndex].Cells[3], codeplugBuilder.DecodeAsciiTrimmed(key.ucKeyValue));
 		}
 	}
 

@@ -83,22 +83,23 @@ public sealed partial class EncryptionSettingsControl : UserControl
         // The grid cells are refilled from the bound key on every row repaint, so any cell value
         // not yet written back through ReplaceDmrKey is overwritten at the next paint.
         NS_DBT_DMR_ENCRYPT_KEY_T key = (NS_DBT_DMR_ENCRYPT_KEY_T)this.dgrdKey.Rows[e.RowIndex].DataBoundItem;
-        this.dgrdKey.Rows[e.RowIndex].Cells[0].Value = key.ucKeyId.ToString();
-        this.dgrdKey.Rows[e.RowIndex].Cells[1].Value = key.ucKeyCode.ToString();
-        this.dgrdKey.Rows[e.RowIndex].Cells[2].Value = codeplugHelpers.DecodeUnicodeField(key.ucKeyAlias);
+        GridCellValue.Set(this.dgrdKey.Rows[e.RowIndex].Cells[0], key.ucKeyId.ToString());
+        GridCellValue.Set(this.dgrdKey.Rows[e.RowIndex].Cells[1], key.ucKeyCode.ToString());
+        GridCellValue.Set(this.dgrdKey.Rows[e.RowIndex].Cells[2], codeplugHelpers.DecodeUnicodeField(key.ucKeyAlias));
         // Hidden keys show a fixed placeholder and are made read-only so the real value is never
         // shown or edited in the grid.
         if (key.ifHide)
         {
             this.dgrdKey.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            this.dgrdKey.Rows[e.RowIndex].Cells[3].Value = StringResolver.GetString(1686942157);
+            GridCellValue.Set(this.dgrdKey.Rows[e.RowIndex].Cells[3], StringResolver.GetString(1686942157));
         }
         else
         {
             this.dgrdKey.Rows[e.RowIndex].Cells[3].ReadOnly = false;
-            this.dgrdKey.Rows[e.RowIndex].Cells[3].Value = codeplugHelpers.DecodeTrimmedAscii(key.ucKeyValue);
+            GridCellValue.Set(this.dgrdKey.Rows[e.RowIndex].Cells[3], codeplugHelpers.DecodeTrimmedAscii(key.ucKeyValue));
         }
     }
+
 
     private void AddMenu_Click(object sender, EventArgs e)
     {

@@ -193,28 +193,28 @@ public sealed class FixedChannelListControl : UserControl
         // Cell values are rewritten from the bound item on every paint, keeping the combo and text
         // cells in step with the model rather than with what the user last typed.
         CS_DBT_FIXED_CH_LIST channel = (CS_DBT_FIXED_CH_LIST)channelGrid.Rows[e.RowIndex].DataBoundItem;
-        channelGrid.Rows[e.RowIndex].Cells[0].Value = channel.ucFixCHID.ToString();
-        channelGrid.Rows[e.RowIndex].Cells[1].Value = (channel.dbt_fixed_ch_listPromp1.ucBackChannel ? 1 : 0).ToString();
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[0], channel.ucFixCHID.ToString());
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[1], (channel.dbt_fixed_ch_listPromp1.ucBackChannel ? 1 : 0).ToString());
 
         if (channel.dbt_fixed_ch_listPromp1.ucPara1_1)
-            channelGrid.Rows[e.RowIndex].Cells[2].Value = 1.ToString();
+            GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[2], 1.ToString());
         else if (channel.dbt_fixed_ch_listPromp1.ucPara1_2)
-            channelGrid.Rows[e.RowIndex].Cells[2].Value = 2.ToString();
+            GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[2], 2.ToString());
         else
-            channelGrid.Rows[e.RowIndex].Cells[2].Value = 0.ToString();
+            GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[2], 0.ToString());
 
-        channelGrid.Rows[e.RowIndex].Cells[3].Value = (channel.dbt_fixed_ch_listPromp1.ucPriorityCH ? 1 : 0).ToString();
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[3], (channel.dbt_fixed_ch_listPromp1.ucPriorityCH ? 1 : 0).ToString());
 
         // Stored frequencies are in Hz; dividing by 1000000 shows MHz, for example 400025000 shows
         // as 400.025 with a three-decimal format.
         decimal receiveFrequency = helpers.ComputeRatio((int)channel.ucRevFre, 1000000);
-        channelGrid.Rows[e.RowIndex].Cells[4].Value = receiveFrequency.ToString(StringResolver.GetString(1686959785));
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[4], receiveFrequency.ToString(StringResolver.GetString(1686959785)));
         decimal sendFrequency = helpers.ComputeRatio((int)channel.ucSendFre, 1000000);
-        channelGrid.Rows[e.RowIndex].Cells[5].Value = sendFrequency.ToString(StringResolver.GetString(1686959785));
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[5], sendFrequency.ToString(StringResolver.GetString(1686959785)));
         // Frequencies are derived from the channel number, so their cells are always read-only.
         channelGrid.Rows[e.RowIndex].Cells[4].ReadOnly = true;
         channelGrid.Rows[e.RowIndex].Cells[5].ReadOnly = true;
-        channelGrid.Rows[e.RowIndex].Cells[6].Value = channel.ucCHNum.ToString();
+        GridCellValue.Set(channelGrid.Rows[e.RowIndex].Cells[6], channel.ucCHNum.ToString());
     }
 
     private void addButton_Click(object sender, EventArgs e)

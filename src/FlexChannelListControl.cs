@@ -205,29 +205,29 @@ public sealed class FlexChannelListControl : UserControl
 		// Grid cells are rewritten from the bound item on every row paint, so the displayed values
 		// always follow the model; edits that never reach the model are overwritten on the next
 		// repaint.
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[0].Value = cS_DBT_FLEX_CH_LIST.ucFlexCHID.ToString();
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[0], cS_DBT_FLEX_CH_LIST.ucFlexCHID.ToString());
 		// Combo cells take the value strings "0"/"1" (and "2" for the third column), matching the
 		// ValueMember of the ListItem lists built in ApplyLocalizedText.
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[1].Value = ((!cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucBackCH) ? 0 : 1).ToString();
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[1], ((!cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucBackCH) ? 0 : 1).ToString());
 		// ucPara1_1 wins over ucPara1_2 when both are set; the cell shows 1, then 2, else 0.
 		if (cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucPara1_1)
 		{
-			dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2].Value = 1.ToString();
+			GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2], 1.ToString());
 		}
 		else if (cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucPara1_2)
 		{
-			dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2].Value = 2.ToString();
+			GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2], 2.ToString());
 		}
 		else
 		{
-			dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2].Value = 0.ToString();
+			GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[2], 0.ToString());
 		}
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[3].Value = ((!cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucPriorityCH) ? 0 : 1).ToString();
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[3], ((!cS_DBT_FLEX_CH_LIST.dbt_flex_ch_listprompt1.ucPriorityCH) ? 0 : 1).ToString());
 		// Stored frequencies are whole hertz; dividing by 1000000 shows MHz, e.g. 435125000 is
 		// shown as 435.125 with the resolved format string.
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[4].Value = helpers.ComputeRatio((int)cS_DBT_FLEX_CH_LIST.ucRevFre, 1000000).ToString(StringResolver.GetString(1686959785));
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[5].Value = helpers.ComputeRatio((int)cS_DBT_FLEX_CH_LIST.ucSendFre, 1000000).ToString(StringResolver.GetString(1686959785));
-		dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[6].Value = cS_DBT_FLEX_CH_LIST.ucCHNum.ToString();
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[4], helpers.ComputeRatio((int)cS_DBT_FLEX_CH_LIST.ucRevFre, 1000000).ToString(StringResolver.GetString(1686959785)));
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[5], helpers.ComputeRatio((int)cS_DBT_FLEX_CH_LIST.ucSendFre, 1000000).ToString(StringResolver.GetString(1686959785)));
+		GridCellValue.Set(dgvChannels.Rows[dataGridViewRowPostPaintEventArgs.RowIndex].Cells[6], cS_DBT_FLEX_CH_LIST.ucCHNum.ToString());
 	}
 
 	private void btnAdd_Click(object sender, EventArgs eventArgs)

@@ -98,7 +98,7 @@ public sealed class PresetSmsEditor : UserControl
                 this.codec.DecodeUnicodeString(sms.strContent).Replace(
                     StringResolver.GetString(1686939281), 
                     string.Empty);
-            this.smsGrid.Rows[e.RowIndex].Cells[0].Value = content;
+            GridCellValue.Set(this.smsGrid.Rows[e.RowIndex].Cells[0], content);
         }
     }
 

@@ -137,8 +137,8 @@ public sealed class SiteFrequencyControl : UserControl
 		Rectangle bounds = new Rectangle(rowBounds.Location.X, rowBounds.Location.Y, dgvData.RowHeadersWidth - 4, e.RowBounds.Height);
 		TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dgvData.RowHeadersDefaultCellStyle.Font, bounds, dgvData.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 		DBT_SITE_FREQ siteFreq = (DBT_SITE_FREQ)dgvData.Rows[e.RowIndex].DataBoundItem;
-		dgvData.Rows[e.RowIndex].Cells[0].Value = codeplugBuilder.DivideByScale((int)siteFreq.RxFre, 1000000).ToString("0.0##");
-		dgvData.Rows[e.RowIndex].Cells[1].Value = codeplugBuilder.DivideByScale((int)siteFreq.TxFre, 1000000).ToString("0.0##");
+		GridCellValue.Set(dgvData.Rows[e.RowIndex].Cells[0], codeplugBuilder.DivideByScale((int)siteFreq.RxFre, 1000000).ToString("0.0##"));
+		GridCellValue.Set(dgvData.Rows[e.RowIndex].Cells[1], codeplugBuilder.DivideByScale((int)siteFreq.TxFre, 1000000).ToString("0.0##"));
 	}
 
 	private void OnAddClick(object sender, EventArgs e)

@@ -116,7 +116,7 @@ public sealed class SmsEditorControl : UserControl
         if (dataBoundItem.ucSmsId != 255)
         {
             string s = _message.DecodeText(dataBoundItem.strContent).Replace(StringResolver.GetString(1686939281), String.Empty);
-            m8_DataGridView.Rows[e.RowIndex].Cells[0].Value = s;
+            GridCellValue.Set(m8_DataGridView.Rows[e.RowIndex].Cells[0], s);
         }
     }
 

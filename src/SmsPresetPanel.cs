@@ -95,7 +95,7 @@ public sealed class SmsPresetPanel : UserControl
         if (data.ucSmsId != 0xFF)
         {
             string temp = _service.DecodeUnicodeString(data.strContent).Replace(StringResolver.GetString(1686939281), string.Empty);
-            dataGridView1.Rows[e.RowIndex].Cells[0].Value = temp;
+            GridCellValue.Set(dataGridView1.Rows[e.RowIndex].Cells[0], temp);
         }
     }
 

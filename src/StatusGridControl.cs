@@ -115,12 +115,12 @@ public sealed class StatusGridControl : UserControl
 		// Cells are refilled from the bound entry on every repaint, so the grid always shows the
 		// stored values rather than leftover typed text.
 		CS_DBT_STATUS status = (CS_DBT_STATUS)statusGrid.Rows[e.RowIndex].DataBoundItem;
-		statusGrid.Rows[e.RowIndex].Cells[0].Value = status.ucStatusId.ToString();
-		statusGrid.Rows[e.RowIndex].Cells[1].Value = status.ucStatusCode.ToString();
-		statusGrid.Rows[e.RowIndex].Cells[2].Value = status.usContentType.ToString();
-		statusGrid.Rows[e.RowIndex].Cells[4].Value = status.strContent;
+		GridCellValue.Set(statusGrid.Rows[e.RowIndex].Cells[0], status.ucStatusId.ToString());
+		GridCellValue.Set(statusGrid.Rows[e.RowIndex].Cells[1], status.ucStatusCode.ToString());
+		GridCellValue.Set(statusGrid.Rows[e.RowIndex].Cells[2], status.usContentType.ToString());
+		GridCellValue.Set(statusGrid.Rows[e.RowIndex].Cells[4], status.strContent);
 		// The length column is derived from the content text, e.g. a 7-character text shows "7".
-		statusGrid.Rows[e.RowIndex].Cells[3].Value = statusGrid.Rows[e.RowIndex].Cells[4].Value.ToString().Length.ToString();
+		GridCellValue.Set(statusGrid.Rows[e.RowIndex].Cells[3], statusGrid.Rows[e.RowIndex].Cells[4].Value.ToString().Length.ToString());
 	}
 
 	private void OnAddClick(object sender, EventArgs e)

@@ -116,11 +116,11 @@ public sealed partial class ZoneChannelView : UserControl
         string rxText = rxMhz.ToString("0.000000");
         decimal txMhz = builder.DivideByScale((int)channel.ulTxFre, 1000000);
         string txText = txMhz.ToString("0.000000");
-        dgvZone.Rows[e.RowIndex].Cells[0].Value = channel.strName;
-        dgvZone.Rows[e.RowIndex].Cells[1].Value = rxText;
-        dgvZone.Rows[e.RowIndex].Cells[2].Value = txText;
-        dgvZone.Rows[e.RowIndex].Cells[3].Value = (channel.tDigital.Part2SDC.ubVirtualCluster ? StringResolver.GetString(1686939270) : StringResolver.GetString(1686939278));
-        dgvZone.Rows[e.RowIndex].Cells[4].Value = GetChannelTypeText((ProgrammingIds.AddMode)channel.ucChType);
+        GridCellValue.Set(dgvZone.Rows[e.RowIndex].Cells[0], channel.strName);
+        GridCellValue.Set(dgvZone.Rows[e.RowIndex].Cells[1], rxText);
+        GridCellValue.Set(dgvZone.Rows[e.RowIndex].Cells[2], txText);
+        GridCellValue.Set(dgvZone.Rows[e.RowIndex].Cells[3], (channel.tDigital.Part2SDC.ubVirtualCluster ? StringResolver.GetString(1686939270) : StringResolver.GetString(1686939278)));
+        GridCellValue.Set(dgvZone.Rows[e.RowIndex].Cells[4], GetChannelTypeText((ProgrammingIds.AddMode)channel.ucChType));
     }
 
     private void dgvZone_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

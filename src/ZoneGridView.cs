@@ -130,7 +130,7 @@ public sealed class ZoneGridView : UserControl
         DBT_ZONE zone = (DBT_ZONE)this.formZoneTable.Rows[e.RowIndex].DataBoundItem;
         // The name column has no bound property, so its value is written here each time the row
         // paints.
-        this.formZoneTable.Rows[e.RowIndex].Cells[0].Value = zone.strName;
+        GridCellValue.Set(this.formZoneTable.Rows[e.RowIndex].Cells[0], zone.strName);
     }
 
     /// <summary>

@@ -75,8 +75,9 @@ public sealed class ZoneListView : UserControl
         int rowNumber = e.RowIndex + 1;
         TextRenderer.DrawText(e.Graphics, rowNumber.ToString(), zoneGrid.RowHeadersDefaultCellStyle.Font, headerBounds, zoneGrid.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         NS_DBT_ZONE zone = (NS_DBT_ZONE)zoneGrid.Rows[e.RowIndex].DataBoundItem;
-        zoneGrid.Rows[e.RowIndex].Cells[0].Value = zone.strZoneName;
+        GridCellValue.Set(zoneGrid.Rows[e.RowIndex].Cells[0], zone.strZoneName);
     }
+
     private void ZoneGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
         // Header cells give a row or column index of -1, so double-clicking a header does not

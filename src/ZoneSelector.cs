@@ -130,7 +130,7 @@ public sealed class ZoneSelector : UserControl
         DBT_ZONE zone = (DBT_ZONE)this.formZoneTable.Rows[e.RowIndex].DataBoundItem;
         // The name column has no bound property, so each paint of the row writes the zone name
         // into it.
-        this.formZoneTable.Rows[e.RowIndex].Cells[0].Value = zone.strName;
+        GridCellValue.Set(this.formZoneTable.Rows[e.RowIndex].Cells[0], zone.strName);
     }
 
     /// <summary>

@@ -543,9 +543,10 @@ public sealed class SmsPresetGrid : System.Windows.Forms.UserControl
         if (dr.ucSmsId != 0xFF)
         {
             string strasda = statusManager.DecodeText(dr.strContent).Replace("\0","");
-            dataGridView.Rows[e.RowIndex].Cells[0].Value = strasda;
+            GridCellValue.Set(dataGridView.Rows[e.RowIndex].Cells[0], strasda);
         }
     }
+
 
     private void SmsPresetGrid_Load(object sender, EventArgs e)
     {
