@@ -265,4 +265,22 @@ public class ProgramEditorTests : IDisposable
 		Assert.Equal(settings.NsChannels(), zone.LstChannel);
 		Assert.Equal(zone.LstChannel, zoneNode.Nodes.Cast<TreeNode>().Select(node => node.Tag));
 	}
+
+	/// <summary>
+	/// The work-alone, GPS and call options pages load the default records.
+	/// </summary>
+	[Fact]
+	public void DefaultRecordsLoadIntoTheirPages()
+	{
+		List<Exception> errors = new List<Exception>();
+		System.Threading.ThreadExceptionEventHandler caught = (sender, e) => errors.Add(e.Exception);
+		Application.ThreadException += caught;
+		ProgramEditorForm editor = Open(DefaultSettings(false));
+		foreach (int key in new[] { 1687012946, 1687012420, 1686901631 })
+		{
+			errors.Add(Record.Exception(() => Select(editor, Node(editor, key))));
+		}
+		Application.ThreadException -= caught;
+		Assert.All(errors, Assert.Null);
+	}
 }

@@ -43,7 +43,7 @@ namespace TD930DT_Model
 		/// <summary>
 		/// 32 bytes of ASCII.
 		/// </summary>
-		public byte[] ucAuthenticationKey;
+		public byte[] ucAuthenticationKey = new byte[32];
 
 		public CS_DBT_GS_Part1 Part1 = new CS_DBT_GS_Part1();
 

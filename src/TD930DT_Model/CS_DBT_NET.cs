@@ -6,11 +6,11 @@ namespace TD930DT_Model
 
 		public byte ucAttachment;
 
-		public byte ucKnobSwitchTime;
+		public byte ucKnobSwitchTime = 1;
 
-		public byte ucAttachmentRetryTime;
+		public byte ucAttachmentRetryTime = 10;
 
-		public byte ucAttachmentRetries;
+		public byte ucAttachmentRetries = 1;
 
 		public byte ucScanType;
 
@@ -22,11 +22,11 @@ namespace TD930DT_Model
 
 		public byte ucAreaLength;
 
-		public ushort ucNetMark;
+		public ushort ucNetMark = 1;
 
-		public ushort ucZoneMark;
+		public ushort ucZoneMark = 1;
 
-		public ushort ucSelfSiteMark;
+		public ushort ucSelfSiteMark = 1;
 
 		public byte[] ToBytes()
 		{

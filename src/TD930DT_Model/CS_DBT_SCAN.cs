@@ -18,27 +18,27 @@ namespace TD930DT_Model
 
 		public CS_DBT_SCAN_Part1 ScanPart1 = new CS_DBT_SCAN_Part1();
 
-		public byte ucBackPageScanThreshold;
+		public byte ucBackPageScanThreshold = 60;
 
-		public byte ucBackPageScanIntervals;
+		public byte ucBackPageScanIntervals = 1;
 
-		public byte ucBackPageFieldStrengthShift;
+		public byte ucBackPageFieldStrengthShift = 5;
 
-		public byte ucBackScanThreshold;
+		public byte ucBackScanThreshold = 60;
 
-		public byte ucBackScanIntervals;
+		public byte ucBackScanIntervals = 1;
 
-		public byte ucBackScanFieldStrengthShift;
+		public byte ucBackScanFieldStrengthShift = 5;
 
-		public byte ucHandoffThreshold;
+		public byte ucHandoffThreshold = 80;
 
-		public byte ucHandoffIntervals;
+		public byte ucHandoffIntervals = 3;
 
-		public byte ucThresholdDifference;
+		public byte ucThresholdDifference = 5;
 
-		public byte ucReceiveCrossoverThreshold;
+		public byte ucReceiveCrossoverThreshold = 80;
 
-		public byte ucEmissionCrossoverThreshold;
+		public byte ucEmissionCrossoverThreshold = 80;
 
 		public CS_DBT_SCAN(uint revBasicFre, uint sendBasicFre)
 		{

@@ -21,11 +21,11 @@ namespace TD930DT_Model
 
 		public byte ucAlarmMode;
 
-		public byte ucImpoliteTryNum;
+		public byte ucImpoliteTryNum = 1;
 
 		public byte ucPoliteTryNum;
 
-		public byte ucHotMicDuration;
+		public byte ucHotMicDuration = 10;
 
 		public byte bPriorityAlarmCall;
 
@@ -33,7 +33,7 @@ namespace TD930DT_Model
 
 		public byte ucLocalBeep;
 
-		public byte ucHotRecvDuration;
+		public byte ucHotRecvDuration = 10;
 
 		public int ucAlarmCallCount;
 

@@ -2,7 +2,7 @@ namespace TD930DT_Model
 {
 	public class PS_DBT_GPS
 	{
-		public byte ucGpsUpdateDuration;
+		public byte ucGpsUpdateDuration = 1;
 
 		public byte ucGpsMode;
 

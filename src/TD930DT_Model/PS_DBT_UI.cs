@@ -8,11 +8,11 @@ namespace TD930DT_Model
 
 		public byte ucBacklightMode;
 
-		public byte ucBacklightTime;
+		public byte ucBacklightTime = 5;
 
 		public byte ucAutoKeyLock;
 
-		public byte ucAutoKeyLockDelayTime;
+		public byte ucAutoKeyLockDelayTime = 5;
 
 		public PS_DBT_UI_Prompt1 UiPrompt1 = new PS_DBT_UI_Prompt1();
 

@@ -4,7 +4,7 @@ namespace TD930DT_Model
 	{
 		public byte ucWorkAlone;
 
-		public byte ucWorkAloneResponseTime;
+		public byte ucWorkAloneResponseTime = 1;
 
 		public byte ucWorkAloneReminderTime;
 

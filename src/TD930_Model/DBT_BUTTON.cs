@@ -9,8 +9,8 @@ namespace TD930_Model
 		/// </summary>
 		private const int OneTouchCount = 17;
 
-		public ushort usLongPressDuration;
-		public ushort usEmerExitDuration;
+		public ushort usLongPressDuration = 500;
+		public ushort usEmerExitDuration = 500;
 		public byte ucDefKeyPadInput;
 		public byte ucDefKnobFunction;
 		public byte ucPowerPress;
