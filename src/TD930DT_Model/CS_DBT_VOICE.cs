@@ -1,18 +1,26 @@
 namespace TD930DT_Model
 {
 	/// <summary>
-	/// No member of this record is edited, so it carries no bytes of its own.
+	/// The program edits none of this record's fields, so it keeps the bytes it read and writes
+	/// them back unchanged; a record built new writes none.
 	/// </summary>
 	public class CS_DBT_VOICE
 	{
+		private byte[] record = new byte[0];
+
 		public byte[] ToBytes()
 		{
-			return new byte[0];
+			return (byte[])record.Clone();
 		}
 
 		public bool ToModel(byte[] data)
 		{
-			return data != null;
+			if (data == null)
+			{
+				return false;
+			}
+			record = (byte[])data.Clone();
+			return true;
 		}
 	}
 }

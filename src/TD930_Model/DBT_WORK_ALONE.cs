@@ -1,18 +1,26 @@
 namespace TD930_Model
 {
 	/// <summary>
-	/// The program edits no field of this record, so it is written empty.
+	/// The program edits none of this record's fields, so it keeps the bytes it read and writes
+	/// them back unchanged; a record built new writes none.
 	/// </summary>
 	public class DBT_WORK_ALONE
 	{
+		private byte[] record = new byte[0];
+
 		public byte[] ToBytes()
 		{
-			return new byte[0];
+			return (byte[])record.Clone();
 		}
 
 		public bool ToModel(byte[] data)
 		{
-			return data != null;
+			if (data == null)
+			{
+				return false;
+			}
+			record = (byte[])data.Clone();
+			return true;
 		}
 	}
 }

@@ -1,8 +1,10 @@
 // Stand-in for the radio: the state of a new radio, made from the program's own defaults. It is a
-// radio of the program's low-end model (a model whose codeplugs the program may write): the
-// product record carries the catalog's model code and band with firmware 3.2.2, as in the
-// program's default codeplug; the identity record is blank; AddCodeplugTables (RadioCodeplugSeed.cs)
-// adds the default codeplug's tables as the program encodes them; the passwords are empty (the
+// radio of the program's low-end model (a model whose codeplugs the program may write), or of the
+// model given (a primary, secondary or low-end model, or a portable or mobile one): the product
+// record carries the model's code and band with firmware 3.2.2, as in the program's default
+// codeplug; the identity record is blank; AddCodeplugTables (RadioCodeplugSeed.cs) adds the
+// default document's tables as the program encodes them, with 16 bytes of their own in the tables
+// whose fields the program edits none of; the passwords are empty (the
 // digest of the empty text, the program's default key); each RF calibration table and each RF
 // tuning table holds one point at the lower edge of the band.
 using System;
@@ -13,12 +15,16 @@ using Protocol_Model;
 
 namespace RadioStandIn
 {
-	internal static partial class RadioSeed
+	public static partial class RadioSeed
 	{
 		public static RadioState Create()
 		{
+			return Create(RadioModelCatalog.LowEndModel);
+		}
+
+		public static RadioState Create(DeviceDescriptor model)
+		{
 			RadioState state = new RadioState();
-			DeviceDescriptor model = RadioModelCatalog.LowEndModel;
 			DBT_PRODUCT_INFO product = new DBT_PRODUCT_INFO(null, (ushort)model.Frequency.Minimum, (ushort)model.Frequency.Maximum);
 			product.DeviceCode = model.ModelCode;
 			product.fwVer.usFwMainVer = 3;
