@@ -870,7 +870,7 @@ public sealed class AlarmSettingsPanel : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(tableLayoutPanel);
-        this.Name = "DAlarmSetForm";
+        this.Name = StringResolver.GetString(1686942015);
         this.Size = new System.Drawing.Size(486, 368);
         this.Load += new System.EventHandler(AlarmSettingsPanel_Load);
         this.Validated += new System.EventHandler(AlarmSettingsPanel_Validated);

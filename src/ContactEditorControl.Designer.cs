@@ -152,7 +152,7 @@ partial class ContactEditorControl
         this.Controls.Add(this.m_chkAll);
         this.Controls.Add(this.m_dgvContactList);
         this.Controls.Add(this.m_pnlControl);
-        this.Name = "CtrContactList";
+        this.Name = StringResolver.GetString(1686943865);
         this.Size = new System.Drawing.Size(830, 471);
         this.Load += new System.EventHandler(this._UserControl_Load);
         ((System.ComponentModel.ISupportInitialize)(this.m_dgvContactList)).EndInit();

@@ -430,7 +430,7 @@ public sealed class ContactListControl : UserControl
         this.Controls.Add(this.selectAllCheckBox);
         this.Controls.Add(this.contactGrid);
         this.Controls.Add(this.buttonPanel);
-        this.Name = "NonConventionalRelative";
+        this.Name = StringResolver.GetString(1687016515);
         this.Size = new System.Drawing.Size(579, 471);
         this.Load += new System.EventHandler(this.ContactListControl_Load);
         ((System.ComponentModel.ISupportInitialize)(this.contactGrid)).EndInit();

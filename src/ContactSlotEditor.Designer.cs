@@ -173,7 +173,7 @@ partial class ContactSlotEditor
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.BaseTable);
-        this.Name = "SpecificSettingFormControl";
+        this.Name = StringResolver.GetString(1686944514);
         this.Size = new System.Drawing.Size(655, 594);
         this.Load += new System.EventHandler(this.ContactSlotEditor_Load);
         this.Validated += new System.EventHandler(this.ContactSlotEditor_Validated);

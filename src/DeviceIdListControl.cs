@@ -452,7 +452,7 @@ public sealed class DeviceIdListControl : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tableLayoutPanel);
-        this.Name = "ctlSpeedDial";
+        this.Name = StringResolver.GetString(1686945227);
         this.Size = new System.Drawing.Size(909, 418);
         this.Load += new System.EventHandler(this.DeviceIdListControl_Load);
         this.Validating += new System.ComponentModel.CancelEventHandler(this.DeviceIdListControl_Validating);

@@ -1059,7 +1059,7 @@ public sealed partial class DeviceSettingsControl
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
         this.Controls.Add(this.mainLayout);
-        this.Name = "DeviceSettingsControl";
+        this.Name = StringResolver.GetString(1686916296);
         this.Size = new System.Drawing.Size(571, 709);
         this.Load += new System.EventHandler(this.DeviceSettingsControl_Load);
         this.Validated += new System.EventHandler(this.DeviceSettingsControl_Validated);

@@ -774,7 +774,7 @@ public sealed class EncryptKeyPanel3 : UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.panel_tflInfo);
-        this.Name = "TabEncryptCfgCtrl";
+        this.Name = StringResolver.GetString(1686942582);
         this.Size = new System.Drawing.Size(892, 418);
         this.Load += new System.EventHandler(this.EncryptKeyPanel3_Load);
         this.Validating += new System.ComponentModel.CancelEventHandler(this.EncryptKeyPanel3_Validating);

@@ -726,7 +726,7 @@ public sealed class EncryptKeyPanel4 : UserControl
         this.AutoScaleDimensions = new SizeF(6F, 12F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.boxpanel1);
-        this.Name = "EncryptKeyPanel4";
+        this.Name = StringResolver.GetString(1686941892);
         this.Size = new Size(909, 418);
         this.Load += new EventHandler(this.EncryptionKeyConfigurationUC_Load);
         this.Validating += new CancelEventHandler(this.EncryptionKeyConfigurationUC_Validating);

@@ -643,7 +643,7 @@ public sealed class EncryptKeyPanel5 : UserControl
 		AutoScaleDimensions = new SizeF(6f, 12f);
 		AutoScaleMode = AutoScaleMode.Font;
 		base.Controls.Add(tableLayoutPanel);
-		base.Name = "Encrytype";
+		base.Name = StringResolver.GetString(1686942531);
 		base.Size = new Size(874, 418);
 		base.Load += EncryptKeyPanel5_Load;
 		base.Validating += EncryptKeyPanel5_Validating;

@@ -2685,7 +2685,7 @@ public sealed partial class MenuSettingsControl : System.Windows.Forms.UserContr
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
         this.Controls.Add(mainLayout);
-        this.Name = "holy";
+        this.Name = StringResolver.GetString(1686921441);
         this.Size = new System.Drawing.Size(750, 623);
         this.Load += new System.EventHandler(this.HandleRefreshRequest);
         this.Validated += new System.EventHandler(this.OnMenuEdited);

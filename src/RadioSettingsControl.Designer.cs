@@ -698,7 +698,7 @@ partial class RadioSettingsControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.layout);
-        this.Name = "DMR基本参数页";
+        this.Name = StringResolver.GetString(1686939505);
         this.Size = new System.Drawing.Size(540, 704);
         this.Load += new System.EventHandler(this.OnLanguageChanged);
         this.Validated += new System.EventHandler(this.page基本参数_Validated);

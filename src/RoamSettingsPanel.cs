@@ -538,7 +538,7 @@ public sealed class RoamSettingsPanel : UserControl
         this.AutoScaleDimensions = new SizeF(6F, 12F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.TLP_Main);
-        this.Name = "RoamSettingsPanel";
+        this.Name = StringResolver.GetString(1686921848);
         this.Size = new Size(719, 504);
         this.Load += new EventHandler(this.GUI_Page_Load);
         this.Validated += new EventHandler(this.Page_Validated);

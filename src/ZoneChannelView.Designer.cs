@@ -94,7 +94,7 @@ public sealed partial class ZoneChannelView
         this.AutoScaleMode = AutoScaleMode.Font;
         base.Controls.Add(dgvZone);
         base.Controls.Add(panel1);
-        base.Name = "ZoneControl";
+        base.Name = StringResolver.GetString(1686899591);
         base.Size = new Size(690, 471);
         Load += new EventHandler(ZoneChannelView_Load);
         ((ISupportInitialize)dgvZone).EndInit();
