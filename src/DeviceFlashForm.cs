@@ -32,6 +32,7 @@ public sealed partial class DeviceFlashForm : Form
     {
         this.ApplyLanguage();
         this.LoadModelList();
+        this.bandComboBox.DataSource = this.modelCatalog.GetDisplaySizes();
         DeviceConnection.ConnectWithHandler(new DeviceConnection.StatusChangedHandler(this.OnConnectionStatusChanged));
     }
 
@@ -122,6 +123,7 @@ public sealed partial class DeviceFlashForm : Form
         this.currentModelValueLabel.Text = device.ProductName;
         string band = productInfo.usRfFreqLow.ToString() + StringResolver.GetString(1686946858) + productInfo.usRfFreqHigh.ToString();
         this.currentBandValueLabel.Text = band;
+        this.bandComboBox.SelectedItem = device.Frequency.ToString();
         this.writeButton.Enabled = true;
         this.readButton.Enabled = true;
         this.onlineFirmwareButton.Enabled = true;
