@@ -112,7 +112,7 @@ public sealed class CodeplugHelpers
         {
             modelBytes[7] = (byte)device.OptionalFunction.GetCode();
         }
-        settings.Transport = catalog.FindModelFromBytes(modelBytes, device.DeviceInfo.DeviceVersion);
+        settings.Transport = catalog.FindModelFromBytes(modelBytes, device.DeviceInfo.DeviceVersion) ?? device;
         // Frequency is copied after the lookup because the catalog returns a new transport object
         // that the device frequency would otherwise not reach.
         settings.Transport.Frequency = device.Frequency;

@@ -97,11 +97,13 @@ partial class MainForm
 		toolStripMenuItem41 = new ToolStripMenuItem();
 		toolStripMenuItem42 = new ToolStripMenuItem();
 		toolStripMenuItem43 = new ToolStripMenuItem();
+		toolStripMenuItem44 = new ToolStripMenuItem();
 		SuspendLayout();
 
 		// File
 		Item(toolStripMenuItem1, "&File", null,
 			Item(toolStripMenuItem2, "&New...", NewDocument_Click),
+			Item(toolStripMenuItem44, "New &Other Model", null, OtherModelItems()),
 			Item(toolStripMenuItem3, "&Open...", OpenDocument_Click),
 			Item(toolStripMenuItem4, "&Save", SaveDocument_Click),
 			Item(toolStripMenuItem5, "Save &As...", SaveDocumentAs_Click),
@@ -118,7 +120,7 @@ partial class MainForm
 			Item(toolStripMenuItem14, "Backup...", (s, e) => ShowDialog(new DataTransferForm(ProtocolEnums.DeviceCommand.Read))),
 			Item(toolStripMenuItem15, "Restore...", (s, e) => ShowDialog(new DataTransferForm(ProtocolEnums.DeviceCommand.Write))),
 			Item(toolStripMenuItem16, "Firmware Update...", FirmwareUpdate_Click),
-			Item(toolStripMenuItem17, "Passwords...", (s, e) => ShowDialog(new ConfigForm())),
+			Item(toolStripMenuItem17, "Passwords...", Passwords_Click),
 			Item(toolStripMenuItem18, "Restart...", (s, e) => ShowDialog(new PasswordForm())),
 			toolStripSeparator3,
 			Item(toolStripMenuItem19, "RF Tuning", null,
@@ -192,7 +194,7 @@ partial class MainForm
 		Text = Application.ProductName;
 		Load += MainForm_Load;
 		FormClosed += MainForm_FormClosed;
-		MdiChildActivate += (s, e) => UpdateStatus();
+		MdiChildActivate += ActiveChildChanged;
 		ResumeLayout(false);
 		PerformLayout();
 	}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DP3800.Properties;
 using Protocol_Model;
@@ -75,6 +76,7 @@ public sealed partial class MainForm : Form
 	private ToolStripMenuItem toolStripMenuItem41;
 	private ToolStripMenuItem toolStripMenuItem42;
 	private ToolStripMenuItem toolStripMenuItem43;
+	private ToolStripMenuItem toolStripMenuItem44;
 
 	public MainForm()
 	{
@@ -116,9 +118,14 @@ public sealed partial class MainForm : Form
 		UpdateStatus();
 	}
 
-	private void UpdateStatus()
+	private void ActiveChildChanged(object sender, EventArgs e)
 	{
 		_modelCatalog.SetSelectedModel(ActiveModel());
+		UpdateStatus();
+	}
+
+	private void UpdateStatus()
+	{
 		toolStripStatusLabel1.Text = Settings.Default.IfUSB ? "USB" : "UDP " + DeviceConnection.GetIpAddress() + ":" + DeviceConnection.GetPort();
 		toolStripStatusLabel2.Text = RadioModelCatalog.CurrentRadio == null ? string.Empty : RadioModelCatalog.CurrentRadio.DispProductName;
 		toolStripStatusLabel3.Text = ActiveFilePath();
@@ -205,6 +212,24 @@ public sealed partial class MainForm : Form
 		{
 			OpenEditor(null, null, null);
 		}
+	}
+
+	/// <summary>
+	/// One item for each model of the extended and special lists that the model dialog does not
+	/// offer; choosing one makes it current with its own band and opens its default document.
+	/// </summary>
+	private ToolStripItem[] OtherModelItems()
+	{
+		return _modelCatalog.GetExtendedModels().Concat(_modelCatalog.GetSpecialModels()).Except(_modelCatalog.GetModelList())
+			.Select(model => new ToolStripMenuItem(model.ProductName, null, (s, e) => NewOtherModel(model))).ToArray();
+	}
+
+	private void NewOtherModel(DeviceDescriptor model)
+	{
+		// The option the model dialog gives every model whose option it does not ask for.
+		model.OptionalFunction = HandlerRegistry.PrimaryHandler;
+		_modelCatalog.SetSelectedModel(model);
+		OpenEditor(null, null, null);
 	}
 
 	private void SelectModel_Click(object sender, EventArgs e)
@@ -353,6 +378,14 @@ public sealed partial class MainForm : Form
 		if (RadioModelCatalog.CurrentRadio != null || SelectModel())
 		{
 			ShowDialog(new UpdateForm(ProtocolEnums.DeviceModel.B204));
+		}
+	}
+
+	private void Passwords_Click(object sender, EventArgs e)
+	{
+		if (RadioModelCatalog.CurrentRadio != null || SelectModel())
+		{
+			ShowDialog(new ConfigForm());
 		}
 	}
 

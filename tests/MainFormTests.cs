@@ -148,4 +148,59 @@ public class MainFormTests
 				return ((ProgramEditorForm)editor).Project.NsZones().Count;
 		}
 	}
+
+	[Fact]
+	public void NewWithAnEditorOpenOpensTheModelChosenInTheDialog()
+	{
+		using (MainForm form = Start())
+		{
+			ModalDialogs.Answer(() => Click(form, "&New..."), dialog => Press(dialog, 1686952371));
+			ModalDialogs.Answer(() => Click(form, "&New..."), dialog =>
+			{
+				ComboBox products = ModalDialogs.All(dialog).OfType<ComboBox>().Single(box => box.DataSource is List<DeviceDescriptor>);
+				products.SelectedItem = products.Items.Cast<DeviceDescriptor>().Single(model => RadioModelCatalog.IsPortableModelCode(model.ModelCode));
+				Press(dialog, 1686952371);
+			});
+			Assert.IsType<ProgramEditorForm>(form.ActiveMdiChild);
+		}
+	}
+
+	[Fact]
+	public void PasswordsAsksForTheModelFirst()
+	{
+		RadioModelCatalog.CurrentRadio = null;
+		using (MainForm form = Start())
+		{
+			List<string> shown = ModalDialogs.Answer(() => Click(form, "Passwords..."), DialogResult.Cancel);
+			Assert.Equal(new[] { RadioModelCatalog.LookupTable[StringResolver.GetString(1686957146)] }, shown);
+		}
+	}
+
+	[Theory]
+	[InlineData("ExtendedModel", typeof(ConfigTreeForm))]
+	[InlineData("DigitalModelB", typeof(ProgramEditorForm))]
+	[InlineData("LegacyModel", typeof(ProgramEditorForm))]
+	public void AModelTheDialogLacksGetsNewSaveAndOpenFromTheFileMenu(string model, Type editorType)
+	{
+		DeviceDescriptor chosen = (DeviceDescriptor)typeof(RadioModelCatalog).GetField(model).GetValue(null);
+		string path = Path.Combine(Path.GetTempPath(), model + "-other.bin");
+		File.Delete(path);
+		using (MainForm form = Start())
+		{
+			ToolStripMenuItem others = ((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "New &Other Model");
+			others.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == chosen.ProductName).PerformClick();
+			Form created = form.ActiveMdiChild;
+			Assert.IsType(editorType, created);
+			Assert.Equal(chosen.ModelCode, RadioModelCatalog.CurrentRadio.ModelCode);
+			int zones = ZoneCount(created);
+			ModalDialogs.Answer(() => Click(form, "Save &As..."), ModalDialogs.FileName(path));
+			created.Close();
+
+			ModalDialogs.Answer(() => Click(form, "&Open..."), ModalDialogs.FileName(path));
+			Form opened = Assert.Single(form.MdiChildren);
+			Assert.IsType(editorType, opened);
+			Assert.Equal(path, opened.GetType().GetMethod("GetFilePath").Invoke(opened, null));
+			Assert.Equal(zones, ZoneCount(opened));
+		}
+	}
 }
