@@ -39,20 +39,11 @@ public class ProgramEditorTests : IDisposable
 		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
 	}
 
-	/// <summary>
-	/// The catalog's lookup list holds no legacy entry, so BuildCodeplug only builds for the
-	/// portable model; the legacy document is that default under the legacy descriptor.
-	/// </summary>
 	private static DeviceSettings DefaultSettings(bool legacy)
 	{
-		DeviceSettings settings = new CodeplugHelpers().BuildCodeplug(RadioModelCatalog.DigitalModelA);
-		if (legacy)
-		{
-			// As the model dialog does when a compact model is chosen.
-			RadioModelCatalog.LegacyModel.OptionalFunction = HandlerRegistry.PrimaryHandler;
-			settings.Transport = RadioModelCatalog.LegacyModel;
-		}
-		return settings;
+		// As the model dialog does when a compact model is chosen.
+		RadioModelCatalog.LegacyModel.OptionalFunction = HandlerRegistry.PrimaryHandler;
+		return new CodeplugHelpers().BuildCodeplug(legacy ? RadioModelCatalog.LegacyModel : RadioModelCatalog.DigitalModelA);
 	}
 
 	private ProgramEditorForm Open(DeviceSettings settings)
