@@ -82,7 +82,7 @@ public sealed class AlarmManager
 
         foreach (TD930_Model.DBT_AALARM m_Channel in ChannelData.AnalogAlarms())
         {
-            if (m_Builder.DecodeUnicodeText(m_Channel.ucnName) == szTitle)
+            if (m_Channel.strName == szTitle)
             {
                 if (m_Channel.ucAAlarmId != ucChIndex)
                 {

@@ -83,7 +83,7 @@ public class AlarmManager2
         foreach (DBT_DALARM _dalarm_ in agrmt.DigitalAlarms())
         {
           _dalarm = _dalarm_;
-          if (m_alarm.DecodeUnicodeText(_dalarm.ucnName) == daname)
+          if (_dalarm.strName == daname)
           {
             // An alarm keeps its own name without clashing with itself, so renames pass the
             // alarm's own ID.

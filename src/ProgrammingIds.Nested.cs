@@ -13,7 +13,7 @@ public sealed partial class ProgrammingIds
 		update = 4,
 		NEED_SAVE = 5,
 		Default = 6,
-		Append = 7,
+		Append = 0,
 		Contact = 8
 	}
 

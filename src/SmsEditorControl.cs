@@ -51,7 +51,6 @@ public sealed class SmsEditorControl : UserControl
     /// </summary>
     private void InitListItems()
     {
-        m8_DataGridView.RowCount = 10;
         m8_DataGridView.AutoGenerateColumns = false;
         int count = ((ProgramEditorForm)ParentForm).Project.CsSms().Count;
         int num = 0;
@@ -71,6 +70,9 @@ public sealed class SmsEditorControl : UserControl
             }
         }
         m8_DataGridView.DataSource = smsList;
+        // Mono starts editing row 1 as soon as the grid has rows, before the paint handler has put
+        // the message into it; ending that edit would store its empty text over message 1.
+        m8_DataGridView.CancelEdit();
         if (Tag != null)
         {
             Save();

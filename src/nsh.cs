@@ -479,7 +479,6 @@ public sealed class SmsPresetGrid : System.Windows.Forms.UserControl
 
     private void BindSmsList()
     {
-        dataGridView.RowCount = 10;
         dataGridView.AutoGenerateColumns = false;
         int total = ((ProgramEditorForm)this.ParentForm).Project.SmsList().Count;
         for (int i = 0; i < total; i++)
@@ -500,6 +499,9 @@ public sealed class SmsPresetGrid : System.Windows.Forms.UserControl
 
         }    
         dataGridView.DataSource = smsList;
+        // Mono starts editing row 1 as soon as the grid has rows, before RowPostPaint has put the
+        // message into it; ending that edit would store its empty text over message 1.
+        dataGridView.CancelEdit();
         if (this.Tag != null)
         {
             SaveSmsList();

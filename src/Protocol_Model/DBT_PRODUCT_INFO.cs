@@ -18,9 +18,12 @@ namespace Protocol_Model
 
 		public ushort usRfFreqHigh;
 
-		public ushort usScanFreqLow;
+		/// <summary>
+		/// The RF band, under the names the scan pages read it by.
+		/// </summary>
+		public ushort usScanFreqLow { get { return usRfFreqLow; } }
 
-		public ushort usScanFreqHigh;
+		public ushort usScanFreqHigh { get { return usRfFreqHigh; } }
 
 		public DBT_FW_VER fwVer = new DBT_FW_VER();
 

@@ -1,7 +1,7 @@
 namespace TD930DT_Model
 {
 	/// <summary>
-	/// One preset message. strContent is a property because the message grid binds to it.
+	/// One preset message.
 	/// </summary>
 	public class CS_DBT_SMS
 	{
@@ -12,7 +12,7 @@ namespace TD930DT_Model
 		/// <summary>
 		/// 48 bytes of text.
 		/// </summary>
-		public byte[] strContent { get; set; }
+		public byte[] strContent;
 
 		public byte[] ToBytes()
 		{

@@ -11,7 +11,7 @@ namespace TD930_Model
 	public class DBT_VIRTUAL_CLUSTER
 	{
 		public ushort BelongGroup;
-		public ushort Interval;
+		public ushort Interval = 3600;
 		public byte Threshold;
 		public string AuthKey;
 		public ushort[] ScanList = Enumerable.Repeat(ushort.MaxValue, 16).ToArray();
