@@ -341,7 +341,7 @@ partial class VirtualClusterEditor
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.tableLayoutPanel1);
-        this.Name = "VirtualClusterEditor";
+        this.Name = StringResolver.GetString(1687021946);
         this.Size = new System.Drawing.Size(726, 487);
         this.Load += new System.EventHandler(this.VirtualClusterEditor_Load);
         this.Validated += new System.EventHandler(this.VirtualClusterEditor_Validated);

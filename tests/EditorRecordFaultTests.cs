@@ -185,7 +185,7 @@ public class EditorRecordFaultTests
 		{
 			ConfigTreeForm editor = (ConfigTreeForm)New(form, RadioModelCatalog.MobileModelB);
 			Assert.Empty(ModalDialogs.Answer(() => Tree(editor).SelectedNode = Node(editor, VirtualCluster), DialogResult.OK));
-			VirtualClusterEditor page = ModalDialogs.All(editor).OfType<VirtualClusterEditor>().Single();
+			VirtualClusterEditor page = ModalDialogs.All(editor).OfType<VirtualClusterEditor>().Single(shown => shown.Visible);
 			NumericUpDown interval = ModalDialogs.All(page).OfType<NumericUpDown>().Single(box => box.Name == "numInterval");
 			Assert.Equal(3600, interval.Value);
 
