@@ -1,8 +1,9 @@
 public sealed partial class ProgrammingIds
 {
 	/// <summary>
-	/// Digital, Analog and Mixed are the channel type byte (ucChType); the other members mark a
-	/// pending edit and must stay apart from them.
+	/// Digital, Analog and Mixed are the channel type byte (ucChType), and Append, the mode of an
+	/// import, adds digital channels as MainForm2's import does; the other members mark a pending
+	/// edit and must stay apart from them.
 	/// </summary>
 	public enum AddMode
 	{
