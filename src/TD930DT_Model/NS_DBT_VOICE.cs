@@ -1,26 +1,9 @@
 namespace TD930DT_Model
 {
 	/// <summary>
-	/// The program edits none of this record's fields, so it keeps the bytes it read and writes
-	/// them back unchanged; a record built new writes none.
+	/// The program edits none of this record's fields (see UneditedRecord).
 	/// </summary>
-	public class NS_DBT_VOICE
+	public class NS_DBT_VOICE : TD930_Model.UneditedRecord
 	{
-		private byte[] record = new byte[0];
-
-		public byte[] ToBytes()
-		{
-			return (byte[])record.Clone();
-		}
-
-		public bool ToModel(byte[] data)
-		{
-			if (data == null)
-			{
-				return false;
-			}
-			record = (byte[])data.Clone();
-			return true;
-		}
 	}
 }

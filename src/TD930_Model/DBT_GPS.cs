@@ -1,26 +1,18 @@
 namespace TD930_Model
 {
 	/// <summary>
-	/// The program edits none of this record's fields, so it keeps the bytes it read and writes
-	/// them back unchanged; a record built new writes none.
+	/// The program edits none of this record's fields (see UneditedRecord).
 	/// </summary>
-	public class DBT_GPS
+	public class DBT_GPS : UneditedRecord
 	{
-		private byte[] record = new byte[0];
-
 		public byte[] ToBytes(string lastLang, byte totalLang)
 		{
-			return (byte[])record.Clone();
+			return ToBytes();
 		}
 
 		public bool ToModel(string devType, byte isChinese, byte[] data)
 		{
-			if (data == null)
-			{
-				return false;
-			}
-			record = (byte[])data.Clone();
-			return true;
+			return ToModel(data);
 		}
 	}
 }
