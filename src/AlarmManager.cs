@@ -5,8 +5,6 @@ using TD930_Model;
 /// </summary>
 public sealed class AlarmManager
 {
-    private CodeplugBuilder m_Builder = new CodeplugBuilder();
-
     /// <summary>
     /// Returns null when no alarm has this id.
     /// </summary>

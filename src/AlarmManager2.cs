@@ -4,8 +4,6 @@ using TD930_Model;
 
 public class AlarmManager2
 {
-    CodeplugBuilder m_alarm = new CodeplugBuilder();
-
     // 获取指定岗位报警ID对应的岗位报警
     public DBT_DALARM FindAlarm(byte dalarmid, Codeplug agrmt)
     {
