@@ -131,9 +131,13 @@ public class MainFormTests
 		return number;
 	}
 
-	private static void Click(MainForm form, string text)
+	/// <summary>
+	/// Clicks the main menu's item with this text, in a menu or one of its submenus.
+	/// </summary>
+	internal static void Click(MainForm form, string text)
 	{
-		form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).First(item => item.Text == text).PerformClick();
+		form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
+			.SelectMany(item => item.DropDownItems.OfType<ToolStripMenuItem>().Prepend(item)).First(item => item.Text == text).PerformClick();
 	}
 
 	private static int ZoneCount(Form editor)

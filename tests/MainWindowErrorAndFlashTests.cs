@@ -27,7 +27,7 @@ public class MainWindowErrorAndFlashTests
 				start.Stop();
 				MainForm main = Application.OpenForms.OfType<MainForm>().Single();
 				// The codeplug radios' tuning form stops at the closed KeyAccess gate while it loads.
-				Click(main, "Codeplug Radios...");
+				MainFormTests.Click(main, "Codeplug Radios...");
 				stillOpen = main.Visible;
 				// Disposed rather than closed, so the settings are not saved.
 				main.Dispose();
@@ -59,7 +59,7 @@ public class MainWindowErrorAndFlashTests
 		using (MainForm main = new MainForm())
 		{
 			main.Show();
-			ModalDialogs.Answer(() => Click(main, "Model Code (Basic)..."), dialog =>
+			ModalDialogs.Answer(() => MainFormTests.Click(main, "Model Code (Basic)..."), dialog =>
 			{
 				ComboBox band = ModalDialogs.All(dialog).OfType<ComboBox>().Single(box => box.Name == "comboBox2");
 				bands = band.Items.Cast<object>().Append(band.SelectedItem).ToList();
@@ -68,11 +68,5 @@ public class MainWindowErrorAndFlashTests
 		}
 		List<string> sizes = new RadioModelCatalog().GetDisplaySizes();
 		Assert.Equal(sizes.Append(sizes[0]), bands);
-	}
-
-	private static void Click(MainForm form, string text)
-	{
-		form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
-			.SelectMany(item => item.DropDownItems.OfType<ToolStripMenuItem>().Prepend(item)).First(item => item.Text == text).PerformClick();
 	}
 }
