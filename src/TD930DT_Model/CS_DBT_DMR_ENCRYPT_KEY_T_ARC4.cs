@@ -1,58 +1,12 @@
 namespace TD930DT_Model
 {
 	/// <summary>
-	/// One ARC4 key row. ucKeyId is a property because key grids bind to it.
+	/// One ARC4 key row of the CS key list (see DmrArc4KeyRow).
 	/// </summary>
-	public class CS_DBT_DMR_ENCRYPT_KEY_T_ARC4
+	public class CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 : DmrArc4KeyRow
 	{
-		public byte ucKeyId { get; set; }
-
-		public byte ucKeyCode;
-
-		/// <summary>
-		/// 6 bytes: 10 hex digits and a padding 'F'.
-		/// </summary>
-		public byte[] ucKeyValue;
-
-		public byte ucReserve;
-
-		/// <summary>
-		/// 34-byte Unicode alias.
-		/// </summary>
-		public byte[] ucKeyAlias;
-
-		public bool ifHide;
-
-		public CS_DBT_DMR_ENCRYPT_KEY_T_ARC4(int keyId, int keyCode, byte[] keyValue, byte[] keyAlias)
+		public CS_DBT_DMR_ENCRYPT_KEY_T_ARC4(int keyId, int keyCode, byte[] keyValue, byte[] keyAlias) : base(keyId, keyCode, keyValue, keyAlias)
 		{
-			ucKeyId = (byte)keyId;
-			ucKeyCode = (byte)keyCode;
-			ucKeyValue = keyValue;
-			ucKeyAlias = keyAlias;
-		}
-
-		public byte[] ToBytes()
-		{
-			RecordWriter w = new RecordWriter();
-			w.U8(ucKeyId);
-			w.U8(ucKeyCode);
-			w.Bytes(ucKeyValue, 6);
-			w.U8(ucReserve);
-			w.Bytes(ucKeyAlias, 34);
-			w.Bool(ifHide);
-			return w.ToArray();
-		}
-
-		public bool ToModel(byte[] data)
-		{
-			RecordReader r = new RecordReader(data);
-			ucKeyId = r.U8();
-			ucKeyCode = r.U8();
-			ucKeyValue = r.Bytes(6);
-			ucReserve = r.U8();
-			ucKeyAlias = r.Bytes(34);
-			ifHide = r.Bool();
-			return r.Ok;
 		}
 	}
 }
