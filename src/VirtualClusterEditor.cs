@@ -106,8 +106,8 @@ public sealed partial class VirtualClusterEditor : UserControl {
 		btnSelect.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(1686922315)];
 		btnDeselect.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(1686922334)];
 		lblGroup.Text = RadioModelCatalog.LookupTable[StringResolver.GetString(1687017256)];
-		cbxGroup.ValueMember = 0.ToString();
-		cbxGroup.DisplayMember = 1.ToString();
+		cbxGroup.ValueMember = "Key";
+		cbxGroup.DisplayMember = "Value";
 	}
 	/// <summary>
 	/// 重新载入界面元素
@@ -158,7 +158,7 @@ public sealed partial class VirtualClusterEditor : UserControl {
 		// place and is the same instance.
 		lbScanList.DataSource = null;
 		lbScanList.DataSource = candidateChannels;
-		lbScanList.DisplayMember = 1.ToString();
+		lbScanList.DisplayMember = "Value";
 		if (candidateChannels.Count > 0) {
 			if (candidateIndex < candidateChannels.Count) {
 				lbScanList.SetSelected(candidateIndex, true);
@@ -169,7 +169,7 @@ public sealed partial class VirtualClusterEditor : UserControl {
 		btnSelect.Enabled = candidateChannels.Count > 0;
 		clbSelectedChannelList.DataSource = null;
 		clbSelectedChannelList.DataSource = selectedChannels;
-		clbSelectedChannelList.DisplayMember = 1.ToString();
+		clbSelectedChannelList.DisplayMember = "Value";
 		if (selectedChannels.Count > 0) {
 			if (selectedIndex < selectedChannels.Count) {
 				clbSelectedChannelList.SetSelected(selectedIndex, true);

@@ -198,6 +198,24 @@ public class EditorRecordFaultTests
 	}
 
 	[Fact]
+	public void TheVirtualClusterPageListsTheIndividualContactsAndKeepsTheChosenOne()
+	{
+		using (MainForm form = Start())
+		{
+			ConfigTreeForm editor = (ConfigTreeForm)New(form, RadioModelCatalog.MobileModelB);
+			DBT_DCONTACT contact = new RadioModelFactory().CreateDContact(ProgrammingIds.CallerState.Individual, editor.Document);
+			editor.Document.DigitalContacts().Add(contact);
+			Assert.Empty(ModalDialogs.Answer(() => Tree(editor).SelectedNode = Node(editor, VirtualCluster), DialogResult.OK));
+			VirtualClusterEditor page = ModalDialogs.All(editor).OfType<VirtualClusterEditor>().Single(shown => shown.Visible);
+			ComboBox group = ModalDialogs.All(page).OfType<ComboBox>().Single(box => box.Name == "cbxGroup");
+			Assert.Equal(contact.strName, group.Text);
+
+			editor.ValidateChildren();
+			Assert.Equal(contact.usContactId, editor.Document.VirtualCluster().BelongGroup);
+		}
+	}
+
+	[Fact]
 	public void ChannelsImportedIntoAZoneCanBeRenamedCopiedAndDeleted()
 	{
 		using (MainForm form = Start())
