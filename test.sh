@@ -9,6 +9,10 @@ out=tests/bin/Release/net48
 # Language folder as it does beside Program.exe.
 cp "$packages/xunit.runner.console/2.9.3/tools/net48/"xunit.* "$out/"
 export MONO_IOMAP=all
+# The tests' files, and the file dialog's remembered folder, go to a folder of their own: Mono's
+# file dialog hangs on close while it draws thumbnails of images in the folder it shows.
+scratch=$(mktemp -d)
+export TMPDIR=$scratch HOME=$scratch
 status=0
 xvfb-run -a mono "$out/xunit.console.exe" "$out/Program.Tests.dll" -noshadow -parallel none \
   | tee test-output.txt || status=$?
