@@ -48,29 +48,14 @@ public class DtPanelTests : IDisposable
 		return editor;
 	}
 
-	private static IEnumerable<T> Find<T>(Control parent)
-	{
-		foreach (Control child in parent.Controls)
-		{
-			if (child is T found)
-			{
-				yield return found;
-			}
-			foreach (T inner in Find<T>(child))
-			{
-				yield return inner;
-			}
-		}
-	}
-
 	/// <summary>
 	/// Selects the node with this key, which makes the editor open its page.
 	/// </summary>
 	private static T Open<T>(ProgramEditorForm editor, int key) where T : Control
 	{
-		TreeView tree = Find<TreeView>(editor).Single();
+		TreeView tree = ModalDialogs.All(editor).OfType<TreeView>().Single();
 		tree.SelectedNode = tree.Nodes.Find(StringResolver.GetString(key), true).Single();
-		return Find<T>(editor).Single();
+		return ModalDialogs.All(editor).OfType<T>().Single();
 	}
 
 	/// <summary>
@@ -93,8 +78,8 @@ public class DtPanelTests : IDisposable
 		{
 			DeviceSettingsPanel page = Open<DeviceSettingsPanel>(editor, 1687013314);
 			// Each number box holds a text box of its own.
-			TextBox name = Find<TextBox>(page).Single(box => !(box.Parent is UpDownBase));
-			ExNumericUpDown[] numbers = Find<ExNumericUpDown>(page).ToArray();
+			TextBox name = ModalDialogs.All(page).OfType<TextBox>().Single(box => !(box.Parent is UpDownBase));
+			ExNumericUpDown[] numbers = ModalDialogs.All(page).OfType<ExNumericUpDown>().ToArray();
 			Assert.Equal(new CodeplugHelpers().DecodeUnicodeField(gs.ucnDeviceName), name.Text);
 			Assert.Equal(5m, numbers[0].Value);
 			Assert.Equal(-3m, numbers[1].Value);
@@ -121,7 +106,7 @@ public class DtPanelTests : IDisposable
 		using (ProgramEditorForm editor = OpenEditor(settings))
 		{
 			NsScanSettingsPanel page = Open<NsScanSettingsPanel>(editor, 1687011910);
-			ExNumericUpDown sampleTime = Find<ExNumericUpDown>(page).Single();
+			ExNumericUpDown sampleTime = ModalDialogs.All(page).OfType<ExNumericUpDown>().Single();
 			Assert.Equal(1000m, sampleTime.Value);
 
 			sampleTime.Value = 1250;
@@ -142,8 +127,8 @@ public class DtPanelTests : IDisposable
 			// Alarm nodes are named by a key prefix that the string stand-in does not let the
 			// editor cut back to the key, so the page is put on the editor as the node would.
 			AnalogAlarmEditor page = new AnalogAlarmEditor(alarm);
-			Find<SplitContainer>(editor).First().Panel2.Controls.Add(page);
-			TextBox name = Find<TextBox>(page).Single();
+			ModalDialogs.All(editor).OfType<SplitContainer>().First().Panel2.Controls.Add(page);
+			TextBox name = ModalDialogs.All(page).OfType<TextBox>().Single();
 			Assert.Equal(alarm.strAlarmName, name.Text);
 
 			string stored = alarm.strAlarmName;
@@ -167,11 +152,11 @@ public class DtPanelTests : IDisposable
 		using (ProgramEditorForm editor = OpenEditor(settings))
 		{
 			ContactListControl4 page = Open<ContactListControl4>(editor, 1686907521);
-			DataGridView grid = Find<DataGridView>(page).Single();
+			DataGridView grid = ModalDialogs.All(page).OfType<DataGridView>().Single();
 			Assert.Equal(listed.strDMRName, grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
 
 			grid.Rows[0].Selected = true;
-			Find<Button>(page).Last().PerformClick();
+			ModalDialogs.All(page).OfType<Button>().Last().PerformClick();
 			Assert.Equal(0, grid.Rows.Count);
 		}
 		Assert.Equal(new[] { other }, settings.CsDmrContactLists());

@@ -54,24 +54,9 @@ public class ProgramEditorTests : IDisposable
 		return editor;
 	}
 
-	private static IEnumerable<T> Find<T>(Control parent)
-	{
-		foreach (Control child in parent.Controls)
-		{
-			if (child is T found)
-			{
-				yield return found;
-			}
-			foreach (T inner in Find<T>(child))
-			{
-				yield return inner;
-			}
-		}
-	}
-
 	private static TreeView Tree(ProgramEditorForm editor)
 	{
-		return Find<TreeView>(editor).Single();
+		return ModalDialogs.All(editor).OfType<TreeView>().Single();
 	}
 
 	/// <summary>
@@ -89,13 +74,13 @@ public class ProgramEditorTests : IDisposable
 	private static Control Select(ProgramEditorForm editor, TreeNode node)
 	{
 		Tree(editor).SelectedNode = node;
-		SplitContainer split = Find<SplitContainer>(editor).First();
+		SplitContainer split = ModalDialogs.All(editor).OfType<SplitContainer>().First();
 		return split.Panel2.Controls.Cast<Control>().Single(panel => panel.Visible);
 	}
 
 	private static object[] Rows(Control panel)
 	{
-		return Find<DataGridView>(panel).Single().Rows.Cast<DataGridViewRow>().Select(row => row.DataBoundItem).ToArray();
+		return ModalDialogs.All(panel).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(row => row.DataBoundItem).ToArray();
 	}
 
 	/// <summary>
@@ -160,8 +145,8 @@ public class ProgramEditorTests : IDisposable
 		Assert.NotEmpty(csContacts);
 		Assert.Subset(new HashSet<object>(settings.CsDmrContactLists()), new HashSet<object>(csContacts));
 		CS_DBT_GROUP group = settings.CsGroups().Single();
-		Assert.Contains(Find<TextBox>(Select(editor, Node(editor, Group, group.ucGroupID))), box => box.Text == group.strGroupName);
-		Assert.Contains(Find<Control>(Select(editor, zoneNode.Nodes[1])), control => control.Text == zone.LstChannel[1].strName);
+		Assert.Contains(ModalDialogs.All(Select(editor, Node(editor, Group, group.ucGroupID))).OfType<TextBox>(), box => box.Text == group.strGroupName);
+		Assert.Contains(ModalDialogs.All(Select(editor, zoneNode.Nodes[1])), control => control.Text == zone.LstChannel[1].strName);
 	}
 
 	[Fact]
@@ -173,7 +158,7 @@ public class ProgramEditorTests : IDisposable
 		Control panel = Select(editor, Node(editor, Group, group.ucGroupID));
 		Assert.All(group.usnContactArray, id => Assert.Equal(ushort.MaxValue, id));
 
-		Find<Button>(panel).Single(button => button.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686943779)]).PerformClick();
+		ModalDialogs.All(panel).OfType<Button>().Single(button => button.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686943779)]).PerformClick();
 		Assert.Contains(settings.CsDmrContactLists(), contact => contact.ucContactID == settings.CsGroups().Single().usnContactArray[0]);
 	}
 
@@ -234,8 +219,8 @@ public class ProgramEditorTests : IDisposable
 	/// </summary>
 	private static void CreateTwo(Form dialog)
 	{
-		Find<NumericUpDown>(dialog).Single().Value = 2;
-		Find<Button>(dialog).Single(button => button.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686952371)]).PerformClick();
+		ModalDialogs.All(dialog).OfType<NumericUpDown>().Single().Value = 2;
+		ModalDialogs.All(dialog).OfType<Button>().Single(button => button.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686952371)]).PerformClick();
 	}
 
 	[Fact]

@@ -40,18 +40,6 @@ public class TD930ChannelPanelTests : IDisposable
 		return new CodeplugBuilder().BuildCodeplug(new RadioModelCatalog().FindModelOrDefault(model.ModelCode, new Version(2, 2, 0), false), false);
 	}
 
-	private static IEnumerable<Control> All(Control parent)
-	{
-		foreach (Control child in parent.Controls)
-		{
-			yield return child;
-			foreach (Control inner in All(child))
-			{
-				yield return inner;
-			}
-		}
-	}
-
 	/// <summary>
 	/// The editor of the field with the caption: a check box carries it, any other editor stands
 	/// beside the label that carries it.
@@ -59,7 +47,7 @@ public class TD930ChannelPanelTests : IDisposable
 	private static T Field<T>(Control panel, int captionId) where T : Control
 	{
 		string caption = CodeplugBuilder.ListItemNames[StringResolver.GetString(captionId)];
-		Control found = All(panel).First(c => c.Text == caption && (c is Label || c is CheckBox));
+		Control found = ModalDialogs.All(panel).First(c => c.Text == caption && (c is Label || c is CheckBox));
 		if (found is CheckBox)
 		{
 			return (T)found;
@@ -73,10 +61,10 @@ public class TD930ChannelPanelTests : IDisposable
 	/// </summary>
 	private static Control Open(Form form, int key, DBT_CHANNEL channel, out TreeNode node)
 	{
-		TreeView tree = (TreeView)All(form).First(c => c is TreeView);
+		TreeView tree = (TreeView)ModalDialogs.All(form).First(c => c is TreeView);
 		node = tree.Nodes.Find(StringResolver.GetString(key) + StringResolver.GetString(1686948076) + channel.usChId, true)[0];
 		tree.SelectedNode = node;
-		return All(form).Single(c => c.Name == StringResolver.GetString(key) && c.Visible);
+		return ModalDialogs.All(form).Single(c => c.Name == StringResolver.GetString(key) && c.Visible);
 	}
 
 	[Fact]

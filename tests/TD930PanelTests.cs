@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -31,19 +32,6 @@ public class TD930PanelTests : IDisposable
 		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
 	}
 
-	private static T Find<T>(Control parent) where T : Control
-	{
-		foreach (Control child in parent.Controls)
-		{
-			T found = child as T ?? Find<T>(child);
-			if (found != null)
-			{
-				return found;
-			}
-		}
-		return null;
-	}
-
 	private static MainForm2 ShowEditor(Codeplug doc)
 	{
 		MainForm2 form = new MainForm2(doc, null);
@@ -54,7 +42,7 @@ public class TD930PanelTests : IDisposable
 	// Selects the node with the key and returns the one panel of that name.
 	private static Control Open(MainForm2 form, int key, out TreeNode node)
 	{
-		TreeView tree = Find<TreeView>(form);
+		TreeView tree = ModalDialogs.All(form).OfType<TreeView>().First();
 		node = tree.Nodes.Find(StringResolver.GetString(key), true)[0];
 		tree.SelectedNode = node;
 		return Assert.Single(form.Controls.Find(StringResolver.GetString(key), true));
@@ -72,10 +60,10 @@ public class TD930PanelTests : IDisposable
 			TreeNode node;
 			Control panel = Open(form, key, out node);
 			Assert.IsType(type, panel);
-			Assert.Equal(node.Text, Find<Label>(panel).Text);
+			Assert.Equal(node.Text, ModalDialogs.All(panel).OfType<Label>().First().Text);
 
 			// Coming back to the node shows the same panel again.
-			Find<TreeView>(form).SelectedNode = Find<TreeView>(form).Nodes[0];
+			node.TreeView.SelectedNode = node.TreeView.Nodes[0];
 			Assert.False(panel.Visible);
 			Assert.Same(panel, Open(form, key, out node));
 			Assert.True(panel.Visible);
@@ -91,7 +79,7 @@ public class TD930PanelTests : IDisposable
 		{
 			TreeNode node;
 			OptionPanel panel = Assert.IsType<OptionPanel>(Open(form, 1686927732, out node));
-			ExNumericUpDown sampleTime = Find<ExNumericUpDown>(panel);
+			ExNumericUpDown sampleTime = ModalDialogs.All(panel).OfType<ExNumericUpDown>().First();
 			Assert.Equal(1000m, sampleTime.Value);
 
 			sampleTime.Value = 1250;
