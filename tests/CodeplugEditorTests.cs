@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TD930_Model;
 using Xunit;
@@ -12,12 +11,7 @@ public class CodeplugEditorTests
 	static CodeplugEditorTests()
 	{
 		CryptoProvider.Initialize();
-		LanguageManager.LoadLanguageText(LanguageFile(), true);
-	}
-
-	private static string LanguageFile([CallerFilePath] string here = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(here), "..", "Language", "IVT960Tool", "en-us.po");
+		LanguageManager.LoadLanguageText(EnglishLanguageTest.LanguageFile, true);
 	}
 
 	/// <summary>

@@ -32,7 +32,7 @@ public class DeviceJobTests : IDisposable
 	public DeviceJobTests()
 	{
 		Directory.CreateDirectory(folder);
-		LanguageManager.LoadLanguageText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "IVT960Tool", "en-us.po"), true);
+		LanguageManager.LoadLanguageText(EnglishLanguageTest.LanguageFile, true);
 		CryptoProvider.Initialize();
 		radio = new RadioServer(0, Path.Combine(folder, "radio.xml")).Start();
 		Settings.Default.IfUSB = false;

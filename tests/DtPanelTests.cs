@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BFDX.Windows.Forms;
 using TD930DT_Model;
@@ -13,27 +12,8 @@ using Xunit;
 /// The DT editor's pages, each opened on a default portable configuration: a page shows the
 /// record's values, and an edit reaches the record when the page is left.
 /// </summary>
-public class DtPanelTests : IDisposable
+public class DtPanelTests : EnglishLanguageTest
 {
-	private readonly Dictionary<string, string> table = RadioModelCatalog.LookupTable;
-
-	public DtPanelTests()
-	{
-		LanguageManager.LoadLanguageText(LanguageFile(), true);
-	}
-
-	public void Dispose()
-	{
-		RadioModelCatalog.LookupTable = table;
-		CodeplugBuilder.ListItemNames = table;
-		CodeplugHelpers.LocalizedStrings = table;
-	}
-
-	private static string LanguageFile([CallerFilePath] string path = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
-	}
-
 	private static DeviceSettings DefaultSettings()
 	{
 		return new CodeplugHelpers().BuildCodeplug(RadioModelCatalog.DigitalModelA);

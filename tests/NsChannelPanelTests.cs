@@ -17,7 +17,7 @@ public class NsChannelPanelTests
 	public NsChannelPanelTests()
 	{
 		CryptoProvider.Initialize();
-		LanguageManager.LoadLanguageText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "IVT960Tool", "en-us.po"), true);
+		LanguageManager.LoadLanguageText(EnglishLanguageTest.LanguageFile, true);
 		RadioModelCatalog.DigitalModelA.OptionalFunction = HandlerRegistry.PrimaryHandler;
 		this.settings = new CodeplugHelpers().BuildCodeplug(RadioModelCatalog.DigitalModelA);
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TD930DT_Model;
 using Xunit;
@@ -11,32 +10,22 @@ using Xunit;
 /// The DT editor on a default configuration: its three trees, the panel a node opens, and the
 /// context-menu actions on zones, channels, receive groups and groups.
 /// </summary>
-public class ProgramEditorTests : IDisposable
+public class ProgramEditorTests : EnglishLanguageTest
 {
-	private readonly Dictionary<string, string> table = RadioModelCatalog.LookupTable;
-
 	private readonly List<ProgramEditorForm> editors = new List<ProgramEditorForm>();
 
 	public ProgramEditorTests()
 	{
-		LanguageManager.LoadLanguageText(LanguageFile(), true);
 		CryptoProvider.Initialize();
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		foreach (ProgramEditorForm editor in editors)
 		{
 			editor.Dispose();
 		}
-		RadioModelCatalog.LookupTable = table;
-		CodeplugBuilder.ListItemNames = table;
-		CodeplugHelpers.LocalizedStrings = table;
-	}
-
-	private static string LanguageFile([CallerFilePath] string path = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
+		base.Dispose();
 	}
 
 	private static DeviceSettings DefaultSettings(bool legacy)

@@ -4,32 +4,16 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BFDX.Windows.Forms;
 using TD930_Model;
 using Xunit;
 
-public class TD930ChannelPanelTests : IDisposable
+public class TD930ChannelPanelTests : EnglishLanguageTest
 {
-	private readonly Dictionary<string, string> table = RadioModelCatalog.LookupTable;
-
 	public TD930ChannelPanelTests()
 	{
-		LanguageManager.LoadLanguageText(LanguageFile(), true);
 		CryptoProvider.Initialize();
-	}
-
-	public void Dispose()
-	{
-		RadioModelCatalog.LookupTable = table;
-		CodeplugBuilder.ListItemNames = table;
-		CodeplugHelpers.LocalizedStrings = table;
-	}
-
-	private static string LanguageFile([CallerFilePath] string path = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
 	}
 
 	/// <summary>

@@ -3,33 +3,17 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BFDX.Windows.Forms;
 using Xunit;
 
-public class TD930PanelTests : IDisposable
+public class TD930PanelTests : EnglishLanguageTest
 {
-	private readonly Dictionary<string, string> table = RadioModelCatalog.LookupTable;
-
 	public TD930PanelTests()
 	{
 		RadioModelCatalog.PrimaryModel.OptionalFunction = HandlerRegistry.PrimaryHandler;
-		LanguageManager.LoadLanguageText(LanguageFile(), true);
 		// The editor hashes its document on load; without the cipher the load throws and Mono disposes the form.
 		CryptoProvider.Initialize();
-	}
-
-	public void Dispose()
-	{
-		RadioModelCatalog.LookupTable = table;
-		CodeplugBuilder.ListItemNames = table;
-		CodeplugHelpers.LocalizedStrings = table;
-	}
-
-	private static string LanguageFile([CallerFilePath] string path = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(path), "..", "Language", "IVT960Tool", "en-us.po");
 	}
 
 	private static MainForm2 ShowEditor(Codeplug doc)
