@@ -46,7 +46,13 @@ public sealed class PresetSmsEditor : UserControl
         // Normalizing before binding means the grid shows content with the marker string already
         // stripped and the stored length matching the stripped text.
         this.NormalizePresets();
+        // Mono starts editing row 1 as soon as the grid has rows, before RowPostPaint has put the
+        // message into it, and binding ends and restarts that edit; storing its empty text would
+        // wipe message 1, so the binding's edits are not stored and the last one is cancelled.
+        this.smsGrid.CellEndEdit -= this.SmsGrid_CellEndEdit;
         this.smsGrid.DataSource = this.codeplug.PresetSms();
+        this.smsGrid.CellEndEdit += this.SmsGrid_CellEndEdit;
+        this.smsGrid.CancelEdit();
     }
 
     #endregion

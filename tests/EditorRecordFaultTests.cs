@@ -18,7 +18,7 @@ public class EditorRecordFaultTests
 		AppBootstrap.Prepare();
 	}
 
-	private const int CsMessages = 1686912544, NsMessages = 1687012256, FixedChannels = 1686907649, VirtualCluster = 1687021946, Zones = 1686915021;
+	private const int PresetMessages = 1686921403, CsMessages = 1686912544, NsMessages = 1687012256, FixedChannels = 1686907649, VirtualCluster = 1687021946, Zones = 1686915021;
 
 	private const int DigitalAlarms = 1686899750, AnalogAlarms = 1686899716;
 
@@ -155,6 +155,31 @@ public class EditorRecordFaultTests
 			opened.ValidateChildren();
 			Assert.Equal("Hi", Text(opened.Project.CsSms().First(sms => sms.ucSmsId == 0).strContent));
 			Assert.Equal("Hello", Text(opened.Project.SmsList().First(sms => sms.ucSmsId == 0).strContent));
+		}
+	}
+
+	/// <summary>
+	/// Message 1 is typed, saved and opened again; opening its page, leaving it and saving once more
+	/// must not wipe it.
+	/// </summary>
+	[Theory]
+	[InlineData("PrimaryModel")]
+	[InlineData("MobileModelA")]
+	public void APresetMessageStaysWhenItsPageOpensAfterOpen(string model)
+	{
+		string path = Path.Combine(Path.GetTempPath(), "presets.bin");
+		using (MainForm form = Start())
+		{
+			Form editor = New(form, (DeviceDescriptor)typeof(RadioModelCatalog).GetField(model).GetValue(null));
+			Assert.Empty(Escaped(() => Type(Show<DataGridView>(editor, Node(editor, PresetMessages)), 0, 0, "Hi")));
+			form.SaveActive(path);
+
+			Form opened = form.OpenFile(path);
+			Show<DataGridView>(opened, Node(opened, PresetMessages));
+			opened.ValidateChildren();
+			form.SaveActive(path);
+			Codeplug document = opened is MainForm2 primary ? primary.Document : ((ConfigTreeForm)opened).Document;
+			Assert.Equal("Hi", new StringFieldCodec().DecodeUnicodeString(document.PresetSms()[0].strContent));
 		}
 	}
 
