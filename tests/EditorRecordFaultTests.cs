@@ -129,6 +129,14 @@ public class EditorRecordFaultTests
 		return ModalDialogs.Answer(() => Record.Exception(() => node.EndEdit(false)), DialogResult.OK);
 	}
 
+	/// <summary>
+	/// The document of a MainForm2 or ConfigTreeForm editor.
+	/// </summary>
+	private static Codeplug Document(Form editor)
+	{
+		return editor is MainForm2 primary ? primary.Document : ((ConfigTreeForm)editor).Document;
+	}
+
 	private static string Text(byte[] content)
 	{
 		return new DbtStatusManager().DecodeText(content);
@@ -178,8 +186,7 @@ public class EditorRecordFaultTests
 			Show<DataGridView>(opened, Node(opened, PresetMessages));
 			opened.ValidateChildren();
 			form.SaveActive(path);
-			Codeplug document = opened is MainForm2 primary ? primary.Document : ((ConfigTreeForm)opened).Document;
-			Assert.Equal("Hi", new StringFieldCodec().DecodeUnicodeString(document.PresetSms()[0].strContent));
+			Assert.Equal("Hi", Text(Document(opened).PresetSms()[0].strContent));
 		}
 	}
 
@@ -280,7 +287,7 @@ public class EditorRecordFaultTests
 		using (MainForm form = Start())
 		{
 			Form editor = New(form, (DeviceDescriptor)typeof(RadioModelCatalog).GetField(model).GetValue(null));
-			Codeplug document = editor is MainForm2 primary ? primary.Document : ((ConfigTreeForm)editor).Document;
+			Codeplug document = Document(editor);
 			TreeNode alarms = Node(editor, folder);
 			Menu(alarms, Add);
 			Menu(alarms, Add);
