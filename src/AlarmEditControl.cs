@@ -187,6 +187,10 @@ public sealed partial class AlarmEditControl : UserControl
             {
                 numAlarmID.Enabled = true;
             }
+            else
+            {
+                numAlarmID.Enabled = false;
+            }
             // Automatic alarm call stays disabled while handling mode is at index 0.
             if (cmbAlarmMode.SelectedIndex != 0)
             {
