@@ -134,9 +134,9 @@ public class AlarmManager2
           }
         }
 
-        // 65534 is prepended only when every passed channel made the list and no null item was
-        // added, so the counts line up.
-        if (channels.Count == listItems.Count)
+        // 65534 is prepended only when every passed channel made the list; the null item is not
+        // counted.
+        if (channels.Count == listItems.Count - (createNullItem ? 1 : 0))
           listItems.Insert(0, new ListItem(65534.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686903168)]));
 
         // Ensures the list is never empty so a combo bound to it always has a selection.
