@@ -234,7 +234,11 @@ public sealed class AlarmSettingsPanel2 : global::System.Windows.Forms.UserContr
             this.autoCallCheckBox.Checked = false;
         }
         this.updating = false;
-        this.AlarmModeComboBox_SelectedIndexChanged(null, null);
+        // Only an enabling type hands over to the mode cascade; a disabling type keeps every
+        // dependent field off.
+        if (enabled) {
+            this.AlarmModeComboBox_SelectedIndexChanged(this.alarmModeComboBox, null);
+        }
     }
     private void AlarmModeComboBox_SelectedIndexChanged(object sender, global::System.EventArgs e) {
         global::System.Windows.Forms.ComboBox comboBox = default (global::System.Windows.Forms.ComboBox);
