@@ -273,11 +273,11 @@ public sealed class XmlConfig
     #region 全局变量定义
     public string strxmlPath;           //XML文件路径{全局变量}
     /// <summary>
-    /// These fields are static, so every XmlConfig shares one document; the last constructor or
-    /// Reload call decides which file all instances read and change.
+    /// Each XmlConfig holds its own document; the last constructor or Reload call on an instance
+    /// decides which file that instance reads and changes.
     /// </summary>
-    private static XDocument docXML;    //XML文档对象
-    private static XElement elemRoot;   //XML跟
+    private XDocument docXML;    //XML文档对象
+    private XElement elemRoot;   //XML跟
     #endregion
 
     public XmlConfig(string strPath)
