@@ -142,7 +142,7 @@ public sealed class BulkCreateDialog : Form
             {
                 // 連絡先を一括で作成
                 int number = 0;
-                while ((decimal)number < this.AddCount.Value)
+                while ((decimal)number < this.AddCount.Value && this.DialogResult != DialogResult.Cancel)
                 {
                     // 種別
                     DeviceProgrammingIds.ContactKind level = (DeviceProgrammingIds.ContactKind)(this.ComboBox.SelectedIndex + 1);
@@ -160,7 +160,7 @@ public sealed class BulkCreateDialog : Form
                 new ChannelOptionsProvider();
 
                 int index = 0;
-                while ((decimal)index < this.AddCount.Value)
+                while ((decimal)index < this.AddCount.Value && this.DialogResult != DialogResult.Cancel)
                 {
                     // 追加対象データを作成
                     NS_DBT_CHANNEL channel = data.BuildNsChannel(this.ConnectionInformation, (byte)this.AddCreateData);
@@ -190,7 +190,7 @@ public sealed class BulkCreateDialog : Form
             else if (this.dataType == DeviceProgrammingIds.ContactMode.ContactListAlt)
             {
                 int index2 = 0;
-                while ((decimal)index2 < this.AddCount.Value)
+                while ((decimal)index2 < this.AddCount.Value && this.DialogResult != DialogResult.Cancel)
                 {
                     // 連絡先リスト追加
                     this.ConnectionInformation.CsDmrContactLists().Add(data.BuildCsDmrContactListAlt(this.ConnectionInformation));
@@ -202,7 +202,7 @@ public sealed class BulkCreateDialog : Form
             {
                 // Any other mode, including the default ContactList, adds standard contact lists.
                 int index3 = 0;
-                while ((decimal)index3 < this.AddCount.Value)
+                while ((decimal)index3 < this.AddCount.Value && this.DialogResult != DialogResult.Cancel)
                 {
                     // 連絡先リスト追加
                     this.ConnectionInformation.CsDmrContactLists().Add(data.BuildCsDmrContactList(this.ConnectionInformation));
@@ -213,7 +213,8 @@ public sealed class BulkCreateDialog : Form
             }
 
             this.Cursor = Cursors.Default;
-            // OK is returned only after every entry was added.
+            // OK is returned also when Cancel stopped the run, so the caller shows (and for
+            // channels attaches to the zone) the entries already added.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -221,7 +222,9 @@ public sealed class BulkCreateDialog : Form
         {
             // On failure OK is enabled again and the dialog stays open; entries added before the
             // failure stay in the configuration.
+            this.Cursor = Cursors.Default;
             ok.Enabled = true;
+            MessageBox.Show(this, ex.Message);
         }
     }
 
