@@ -126,7 +126,7 @@ public sealed class ButtonConfigControl : UserControl
         // Extended menu entries need the optional function to be present and to support them.
         // Without an optional function, secondary entries are still offered, and extra entries are
         // never offered on this page.
-        includeOptional = catalog.ConditionalAnd(settings.Transport().HasOptionalFunction(), settings.Transport().OptionalFunction.SupportsExtendedMenu());
+        includeOptional = settings.Transport().HasOptionalFunction() && settings.Transport().OptionalFunction.SupportsExtendedMenu();
         if (settings.Transport().HasOptionalFunction())
         {
             includeSecondary = settings.Transport().OptionalFunction.SupportsSecondaryMenu();
@@ -226,8 +226,9 @@ public sealed class ButtonConfigControl : UserControl
 
     /// <summary>
     /// Gives every key combo box a fresh option list built from the current include flags.
-    /// Parameters come in short/long pairs in the on-screen row order. Set isBinding is kept true
-    /// throughout so the pairing handler ignores the selection changes the binding causes.
+    /// Parameters come in short/long pairs in the on-screen row order. isBinding is set for the
+    /// binding and then put back to its previous value, so the pairing handler ignores the
+    /// selection changes that the binding and the caller's preselection cause.
     /// </summary>
     private void BindKeyLists(DeviceProgrammingIds.KeyFunction orangeShort, DeviceProgrammingIds.KeyFunction orangeLong,
        DeviceProgrammingIds.KeyFunction f1Short, DeviceProgrammingIds.KeyFunction f1Long,
@@ -239,6 +240,7 @@ public sealed class ButtonConfigControl : UserControl
        DeviceProgrammingIds.KeyFunction dialShort, DeviceProgrammingIds.KeyFunction dialLong,
        DeviceProgrammingIds.KeyFunction handoffShort, DeviceProgrammingIds.KeyFunction handoffLong)
         {
+        bool wasBinding = isBinding;
         isBinding = true;
         // DataSource is assigned before DisplayMember and ValueMember here, while UiText does the
         // reverse for the knob lock box. Both orders end with the same members.
@@ -296,7 +298,7 @@ public sealed class ButtonConfigControl : UserControl
         this.comboBoxHandoffLongPress.DataSource = menuBuilder.BuildSubMenuList(handoffLong, includeOptional, includeSecondary, includeExtra);
         this.comboBoxHandoffLongPress.DisplayMember = StringResolver.GetString(1686954463);
         this.comboBoxHandoffLongPress.ValueMember = StringResolver.GetString(1686947244);
-        isBinding = false;
+        isBinding = wasBinding;
         }
 
     /// <summary>
