@@ -362,6 +362,7 @@ public sealed class CallOptionsControl : UserControl
 			pcCheckboxInvasiveCall.Enabled = false;
 			return;
 		}
+		bool ownTeamResponded = rbOwnTeamResponsed.Checked;
 		rbOwnTeamResponsed.Enabled = false;
 		rbOwnTeamResponsed.Checked = false;
 		pcCheckboxInvasiveCall.Enabled = true;
@@ -376,6 +377,7 @@ public sealed class CallOptionsControl : UserControl
 			isLoading = true;
 			rbCheckboxTeam.Checked = true;
 			isLoading = false;
+			rbOwnTeamResponsed.Checked = ownTeamResponded;
 			return;
 		}
 		// Saved before SaveGroups so the groups are rebuilt from the stored GroupTeam value of
