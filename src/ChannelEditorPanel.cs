@@ -512,7 +512,7 @@ public sealed class ChannelEditorPanel : UserControl
         randomKeyCheckBox.Checked = source.tDigital.digitalPart3.ubEncryptRandomKey;
         builder.SelectComboValue(encryptKeyComboBox, source.tDigital.ucEncryptKeyId.ToString());
         builder.SelectComboValue(compatibleModeComboBox, source.tDigital.ueChCompatibleMode.ToString());
-        maxHopNumericUpDown.Value = (decimal)source.tDigital.ueMaxHop;
+        builder.SetNumericValueClamped(maxHopNumericUpDown, (int)source.tDigital.ueMaxHop);
         // This reads the panel's channel field, not source. In LoadChannel both refer to the
         // channel just loaded. The difference in Hz is divided down to MHz, and tx below rx gives
         // a negative offset.
