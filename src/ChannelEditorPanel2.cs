@@ -861,7 +861,7 @@ public sealed class ChannelEditorPanel2 : UserControl
         if (controlLoading) return;
 
         BindSiteList(channelSingle, _UIMD);
-        cobZoneSite.SelectedValue = channelSingle.tDigital.ueSite;
+        cobZoneSite.SelectedValue = channelSingle.tDigital.ueSite.ToString();
         if (cobZoneSite.SelectedValue == null)
         {
             if (cobZoneSite.Items.Count > 0)
