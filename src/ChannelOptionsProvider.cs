@@ -389,8 +389,8 @@ public sealed partial class ChannelOptionsProvider
         ZoneChannelManager zoneManager = new ZoneChannelManager();
         if (removeFromZones)
         {
-            // In each zone only the first entry with this id is removed. When a node is given, its
-            // Tag is set to the edited zone so the tree shows the same data.
+            // In each zone only the first entry with this id is removed. When a node is given and
+            // holds that zone, its Tag is set to the edited zone so the tree shows the same data.
             for (int i = 0; i < settings.NsZones().Count; i++)
             {
                 NS_DBT_ZONE zoneModel = settings.NsZones()[i];
@@ -400,7 +400,7 @@ public sealed partial class ChannelOptionsProvider
                     if (channelModel.usChId == chId)
                     {
                         zoneModel.LstChannel.RemoveAt(j);
-                        if (node != null)
+                        if (node != null && node.Tag is NS_DBT_ZONE && ((NS_DBT_ZONE)node.Tag).ucZoneId == zoneModel.ucZoneId)
                         {
                             node.Tag = zoneModel;
                         }
@@ -876,7 +876,7 @@ public sealed partial class ChannelOptionsProvider
         channelModel.tAnalog = builder.BuildNsAnalogChannel();
         if (settings.Transport().ModelFunction.khj().khu().dmk())
         {
-            source.tAnalog.ucSqLevel = 3;
+            channelModel.tAnalog.ucSqLevel = 3;
         }
         channelModel.tDigital = builder.BuildNsDigitalChannel(settings);
         return channelModel;
