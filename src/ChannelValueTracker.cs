@@ -209,6 +209,7 @@ internal sealed class ChannelValueTracker
         }
         else
         {
+            hasOriginalValue = false;
             SetCurrentChannel(NoSelection());
         }
     }
