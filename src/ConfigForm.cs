@@ -216,6 +216,12 @@ public sealed class ConfigForm : Form
 
     private void ConfigForm_FormClosing(object sender, FormClosingEventArgs e)
     {
+        // The dialog stays open while a write is running.
+        if (worker != null && worker.IsBusy)
+        {
+            e.Cancel = true;
+            return;
+        }
         // Releases the connection opened in Load, including when the dialog closes through the
         // Cancel button.
         DeviceConnection.ReleaseConnection();
