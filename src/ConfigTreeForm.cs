@@ -1236,10 +1236,16 @@ public sealed class ConfigTreeForm : Form
 						string text2 = copy.strName + StringResolver.GetString(1686952516) + k;
 						if (!configurator.IsChannelNameTaken(text2, copy.usChId, this.Document))
 						{
-							// A suffixed name longer than 16 aborts the paste. At that point the
-							// zone and any earlier copies are already in the document.
+							// A suffixed name longer than 16 aborts the paste. The zone and any
+							// earlier copies are taken out of the document and the tree first.
 							if (text2.Length > 16)
 							{
+								foreach (DBT_CHANNEL added in copies)
+								{
+									this.Document.Channels().Remove(added);
+								}
+								this.Document.Zones().Remove(zone);
+								node.Nodes.Remove(zoneNode);
 								DeviceSession.ShowErrorMessage(this, CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900438)]);
 								return;
 							}
