@@ -196,9 +196,9 @@ public sealed partial class ContactEditForm : UserControl
         if (!DigitalCheck())
         {
             DeviceSession.ShowErrorMessage(parentForm, CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686939592)]);
-            // On a rejected number the box goes back to the number it was loaded with, not the
-            // last value typed.
-            tb_CallID.Value = nNum;
+            // On a rejected number the box goes back to the number it was loaded with, kept within
+            // the current bounds, not the last value typed.
+            tb_CallID.Value = Math.Max(tb_CallID.Minimum, Math.Min(tb_CallID.Maximum, nNum));
 
             return false;
         }
@@ -206,7 +206,7 @@ public sealed partial class ContactEditForm : UserControl
         if (!m_ContBook.IsValidDigitalContactNumber(DeviceProgrammingIds.ContactKind.Digital, tb_CallID.Value.ToString(), dX_Data))
         {
             DeviceSession.ShowErrorMessage(parentForm, CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686901685)]);
-            tb_CallID.Value = nNum;
+            tb_CallID.Value = Math.Max(tb_CallID.Minimum, Math.Min(tb_CallID.Maximum, nNum));
 
             return false;
         }
