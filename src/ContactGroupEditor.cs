@@ -170,7 +170,7 @@ public sealed class ContactGroupEditor
                 {
                     if (dbtChannel.tDigital.usDefContactId == del_usnContactID)
                     {
-                        saveData.NsChannels[i].tDigital.usDefContactId = 255;
+                        saveData.NsChannels[i].tDigital.usDefContactId = UInt16.MaxValue;
                     }
                 }
             }
