@@ -205,7 +205,7 @@ internal sealed partial class ContactImporter
                     return result;
                 }
                 string fileName = openFileDialog.FileName;
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     List<Type> list = new List<Type>();
                     list.Add(typeof(Organization));
