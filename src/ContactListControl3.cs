@@ -122,7 +122,9 @@ public sealed class ContactListControl3 : System.Windows.Forms.UserControl
 		{
             // With no contacts in the project the grid is emptied, and btnModify stays enabled so
             // a first contact can still be created.
+            this.contacts = new List<CS_DBT_DMRCONTACT_LIST>();
             this.dgvContacts.DataSource = null;
+            this.btnAdd.Enabled = true;
             this.btnModify.Enabled = true;
 		}
 	}
