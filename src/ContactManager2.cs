@@ -2154,7 +2154,7 @@ public sealed class ContactManager2
         string maxName;
 
         maxName = StringResolver.GetString(1686903036);
-        if (data.Count > 1)
+        if (data.Count > 0)
         {
             // The search starts from the last phone ID that is not the sentinel string. long.Parse
             // throws if that value is not numeric.
