@@ -208,7 +208,8 @@ public sealed partial class ContactSlotEditor : UserControl
             // was moved. Add is then disabled.
             if (this.UnselectedListBox.SelectedItem != null)
             {
-                if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount)
+                if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount
+                    || (this.SelectedGroupNameLabel.Text == TEXT.SpecificSetting[1] && this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMinCount))
                 {
                     this.AddButton.Enabled = false;
                 }
@@ -237,7 +238,8 @@ public sealed partial class ContactSlotEditor : UserControl
         if (TempListBox != null && TempListBox.SelectedItem != null)
         {
             // Selecting an item does not enable Add once the group is full.
-            if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount)
+            if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount
+                || (this.SelectedGroupNameLabel.Text == TEXT.SpecificSetting[1] && this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMinCount))
             {
                 this.AddButton.Enabled = false;
             }
