@@ -14,6 +14,8 @@ public sealed class DeviceConfigForm : Form
     TabPage lastSelectedTab;
     /// <summary> (bool) 设备信息是否已读取 </summary>
     bool deviceLoaded;
+    /// <summary> (bool) 设备是否已进入设置 </summary>
+    bool tuningEntered;
     /// <summary> bool 是否可以执行操作 </summary>
     bool canOperate;
     /// <summary> 当前连接方式 </summary>
@@ -180,8 +182,8 @@ public sealed class DeviceConfigForm : Form
             StringResolver.GetString(1687014174),
             StringResolver.GetString(1687014373),
             StringResolver.GetString(1687014390),
-            StringResolver.GetString(1686959336),
             StringResolver.GetString(1686959135),
+            StringResolver.GetString(1686959336),
             StringResolver.GetString(1687014343),
             StringResolver.GetString(1687014319),
             StringResolver.GetString(1687014327),
@@ -335,6 +337,7 @@ public sealed class DeviceConfigForm : Form
         if (!session.Connect(this))
         {
             Close();
+            return;
         }
 
         //设备未进入设置
@@ -351,6 +354,7 @@ public sealed class DeviceConfigForm : Form
 
         //设备已进入设置
         deviceLoaded = false;
+        tuningEntered = true;
         refreshButton.Enabled = true;
 
         //提供更改信道功能
@@ -426,7 +430,7 @@ public sealed class DeviceConfigForm : Form
         }
 
         //停止上一个标签页的控件并记录当前标签
-        if (parameterTabControl.SelectedIndex != 0 && lastSelectedTab != null)
+        if (lastSelectedTab != null)
         {
             SaveTabRows(lastSelectedTab);
             lastSelectedTab = parameterTabControl.SelectedTab;
@@ -593,6 +597,10 @@ public sealed class DeviceConfigForm : Form
     {
         // The page is rebuilt on every selection, so its values are always read fresh from the
         // radio rather than reused.
+        for (int c = page.Controls.Count - 1; c >= 0; c--)
+        {
+            page.Controls[c].Dispose();
+        }
         page.Controls.Clear();
         if (page.Controls.Count == 0)
         {
@@ -696,6 +704,10 @@ public sealed class DeviceConfigForm : Form
         DeviceProgrammingIds.ChannelInfo secondId, string[] labels,
         int minimum, int maximum)
     {
+        for (int c = page.Controls.Count - 1; c >= 0; c--)
+        {
+            page.Controls[c].Dispose();
+        }
         page.Controls.Clear();
         int top = 0;
         if (page.Controls.Count == 0)
@@ -801,6 +813,10 @@ public sealed class DeviceConfigForm : Form
     /// <param name="id"></param>
     private void LoadFrequencyChannelTab(TabPage page, DeviceProgrammingIds.ChannelInfo id)
     {
+        for (int c = page.Controls.Count - 1; c >= 0; c--)
+        {
+            page.Controls[c].Dispose();
+        }
         page.Controls.Clear();
         if (page.Controls.Count == 0)
         {
@@ -825,6 +841,10 @@ public sealed class DeviceConfigForm : Form
     /// <param name="id"></param>
     private void LoadTxControlTab(TabPage page, DeviceProgrammingIds.ChannelInfo id)
     {
+        for (int c = page.Controls.Count - 1; c >= 0; c--)
+        {
+            page.Controls[c].Dispose();
+        }
         page.Controls.Clear();
         if (page.Controls.Count == 0)
         {
@@ -921,9 +941,9 @@ public sealed class DeviceConfigForm : Form
     /// <param name="e"></param>
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        // ExitRfTuning is sent only once product info was read and matched. A radio that never
+        // ExitRfTuning is sent once the radio has entered tuning. A radio that never
         // entered tuning gets no exit command.
-        if (deviceLoaded)
+        if (deviceLoaded || tuningEntered)
         {
             session.ExecuteOperation(this, ProtocolEnums.DeviceCommand.ExitRfTuning, 0);
         }
