@@ -19,8 +19,8 @@ public sealed class DeviceIdListControl : UserControl
     private TD930_Model.DBT_DevID_Lst deviceIdList;
     private Codeplug codeplug;
     /// <summary>
-    /// This is the ID the clicked cell held before editing, used to skip unchanged values and to
-    /// restore the cell after a rejected entry.
+    /// This is the ID the edited cell held before editing, set when its editor opens, used to skip
+    /// unchanged values and to restore the cell after a rejected entry.
     /// </summary>
     private int previousId;
 
@@ -179,7 +179,9 @@ public sealed class DeviceIdListControl : UserControl
     /// </summary>
     private void deviceIdGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
-        if(deviceIdGrid.Rows[e.RowIndex].Cells[1].Value == null)
+        // An emptied cell holds null, DBNull or an empty string, depending on the runtime; each
+        // clears the slot.
+        if (string.IsNullOrEmpty(Convert.ToString(deviceIdGrid.Rows[e.RowIndex].Cells[1].Value)))
         {
             deviceIdGrid.Rows[e.RowIndex].Cells[1].Value = string.Empty;
             deviceIdList.devIDLst[e.RowIndex] = 0;
@@ -275,6 +277,8 @@ public sealed class DeviceIdListControl : UserControl
     private void deviceIdGrid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
         Control control = deviceIdGrid.EditingControl;
+        string editedValue = deviceIdGrid.CurrentRow.Cells[1].Value as string;
+        previousId = string.IsNullOrEmpty(editedValue) ? 0 : Convert.ToInt32(editedValue);
         // The handler is attached each time an editor is shown and detached in CellParsing. When
         // editing ends without parsing, the handler can stay attached twice.
         control.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
