@@ -585,9 +585,8 @@ public sealed class DeviceSession
             return false;
         }
 
-        // OpenOrCreate does not truncate. An existing longer file keeps its old bytes past the
-        // downloaded length.
-        FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
+        // Create truncates an existing file, so no old bytes remain past the downloaded length.
+        FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
         try
         {
             CCP_RSP_READ_FILE_BLOCK fb = new CCP_RSP_READ_FILE_BLOCK();
@@ -679,11 +678,10 @@ public sealed class DeviceSession
         // example, a length of 100 gives 3 records.
         int recordCount = length / 32;
         byte[] result = new byte[recordCount * 27];
-        for (int i = 0; i < recordCount; i += 2)
+        for (int i = 0; i < recordCount; i++)
         {
             // Copies a 27-byte record from offset 32*i + 4 into slot 27*i of the result. For
-            // example, i = 2 reads from 68 and writes at 54. Because i steps by 2, only
-            // even-numbered slots are filled and the rest stay zero.
+            // example, i = 2 reads from 68 and writes at 54. Every slot of the result is filled.
             Array.Copy(data, 4 * (i + 1) + 28 * i, result, 27 * i, 27);
         }
         return result;
@@ -2387,9 +2385,9 @@ public sealed class DeviceSession
             return false;
         }
 
-        // The band check fails only when both the low and the high bound differ. Matching either
-        // one passes.
-        if (DbtProductInfo.usRfFreqLow != dbtProductInfo.usRfFreqLow && DbtProductInfo.usRfFreqHigh != dbtProductInfo.usRfFreqHigh)
+        // The band check fails when either the low or the high bound differs. Both must match to
+        // pass.
+        if (DbtProductInfo.usRfFreqLow != dbtProductInfo.usRfFreqLow || DbtProductInfo.usRfFreqHigh != dbtProductInfo.usRfFreqHigh)
         {
             ShowErrorMessage(form, RadioModelCatalog.LookupTable[StringResolver.GetString(1686955762)]);
             return false;
