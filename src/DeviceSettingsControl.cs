@@ -251,6 +251,7 @@ public sealed partial class DeviceSettingsControl : UserControl
         chkCloseMenu.Checked = a.GsPart1.ubCloseMenuFunc;
         chkPowerOnUi.Checked = a.GsPart1.ubPowerOnUiEnable;
         chkAllowEraseData.Checked = a.GsPart1.ubAllowEraseData;
+        chkShowStrangeNumber.Checked = a.GsPart2.ucShowStrangeNum;
         if (supportsTimeZone)
         {
             builder.SetNumericValueClamped(nudMinuteOffset, (int)a.ucMinuteDiffenrence);
