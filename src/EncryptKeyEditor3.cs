@@ -701,7 +701,7 @@ public sealed class EncryptKeyEditor3 : UserControl
         this.btn_addAsFollowing.TabIndex = 120;
         this.btn_addAsFollowing.Text = "顺序添加";
         this.btn_addAsFollowing.UseVisualStyleBackColor = true;
-        this.btn_addAsFollowing.Click += new System.EventHandler(this.button_insert_Click);
+        this.btn_addAsFollowing.Click += new System.EventHandler(this.button_addAsFollowing_Click);
         // 
         // btn_addToFront
         // 
@@ -712,7 +712,7 @@ public sealed class EncryptKeyEditor3 : UserControl
         this.btn_addToFront.TabIndex = 119;
         this.btn_addToFront.Text = "前置添加";
         this.btn_addToFront.UseVisualStyleBackColor = true;
-        this.btn_addToFront.Click += new System.EventHandler(this.button_addAsFollowing_Click);
+        this.btn_addToFront.Click += new System.EventHandler(this.button_insert_Click);
         // 
         // btn_random
         // 
