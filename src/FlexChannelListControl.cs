@@ -405,13 +405,13 @@ public sealed class FlexChannelListControl : UserControl
 			{
 				// The clamped MHz value is scaled back to hertz and truncated to uint, e.g.
 				// 435.1250 becomes 435125000.
-				cS_DBT_FLEX_CH_LIST.ucRevFre = (uint)((double)ClampFrequency(text) * 1000000.0);
+				cS_DBT_FLEX_CH_LIST.ucRevFre = (uint)(ClampFrequency(text) * 1000000m);
 			}
 			break;
 		case 5:
 			if (!string.IsNullOrEmpty(text))
 			{
-				cS_DBT_FLEX_CH_LIST.ucSendFre = (uint)((double)ClampFrequency(text) * 1000000.0);
+				cS_DBT_FLEX_CH_LIST.ucSendFre = (uint)(ClampFrequency(text) * 1000000m);
 			}
 			break;
 		case 6:
