@@ -96,10 +96,11 @@ public sealed class FrequencyChannelControl : UserControl
 
     private void OnControlLeave(object sender, EventArgs e)
     {
-        // A read still running when focus leaves the control is stopped. The button text is left
-        // unchanged.
+        // A read still running when focus leaves the control is stopped. The button text is reset
+        // to the read label.
         if (this.readButton.Text == CodeplugHelpers.LocalizedStrings["CHIRP_ALL_READ"])
         {
+            this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_READ"];
             Form form = null;
             RfTxControlSender.SendRfTxControl(form, this.frequency, 0x47, 0, this.session);
         }
