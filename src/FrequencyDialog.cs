@@ -72,6 +72,7 @@ public sealed class FrequencyDialog : Form
 
 	private void SelectRange(string range)
 	{
+		modelSelector.SelectVariant(range);
 		RefreshModel(null, null);
 	}
 
