@@ -71,8 +71,8 @@ public sealed class IntRange
 	public byte[] ToBytes()
 	{
 		var bytes = new byte[4];
-		BitConverter.GetBytes(_minimum).CopyTo(bytes, 0);
-		BitConverter.GetBytes(_maximum).CopyTo(bytes, 0);
+		BitConverter.GetBytes((ushort)_minimum).CopyTo(bytes, 0);
+		BitConverter.GetBytes((ushort)_maximum).CopyTo(bytes, 2);
 		return bytes;
 	}
 	/// <summary>
