@@ -1126,8 +1126,7 @@ public sealed class MainForm2 : Form
     private bool CanEditChannel(string strCmdStr, TreeNode tn)
     {
         bool bRes = true;
-        // A channel node's Tag must be a ushort id. SetNodeData storing a record object here would
-        // break this cast.
+        // A channel node's Tag must be a ushort id, which SetNodeData also stores.
         ushort usChId = (ushort)tn.Tag;
 
         int iCnt = 0;
@@ -2604,33 +2603,32 @@ public sealed class MainForm2 : Form
         string key = GetBaseName(strNodeName);
         if (key == Str(1686936220))
         {
-            // The record object replaces the id in the Tag, while the menu handlers later cast Tag
-            // back to an id.
-            tn.Tag = (DBT_AALARM)data;
+            // The Tag keeps the record's id, because the menu handlers cast Tag back to an id.
+            tn.Tag = ((DBT_AALARM)data).ucAAlarmId;
         }
         else if (key == Str(1686942015))
         {
-            tn.Tag = (DBT_DALARM)data;
+            tn.Tag = ((DBT_DALARM)data).ucDAlarmId;
         }
         else if (key == Str(1686922955))
         {
-            tn.Tag = (DBT_SCAN)data;
+            tn.Tag = ((DBT_SCAN)data).ucScanId;
         }
         else if (key == Str(1686921848))
         {
-            tn.Tag = (DBT_ROAM)data;
+            tn.Tag = ((DBT_ROAM)data).ucRoamId;
         }
         else if (key == Str(1686944316))
         {
-            tn.Tag = (DBT_RX_GROUP_LIST)data;
+            tn.Tag = ((DBT_RX_GROUP_LIST)data).ucRglId;
         }
         else if (key == Str(1686899591))
         {
-            tn.Tag = (DBT_ZONE)data;
+            tn.Tag = ((DBT_ZONE)data).ucZoneId;
         }
         else if (MatchesAny(key, 1686900454, 1686931345, 1686941694, 1686941061))
         {
-            tn.Tag = (DBT_CHANNEL)data;
+            tn.Tag = ((DBT_CHANNEL)data).usChId;
         }
     }
 
