@@ -684,11 +684,11 @@ public sealed partial class MenuSettingsControl : UserControl
 				{
 					num = !HasCheckedTaggedItem(rowPanelS);
 				}
-				// This check runs after the Bluetooth one and replaces its result. When both
-				// options are present, only the voice-record row counts.
+				// This check runs after the Bluetooth one and combines with its result. When both
+				// options are present, both rows must be empty.
 				if (hasOptionalFeature)
 				{
-					num = !HasCheckedTaggedItem(rowPanelT);
+					num = num && !HasCheckedTaggedItem(rowPanelT);
 				}
 				if (num && optionAk.Checked)
 				{
