@@ -260,9 +260,9 @@ public sealed partial class ModelSelectorPanel : UserControl
 	void ModelSelectorPanel_Load(object sender, EventArgs e)
 	{
 		//언어 코드에 따라 UI 문자열이 바뀌어야 한다.
-		this.cboMQT.ValueMember = "ValueMemger";
+		this.cboMQT.ValueMember = "Key";
 		// Member names must match the property names of the items bound to cboMQT.
-		this.cboMQT.DisplayMember = "DisplayMemger";
+		this.cboMQT.DisplayMember = "Value";
 
 		this.lblProduct.Text = string.Format("{0}:", RadioModelCatalog.LookupString("모델명"));
 		this.label3.Text = string.Format("{0}:", RadioModelCatalog.LookupString("TX방식"));
