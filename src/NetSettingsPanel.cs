@@ -105,10 +105,10 @@ public sealed class NetSettingsPanel : UserControl
         // The spin box ranges keep these casts in byte range: 1 to 10, 10 to 120, and 1 to 4.
         this.CSDBTNET.ucKnobSwitchTime = (byte)this.KnobSwitchTime.Value;
         this.CSDBTNET.ucAttachmentRetryTime = (byte)this.AttachmentRetriesTime.Value;
-        // A shown 4 is stored as 4, not 0xff, so a loaded 0xff is saved as 4.
+        // A shown 4, the spin box maximum, is stored as 0xff, so a loaded 0xff is saved as 0xff.
         if (this.AttachmentRetries.Value == 4M)
         {
-            this.CSDBTNET.ucAttachmentRetries = 4;
+            this.CSDBTNET.ucAttachmentRetries = 0xff;
         }
         else
         {
