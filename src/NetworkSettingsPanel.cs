@@ -277,7 +277,7 @@ public sealed class NetworkSettingsPanel : UserControl {
     /// </summary>
     private void checkBoxAttachment_CheckedChanged(object sender, EventArgs e) {
         if (checkBoxAttachment.Checked) {
-            if (!isLoading) {
+            if (!isLoading && sender != checkBoxAllowAttachment) {
                 // Private call types are reset only the first time the user ticks attachment on
                 // this panel instance. Ticks that come from loading never trigger the reset.
                 if (!attachmentHandled) {
