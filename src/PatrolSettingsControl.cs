@@ -206,8 +206,8 @@ public sealed class PatrolSettingsControl : UserControl
 		{
 			builder.SetNumericValueClamped(sendTimesNumeric, (int)settings.ucSendTimes);
 		}
-		autoStartMonitorNumeric.Value = (decimal)settings.ucAutoStartMonitor;
-		autoStartTrackingNumeric.Value = (decimal)settings.ucAutoStartTrackingTime;
+		builder.SetNumericValueClamped(autoStartMonitorNumeric, (int)settings.ucAutoStartMonitor);
+		builder.SetNumericValueClamped(autoStartTrackingNumeric, (int)settings.ucAutoStartTrackingTime);
 		trackingMonitorCheckBox.Checked = (settings.ucTrackingMonitor == 1);
 		builder.SetNumericValueClamped(trackingIntervalNumeric, (int)settings.ucTrackingInterval);
 		builder.SetNumericValueClamped(minDistanceNumeric, (int)settings.ucMinDistance);
