@@ -1541,9 +1541,14 @@ public sealed class ProgramEditorForm : Form
 						if (!channelOptionsProvider.IsChannelNameTaken(text2, pastedChannel.usChId, this.Project))
 						{
 							// A too-long suffixed channel name aborts the paste with an error.
-							// Channels already added in earlier iterations stay in NsChannels().
+							// Channels already added in earlier iterations are taken back out of
+							// NsChannels().
 							if (text2.Length > 16)
 							{
+								foreach (NS_DBT_CHANNEL addedChannel in list)
+								{
+									this.Project.NsChannels().Remove(addedChannel);
+								}
 								DeviceSession.ShowErrorMessage(this, CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686900438)]);
 								return;
 							}
