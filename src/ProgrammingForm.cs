@@ -248,6 +248,7 @@ public sealed class ProgrammingForm : Form
 		if (!session.Connect(this))
 		{
 			Close();
+			return;
 		}
 		// If the radio refuses to enter tuning mode, Connect stays enabled so the user can retry,
 		// and everything that talks to the radio stays disabled.
@@ -329,7 +330,7 @@ public sealed class ProgrammingForm : Form
 		// rebuilt, so resetting the combo box below sends no transmit-control message to the
 		// radio.
 		isSwitchingTab = true;
-		if (tabControlTuning.SelectedIndex != 0 && previousTab != null)
+		if (previousTab != null)
 		{
 			// The panels on the page being left are told to stop transmitting before the new
 			// page's panels are built.
