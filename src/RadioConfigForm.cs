@@ -222,6 +222,7 @@ public sealed class RadioConfigForm : Form
         if (!this.session.Connect(this))
         {
             this.Close();
+            return;
         }
         if (!this.session.ExecuteOperation(this, ProtocolEnums.DeviceCommand.EnterTuneMode, 0))
         {
@@ -293,9 +294,8 @@ public sealed class RadioConfigForm : Form
         {
             return;
         }
-        // The controls on the page being left are stopped, but only when the new tab is not index
-        // 0 and a page was already shown.
-        if (this.tabParams.SelectedIndex != 0 && this.previousTab != null)
+        // The controls on the page being left are stopped whenever a page was already shown.
+        if (this.previousTab != null)
         {
             this.StopTabControls(this.previousTab);
             this.previousTab = this.tabParams.SelectedTab;
