@@ -172,10 +172,12 @@ public sealed partial class RadioSettingsControl : UserControl
         this.UpdateGroupQueueEnabledByCallMode();
 
         cbxGroupQueue.SelectedValue = newChannel.DmrBasic().ucGroupQueue;
+        this.lastGroupQueue = newChannel.DmrBasic().ucGroupQueue;
 
         if ( cbxGroupQueue.SelectedValue == null && cbxGroupQueue.Items.Count > 0)
         {
             cbxGroupQueue.SelectedIndex = 0;
+            this.lastGroupQueue = 0;
         }
 
         //RadioID
