@@ -83,7 +83,11 @@ public sealed class RfTxControlPanel : UserControl
         if (decimal.TryParse(textBoxFrequency.Text, out frequency))
         {
             // Text is read as MHz and sent in Hz, e.g. "98.5" becomes 98500000; if the text does
-            // not parse, no command is sent at all.
+            // not parse or does not fit in the field, no command is sent at all.
+            if (frequency < 0 || frequency > uint.MaxValue / 1000000m)
+            {
+                return;
+            }
             rftxcontrol.ucFrequency = (uint)(frequency * 1000000);
             rftxcontrol.ucID = 0x48;//72
             rftxcontrol.ucState = IsSend;
@@ -116,6 +120,8 @@ public sealed class RfTxControlPanel : UserControl
         if (IsRunning)
         {
             SendIFData();
+            IsRunning = false;
+            buttonStart.Text = ResText.Start;
         }
     }
 
