@@ -207,6 +207,10 @@ public sealed class RxGroupPanel : UserControl
     private void NS_groupdataRemove()
     {
         ListItem item = (listBox_GroupingList.SelectedItem as ListItem);
+        if (item == null)
+        {
+            return;
+        }
         for (int i = 0; i < nsGroup.usnGroupArray.Length; i++)
         {
             if (nsGroup.usnGroupArray[i] == ushort.Parse(item.Key))
