@@ -247,10 +247,11 @@ public sealed class ScanEditor : UserControl
         //发射信道下拉表
         txChannelComboBox.DisplayMember = StringResolver.GetString(1686954463);
         txChannelComboBox.ValueMember = StringResolver.GetString(1686947244);
+        string txKey = txChannelKey;
         txChannelComboBox.DataSource = planner.BuildScanChannelItems(scan, DeviceProgrammingIds.ChannelListKind.TxChannel, channels, 65535);
-        if (txChannelKey != string.Empty)
+        if (txKey != string.Empty)
         {
-            txChannelComboBox.SelectedValue = scan.usTxChId.ToString();
+            txChannelComboBox.SelectedValue = txKey;
             if (txChannelComboBox.SelectedValue == null)
             {
                 txChannelComboBox.SelectedIndex = 0;
@@ -595,7 +596,7 @@ public sealed class ScanEditor : UserControl
     ///<param name="e">事件参数</param>
     private void TxChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ListItem item = secondPriorityComboBox.SelectedItem as ListItem;
+        ListItem item = txChannelComboBox.SelectedItem as ListItem;
         if (item != null)
         {
             txChannelKey = item.Key;
