@@ -318,7 +318,8 @@ public sealed class ScanSettingsControl : UserControl
 			maxFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqHigh;
 			minFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqLow;
 		}
-		// Uses the scanSettings field as it stands before the assignment below.
+		// Uses the record being loaded.
+		scanSettings = settings;
 		UpdateChannelRange(minFrequency, maxFrequency, scanSettings.ucRevBasicFre, scanSettings.ucSendBasicFre);
 		isUpdating = true;
 		scanSettings = settings;
@@ -332,11 +333,14 @@ public sealed class ScanSettingsControl : UserControl
 		emissionCrossoverCkB.Checked = scanSettings.ScanPart1.bEmissionCrossoverThreshold;
 		receiveFrequency = scanSettings.ucRevBasicFre;
 		sendFrequency = scanSettings.ucSendBasicFre;
-		// Direction is only ever set to -1 here and never reset to +1, so it carries over from
-		// earlier loads.
+		// Direction is set from the loaded pair, so it does not carry over from earlier loads.
 		if (receiveFrequency > sendFrequency)
 		{
 			frequencyDirection = -1;
+		}
+		else
+		{
+			frequencyDirection = 1;
 		}
 		receiveFrequencyTb.Text = helpers.ComputeRatio((int)receiveFrequency, 1000000).ToString(StringResolver.GetString(1686959785));
 		sendFrequencyTb.Text = helpers.ComputeRatio((int)sendFrequency, 1000000).ToString(StringResolver.GetString(1686959785));
