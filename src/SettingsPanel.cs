@@ -110,11 +110,11 @@ public sealed partial class SettingsPanel : UserControl
         dmrFlatCheckBox.Text = CodeplugHelpers.LocalizedStrings["DMR_FLAT"];
         decodeTitleLabel.Text = CodeplugHelpers.LocalizedStrings["Remote_Ctrl_Decode"];
         authenticationTitleLabel.Text = CodeplugHelpers.LocalizedStrings["Remote_Ctrl_Authenticate"];
-        remoteCtrlDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Remote_Monitor_Decode"];
-        remoteMonitorDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Emg_Remote_Monitor_Decode"];
-        emgRemoteMonitorDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Call_Alert_Decode"];
-        callAlertDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Device_Check_Decode"];
-        deviceCheckDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["OTA_Update_Decode"];
+        remoteCtrlDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Remote_Ctrl_Decode"];
+        remoteMonitorDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Remote_Monitor_Decode"];
+        emgRemoteMonitorDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Emg_Remote_Monitor_Decode"];
+        callAlertDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Call_Alert_Decode"];
+        deviceCheckDecodeCheckBox.Text = CodeplugHelpers.LocalizedStrings["Device_Check_Decode"];
         remoteCtrlAuthCheckBox.Text = CodeplugHelpers.LocalizedStrings["Remote_Ctrl_Authentication"];
         remoteMonitorAuthCheckBox.Text = CodeplugHelpers.LocalizedStrings["Remote_Monitor_Authentication"];
         deviceKeyLabel.Text = CodeplugHelpers.LocalizedStrings["Device_Check_Key"];
@@ -200,6 +200,7 @@ public sealed partial class SettingsPanel : UserControl
         {
             callGroupTypeComboBox.SelectedIndex = 0;
         }
+        this.lastGroupQueueIndex = (byte)callGroupTypeComboBox.SelectedIndex;
 
         //设置各数值栏位的值
         helpers.SetNumericValueUInt(this.radioIdInput, this.project.NsDmrSetting().ulRadioId);
