@@ -87,12 +87,12 @@ internal static class TypeRankHelper
 
         while (true)
         {
-            // A trailing "[]" is recorded as ByRef, not Array, and only one character is cut off,
-            // so the "[" stays in the string and the loop stops there.
+            // A trailing "[]" is recorded as a rank-1 Array and both characters are cut off,
+            // so further levels are parsed on the next pass.
             if (thisString.EndsWith("[]", StringComparison.Ordinal))
             {
-                segs.Push(new ChannelRef() { Target = RankKind.ByRef });
-                thisString = thisString.Substring(0, thisString.Length - 1);
+                segs.Push(new ChannelRef() { Target = RankKind.Array, Slot = 1 });
+                thisString = thisString.Substring(0, thisString.Length - 2);
             }
             else if (thisString.EndsWith("*", StringComparison.Ordinal))
             {
