@@ -141,6 +141,11 @@ public sealed class UpdateForm : Form
     /// </summary>
     private void M_UpdateFirmware_FormClosing(object sender, FormClosingEventArgs e)
     {
+        if (worker != null && worker.IsBusy)
+        {
+            e.Cancel = true;
+            return;
+        }
         UninflateFiles(updateFile);
         DeviceConnection.ReleaseConnection();
     }
@@ -383,6 +388,10 @@ public sealed class UpdateForm : Form
         btnOK.Enabled = true;
         this.Cursor = Cursors.Default;
         progressBar1.Value = 0;
+        if (e.Error != null)
+        {
+            DeviceSession.ShowErrorMessage(this, e.Error.Message);
+        }
     }
 
     #endregion
