@@ -195,6 +195,7 @@ internal sealed class ValueDebouncer
 		{
 			// Without validating handlers there is nothing to wait for, so the change is final at
 			// once.
+			hasOriginalValue = false;
 			SetActiveIndex(Unset());
 		}
 	}
