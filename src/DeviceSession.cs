@@ -1117,8 +1117,7 @@ public sealed class DeviceSession
         RadioDbPacketBuilder builder = new RadioDbPacketBuilder();
         bool lowEnd = RadioModelCatalog.IsLowEndModelCode(device.ModelCode);
         byte tableCount = builder.GetFlagCode(lowEnd);
-        RadioModelCatalog catalog = new RadioModelCatalog();
-        bool compactFeature = catalog.ConditionalAnd(codeplug.ConnectionState().IsCompact(), codeplug.ConnectionState().OptionalFunction.HasExtendedFunction());
+        bool compactFeature = codeplug.ConnectionState().IsCompact() && codeplug.ConnectionState().OptionalFunction.HasExtendedFunction();
         bool advancedFeature = codeplug.ConnectionState().OptionalFunction.HasAdvancedFunction();
         // Table ids run from 1 to tableCount inclusive. Ids the device version or feature flags do
         // not support are skipped, and no request is sent for them.
@@ -1814,8 +1813,7 @@ public sealed class DeviceSession
         byte optType;
         byte tableCount = builder.GetFlagCode(lowEnd);
         bool written = false;
-        RadioModelCatalog catalog = new RadioModelCatalog();
-        bool compactFeature = catalog.ConditionalAnd(codeplug.ConnectionState().IsCompact(), codeplug.ConnectionState().OptionalFunction.HasExtendedFunction());
+        bool compactFeature = codeplug.ConnectionState().IsCompact() && codeplug.ConnectionState().OptionalFunction.HasExtendedFunction();
         bool advancedFeature = codeplug.ConnectionState().OptionalFunction.HasAdvancedFunction();
         // Alarm revert channels are corrected before any table is serialised, so the alarm table
         // sent later holds only channel ids that exist.

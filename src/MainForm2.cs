@@ -748,9 +748,8 @@ public sealed class MainForm2 : Form
         tnRoot.Name = Str(1686945550);
         m_trvDataProgram.Nodes.Add(tnRoot);
 
-        RadioModelCatalog catalog = new RadioModelCatalog();
         // The Bluetooth entry appears only when both model checks pass.
-        bool showBluetooth = catalog.ConditionalAnd(Document.ConnectionState().bsu(), Document.ConnectionState().OptionalFunction.knf());
+        bool showBluetooth = Document.ConnectionState().bsu() && Document.ConnectionState().OptionalFunction.knf();
         bool showDeviceIds = RadioModelCatalog.IsLowEndModelCode(Document.ConnectionState().ModelCode);
         foreach (MenuEntry cnt in GetRootEntries(
             Document.ConnectionState().IsPDT,

@@ -260,10 +260,9 @@ public sealed partial class MenuSettingsControl : UserControl
         // optionBe is always hidden here, whatever the model.
         optionBe.Visible = false;
 
-        RadioModelCatalog catalog = new RadioModelCatalog();
         // Options are offered only when both conditions hold. The result is kept in hasOptions for
         // use after this method returns.
-        hasOptions = catalog.ConditionalAnd(modelContext.ConnectionState().bsu(), modelContext.ConnectionState().OptionalFunction.knf());
+        hasOptions = modelContext.ConnectionState().bsu() && modelContext.ConnectionState().OptionalFunction.knf();
         // The same flag drives both the option and its panel, so they appear and disappear
         // together.
         optionAy.Visible = rowPanelS.Visible = hasOptions;

@@ -241,9 +241,8 @@ public sealed class RfDataFileIO
         CryptoProvider.SetAesKeyFromText(string.Empty);
 
         byte all_version = TD930Model.ConnectionState().Version;
-        RadioModelCatalog teeth = new RadioModelCatalog();
 
-        bool PMR = teeth.ConditionalAnd(TD930Model.ConnectionState().IsCompact(), TD930Model.ConnectionState().OptionalFunction.IsPmrEnabled());
+        bool PMR = TD930Model.ConnectionState().IsCompact() && TD930Model.ConnectionState().OptionalFunction.IsPmrEnabled();
         bool PMR_ENCRYPT = TD930Model.ConnectionState().OptionalFunction.IsPmrEncryptEnabled();
         BFDX_Common.TXTManager TxtManager = new BFDX_Common.TXTManager();
 
