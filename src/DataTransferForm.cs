@@ -331,6 +331,12 @@ public sealed class DataTransferForm : Form
 
 	private void DataTransferForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
+		// The dialog stays open while a transfer is running.
+		if (this.backgroundWorker != null && this.backgroundWorker.IsBusy)
+		{
+			e.Cancel = true;
+			return;
+		}
 		// The device connection is released on every close path, including Cancel and the window's
 		// close box.
 		DeviceConnection.ReleaseConnection();

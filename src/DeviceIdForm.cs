@@ -258,6 +258,11 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 	}
 	private void DeviceIdForm_FormClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
 	{
+		// The dialog stays open while a write is running.
+		if (this.worker != null && this.worker.IsBusy) {
+			e.Cancel = true;
+			return;
+		}
 		// The connection is released and the stepping choices are saved on every close, Cancel
 		// included.
 		DeviceConnection.ReleaseConnection();
