@@ -1344,7 +1344,7 @@ internal sealed partial class CodeplugIO
 		{
 			// The whole file is read into memory in one buffer sized from the stream length. Any
 			// IO error returns false.
-			FileStream fileStream = new FileStream(path, FileMode.Open);
+			FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
 			data = new byte[(int)fileStream.Length];
 			fileStream.Read(data, 0, (int)fileStream.Length);
 			fileStream.Close();
