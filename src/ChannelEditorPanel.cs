@@ -598,8 +598,8 @@ public sealed class ChannelEditorPanel : UserControl
         // The box holds MHz and the stored value is in Hz. For example, 435.1234 becomes
         // 435123400. The value is normalized again here, so text that never passed validation is
         // still clamped into the band.
-        channel.ulRxFre = (uint)((double)NormalizeFrequency(rxFrequencyTextBox.Text.ToString()) * 1e+06);
-        channel.ulTxFre = (uint)((double)NormalizeFrequency(txFrequencyTextBox.Text.ToString()) * 1e+06);
+        channel.ulRxFre = (uint)(NormalizeFrequency(rxFrequencyTextBox.Text.ToString()) * 1000000m);
+        channel.ulTxFre = (uint)(NormalizeFrequency(txFrequencyTextBox.Text.ToString()) * 1000000m);
         ushort scanRoam = ushort.Parse(scanRoamComboBox.SelectedValue.ToString());
         // This is the reverse of the packing in ShowChannel. A value of 261 (0x0105) gives type 1
         // and id 5.
@@ -1014,11 +1014,11 @@ public sealed class ChannelEditorPanel : UserControl
         box.Text = value.ToString(FrequencyFormat);
         if (box == rxFrequencyTextBox)
         {
-            rxFrequency = (uint)((double)NormalizeFrequency(box.Text.ToString()) * 1e+06);
+            rxFrequency = (uint)(NormalizeFrequency(box.Text.ToString()) * 1000000m);
         }
         else if (box == txFrequencyTextBox)
         {
-            txFrequency = (uint)((double)NormalizeFrequency(box.Text.ToString()) * 1e+06);
+            txFrequency = (uint)(NormalizeFrequency(box.Text.ToString()) * 1000000m);
         }
         UpdateFrequencyDependentOptions();
     }

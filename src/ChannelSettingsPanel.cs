@@ -711,8 +711,8 @@ public sealed class ChannelSettingsPanel : UserControl
         // The text is clamped and truncated before scaling. Example: "400.12345" becomes 400.1234
         // and is stored as 400123400. The cast goes through double, so the product is truncated
         // toward zero.
-        data.ulRxFre = (uint)((double)ClampFrequency(txtRxFrequency.Text.ToString()) * 1e6);
-        data.ulTxFre = (uint)((double)ClampFrequency(txtTxFrequency.Text.ToString()) * 1e6);
+        data.ulRxFre = (uint)(ClampFrequency(txtRxFrequency.Text.ToString()) * 1000000m);
+        data.ulTxFre = (uint)(ClampFrequency(txtTxFrequency.Text.ToString()) * 1000000m);
 
         analog.ucSqRecvMode = byte.Parse(cmbSqRecvMode.SelectedValue.ToString());
         analog.ucSqMonitorMode = byte.Parse(cmbSqMonitorMode.SelectedValue.ToString());
@@ -1135,11 +1135,11 @@ public sealed class ChannelSettingsPanel : UserControl
 
         if (c == txtRxFrequency)
         {
-            this.currentRxFreq = (uint)((double)ClampFrequency(c.Text.ToString()) * 1e6);
+            this.currentRxFreq = (uint)(ClampFrequency(c.Text.ToString()) * 1000000m);
         }
         else if (c == txtTxFrequency)
         {
-            this.currentTxFreq = (uint)((double)ClampFrequency(c.Text.ToString()) * 1e6);
+            this.currentTxFreq = (uint)(ClampFrequency(c.Text.ToString()) * 1000000m);
         }
 
         SetOffset();
