@@ -2881,28 +2881,28 @@ public sealed class ConfigTreeForm : Form
 				switch (index)
 				{
 				case 0:
-					treeNode.Tag = (DBT_AALARM)data;
+					treeNode.Tag = ((DBT_AALARM)data).ucAAlarmId;
 					break;
 				case 1:
-					treeNode.Tag = (DBT_DALARM)data;
+					treeNode.Tag = ((DBT_DALARM)data).ucDAlarmId;
 					break;
 				case 2:
-					treeNode.Tag = (DBT_SCAN)data;
+					treeNode.Tag = ((DBT_SCAN)data).ucScanId;
 					break;
 				case 3:
-					treeNode.Tag = (DBT_ROAM)data;
+					treeNode.Tag = ((DBT_ROAM)data).ucRoamId;
 					break;
 				case 4:
-					treeNode.Tag = (DBT_RX_GROUP_LIST)data;
+					treeNode.Tag = ((DBT_RX_GROUP_LIST)data).usRglId;
 					break;
 				case 5:
-					treeNode.Tag = (DBT_ZONE)data;
+					treeNode.Tag = ((DBT_ZONE)data).ucZoneId;
 					break;
 				case 6:
 				case 7:
 				case 8:
 				case 9:
-					treeNode.Tag = (DBT_CHANNEL)data;
+					treeNode.Tag = ((DBT_CHANNEL)data).usChId;
 					break;
 				}
 			}
