@@ -244,6 +244,10 @@ public sealed partial class RxGroupEditor : UserControl
     {
         int selectedIndex = lbSelectGroup.SelectedIndex;
         ListItem candidate = lbSelectGroup.SelectedItem as ListItem;
+        if (candidate == null)
+        {
+            return;
+        }
         for (int i = 0; i < csDBT_RX_GROUP_LIST.usnGroupArray.Length; i++)
         {
             if (csDBT_RX_GROUP_LIST.usnGroupArray[i] == ushort.Parse(candidate.Key))
