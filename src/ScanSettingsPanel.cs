@@ -212,12 +212,12 @@ public sealed class ScanSettingsPanel : UserControl
 
 		this.txChannelComboBox.DisplayMember = StringResolver.GetString(1686954463);
 		this.txChannelComboBox.ValueMember = StringResolver.GetString(1686947244);
+		string txValue = this.txChannelValue;
 		this.txChannelComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.TransmitChannel, this.zoneChannels, 65535);
-		// The transmit selection is reapplied from the scan only after a transmit item has been
-		// picked at least once in this panel.
-		if (this.txChannelValue != string.Empty)
+		// The transmit item last picked in this panel, copied before the rebind, is reapplied.
+		if (txValue != string.Empty)
 		{
-			this.txChannelComboBox.SelectedValue = this.scan.usTxChId.ToString();
+			this.txChannelComboBox.SelectedValue = txValue;
 			if (this.txChannelComboBox.SelectedValue == null)
 			{
 				this.txChannelComboBox.SelectedIndex = 0;
