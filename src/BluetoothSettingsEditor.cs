@@ -246,8 +246,8 @@ public sealed class BluetoothSettingsEditor
 
     public void SetEncryption(DeviceSettings DC, bool state)
     {
-        CS_DBT_GS crigs = DC.CsGeneralSettings();
-        crigs.Part5.ubEncrypt = state;
-        DC.CsGeneralSettings(crigs);
+        CS_DBT_GS generalSettings = DC.CsGeneralSettings();
+        generalSettings.Part5.ubEncrypt = state;
+        DC.CsGeneralSettings(generalSettings);
     }
 }

@@ -309,31 +309,31 @@ public sealed class ButtonConfigControl : UserControl
     /// </summary>
     private void setter()
     {
-        TD930DT_Model.CS_DBT_BUTTON tps = new TD930DT_Model.CS_DBT_BUTTON();
+        TD930DT_Model.CS_DBT_BUTTON buttons = new TD930DT_Model.CS_DBT_BUTTON();
         // This reserved field is always written as zero instead of being copied from the loaded
         // record.
-        tps.ucReserved_2_1 = 0;
-        tps.ucDefKnobLock = (byte)int.Parse(comboBoxKnobLock.SelectedValue.ToString());
-        tps.ucOrangeKeyShortPress = (byte)int.Parse(comboBoxOrangeKey.SelectedValue.ToString());
-        tps.ucOrangeKeyLongPress = (byte)int.Parse(comboBoxOrangeKeyLongPress.SelectedValue.ToString());
-        tps.ucF1ShortPress = (byte)int.Parse(comboBoxF1.SelectedValue.ToString());
-        tps.ucF1LongPress = (byte)int.Parse(comboBoxF1LongPress.SelectedValue.ToString());
-        tps.ucF2ShortPress = (byte)int.Parse(comboBoxF2.SelectedValue.ToString());
-        tps.ucF2LongPress = (byte)int.Parse(comboBoxF2LongPress.SelectedValue.ToString());
-        tps.ucUpArrowKeyShortPress = (byte)int.Parse(comboBoxUpArrowKey.SelectedValue.ToString());
-        tps.ucUpArrowKeyLongPress = (byte)int.Parse(comboBoxUpArrowLongPress.SelectedValue.ToString());
-        tps.ucDownArrowKeyShortPress = (byte)int.Parse(comboBoxDownArrowKey.SelectedValue.ToString());
-        tps.ucDownArrowKeyLongPress = (byte)int.Parse(comboBoxDownArrowLongPress.SelectedValue.ToString());
-        tps.ucConfirmKeyShortPress = (byte)int.Parse(comboBoxConfirmKey.SelectedValue.ToString());
-        tps.ucConfirmKeyLongPress = (byte)int.Parse(comboBoxConfirmLongPress.SelectedValue.ToString());
-        tps.ucBackwardKeyShortPress = (byte)int.Parse(comboBoxBackwardKey.SelectedValue.ToString());
-        tps.ucBackwardKeyLongPress = (byte)int.Parse(comboBoxBackwardLongPress.SelectedValue.ToString());
-        tps.ucDialKeyShortPress = (byte)int.Parse(comboBoxDialKey.SelectedValue.ToString());
-        tps.ucDialKeyLongPress = (byte)int.Parse(comboBoxDialLongPress.SelectedValue.ToString());
-        tps.ucHandoffKeyShortPress = (byte)int.Parse(comboBoxHandoffKey.SelectedValue.ToString());
-        tps.ucHandoffKeyLongPress = (byte)int.Parse(comboBoxHandoffLongPress.SelectedValue.ToString());
+        buttons.ucReserved_2_1 = 0;
+        buttons.ucDefKnobLock = (byte)int.Parse(comboBoxKnobLock.SelectedValue.ToString());
+        buttons.ucOrangeKeyShortPress = (byte)int.Parse(comboBoxOrangeKey.SelectedValue.ToString());
+        buttons.ucOrangeKeyLongPress = (byte)int.Parse(comboBoxOrangeKeyLongPress.SelectedValue.ToString());
+        buttons.ucF1ShortPress = (byte)int.Parse(comboBoxF1.SelectedValue.ToString());
+        buttons.ucF1LongPress = (byte)int.Parse(comboBoxF1LongPress.SelectedValue.ToString());
+        buttons.ucF2ShortPress = (byte)int.Parse(comboBoxF2.SelectedValue.ToString());
+        buttons.ucF2LongPress = (byte)int.Parse(comboBoxF2LongPress.SelectedValue.ToString());
+        buttons.ucUpArrowKeyShortPress = (byte)int.Parse(comboBoxUpArrowKey.SelectedValue.ToString());
+        buttons.ucUpArrowKeyLongPress = (byte)int.Parse(comboBoxUpArrowLongPress.SelectedValue.ToString());
+        buttons.ucDownArrowKeyShortPress = (byte)int.Parse(comboBoxDownArrowKey.SelectedValue.ToString());
+        buttons.ucDownArrowKeyLongPress = (byte)int.Parse(comboBoxDownArrowLongPress.SelectedValue.ToString());
+        buttons.ucConfirmKeyShortPress = (byte)int.Parse(comboBoxConfirmKey.SelectedValue.ToString());
+        buttons.ucConfirmKeyLongPress = (byte)int.Parse(comboBoxConfirmLongPress.SelectedValue.ToString());
+        buttons.ucBackwardKeyShortPress = (byte)int.Parse(comboBoxBackwardKey.SelectedValue.ToString());
+        buttons.ucBackwardKeyLongPress = (byte)int.Parse(comboBoxBackwardLongPress.SelectedValue.ToString());
+        buttons.ucDialKeyShortPress = (byte)int.Parse(comboBoxDialKey.SelectedValue.ToString());
+        buttons.ucDialKeyLongPress = (byte)int.Parse(comboBoxDialLongPress.SelectedValue.ToString());
+        buttons.ucHandoffKeyShortPress = (byte)int.Parse(comboBoxHandoffKey.SelectedValue.ToString());
+        buttons.ucHandoffKeyLongPress = (byte)int.Parse(comboBoxHandoffLongPress.SelectedValue.ToString());
 
-        ((ProgramEditorForm)this.ParentForm).Project.CsButton(tps);
+        ((ProgramEditorForm)this.ParentForm).Project.CsButton(buttons);
     }
 
     /// <summary>
@@ -416,19 +416,19 @@ public sealed class ButtonConfigControl : UserControl
 
                 if (ab != StringResolver.GetString(1686947238) && ab != StringResolver.GetString(1686954255))
                 {
-                    string bgf = com.Name.Substring(com.Name.Length - 9, 9);
-                    string asf;
-                    if (bgf.Contains(StringResolver.GetString(1686902386)))
+                    string suffix = com.Name.Substring(com.Name.Length - 9, 9);
+                    string partnerName;
+                    if (suffix.Contains(StringResolver.GetString(1686902386)))
                     {
-                        string ggg = com.Name.Substring(0, com.Name.Length - 9);
-                        asf = ggg + StringResolver.GetString(1686902341);
+                        string stem = com.Name.Substring(0, com.Name.Length - 9);
+                        partnerName = stem + StringResolver.GetString(1686902341);
                     }
                     else
                     {
-                        string lop = com.Name.Substring(0, com.Name.Length - 10);
-                        asf = lop + StringResolver.GetString(1686902358);
+                        string shortStem = com.Name.Substring(0, com.Name.Length - 10);
+                        partnerName = shortStem + StringResolver.GetString(1686902358);
                     }
-                    ComboBox cc = FindComboBox(asf);
+                    ComboBox cc = FindComboBox(partnerName);
 
                     // Reads the partner's SelectedValue with no null check, so both boxes of a key
                     // must have a selection by the time the user can change one.

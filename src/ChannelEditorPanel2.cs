@@ -1416,12 +1416,12 @@ public sealed class ChannelEditorPanel2 : UserControl
                 }
             }
 
-            foreach (TD930_Model.DBT_SCAN zlmd in _UIMD.ScanLists())
+            foreach (TD930_Model.DBT_SCAN scan in _UIMD.ScanLists())
             {
-                ushort[] tempSlan = CheckCh(zlmd.usnChArray);
+                ushort[] tempSlan = CheckCh(scan.usnChArray);
                 if (tempSlan != null)
                 {
-                    zlmd.usnChArray = tempSlan;
+                    scan.usnChArray = tempSlan;
                 }
             }
             cobZoneSite.Enabled = true;

@@ -248,9 +248,9 @@ public sealed class CodeplugBuilder
         // (16 chars) and the odd trailing byte is dropped.
         if (bys.Length == 33)
         {
-            byte[] aty = new byte[32];
-            Array.Copy(bys, 0, aty, 0, 32);
-            bys = aty;
+            byte[] trimmed = new byte[32];
+            Array.Copy(bys, 0, trimmed, 0, 32);
+            bys = trimmed;
         }
         string strName = Encoding.Unicode.GetString(bys);
         // The text ends at the first NUL: a NUL at position 0 gives an empty string, and with no

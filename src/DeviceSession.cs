@@ -708,15 +708,15 @@ public sealed class DeviceSession
     /// </summary>
     public bool BeginFileWrite(Form form, string fileName, long fileSize)
     {
-        CCP_IND_WRITE_FILE Dny_ind = new CCP_IND_WRITE_FILE();
+        CCP_IND_WRITE_FILE writeRequest = new CCP_IND_WRITE_FILE();
         CPS_FRAME fram;
         byte[] filename = modelCatalog.EncodeUtf8Padded(fileName, 32);
-        Dny_ind.ucnFileName = filename;
+        writeRequest.ucnFileName = filename;
         // The size is sent as 32 bits, so files of 4 GB or more do not fit.
-        Dny_ind.ucFileSize = (uint)fileSize;
-        byte[] yfnyd = frameBuilder.BuildWriteFileRequest(Dny_ind);
+        writeRequest.ucFileSize = (uint)fileSize;
+        byte[] requestData = frameBuilder.BuildWriteFileRequest(writeRequest);
 
-        byte[] cmd = frameBuilder.BuildFrame(ProtocolEnums.CommandCode.WRITE_FILE, 1, yfnyd);
+        byte[] cmd = frameBuilder.BuildFrame(ProtocolEnums.CommandCode.WRITE_FILE, 1, requestData);
         SendFrame(cmd);
         PollResponse();
         if (GetRecvData() == null)
@@ -735,13 +735,13 @@ public sealed class DeviceSession
     /// 发送写文件数据块信息
     /// </summary>
     /// <returns>结果</returns>
-    public bool WriteFileBlock(Form form, ushort usLen, uint Datalet, byte[] filedata)
+    public bool WriteFileBlock(Form form, ushort usLen, uint dataOffset, byte[] filedata)
     {
-        CCP_IND_WRITE_FILE_BLOCK gnind = new CCP_IND_WRITE_FILE_BLOCK();
-        gnind.usDataLen = usLen;
-        gnind.ulDataOffset = Datalet;
-        gnind.ucnData = filedata;
-        byte[] write = frameBuilder.BuildWriteFileBlock(gnind);
+        CCP_IND_WRITE_FILE_BLOCK block = new CCP_IND_WRITE_FILE_BLOCK();
+        block.usDataLen = usLen;
+        block.ulDataOffset = dataOffset;
+        block.ucnData = filedata;
+        byte[] write = frameBuilder.BuildWriteFileBlock(block);
 
         byte[] cmd1 = frameBuilder.BuildFrame(ProtocolEnums.CommandCode.WRITE_FILE_BLOCK, 1, write);
         SendFrame(cmd1);

@@ -4,7 +4,7 @@ using System.Reflection;
 internal sealed class FieldBinding : UnsupportedVariant
 {
 	object ps;
-	FieldInfo fieh;
+	FieldInfo fieldInfo;
 	
 	public object GetValue()
 	{
@@ -18,12 +18,12 @@ internal sealed class FieldBinding : UnsupportedVariant
 	
 	public FieldInfo GetFieldInfo()
 	{
-		return fieh;
+		return fieldInfo;
 	}
 	
 	public void SetFieldInfo(FieldInfo value)
 	{
-		fieh = value;
+		fieldInfo = value;
 	}
 	
 	#region  克隆方式实现对象的复制
@@ -59,7 +59,7 @@ internal sealed class FieldBinding : UnsupportedVariant
 	{
 		FieldBinding request = new FieldBinding();
 		request.SetValue2(this.ps);
-		request.SetFieldInfo(this.fieh);
+		request.SetFieldInfo(this.fieldInfo);
 		request.Tag(this.Tag());
 		return request;
 	}

@@ -22,11 +22,11 @@ public sealed class GroupMembershipEditor : System.Windows.Forms.UserControl
     #endregion
 
     #region Constructer
-    public GroupMembershipEditor(TD930DT_Model.CS_DBT_GROUP_LIST ayb)
+    public GroupMembershipEditor(TD930DT_Model.CS_DBT_GROUP_LIST groupList)
     {
         // The group is stored before the designer code runs, so any handler fired during setup
         // already sees it.
-        this.groupList = ayb;
+        this.groupList = groupList;
         InitializeComponent();
     }
     #endregion

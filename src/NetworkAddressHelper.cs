@@ -54,12 +54,12 @@ public sealed class NetworkAddressHelper
 	/// <returns>返回值为true时为同一网段：false不是同一网段</returns>
 	public static bool IpPrefixMatches(string sourceip,string targetip)
 	{
-		string[] ssstr=sourceip.Split('.');
+		string[] sourceParts=sourceip.Split('.');
 		string[] tgtSstr=targetip.Split('.');
 		bool bo=true;
 		for(int i=0;i<3;i++)
 		{
-			if(ssstr[i]!=tgtSstr[i])
+			if(sourceParts[i]!=tgtSstr[i])
 			{
 				bo=false;
 				break;

@@ -15,12 +15,12 @@ internal sealed class RfLevelMessage : UnsupportedVariant
         return ValueKind.RfLevel;
     }
 
-    public override ValueNode Assign(ValueNode llxo)
+    public override ValueNode Assign(ValueNode source)
     {
-        Tag(llxo.Tag());
-        if (llxo.Kind() == ValueKind.RfLevel)
+        Tag(source.Tag());
+        if (source.Kind() == ValueKind.RfLevel)
         {
-            Level = ((RfLevelMessage)llxo).Level;
+            Level = ((RfLevelMessage)source).Level;
         }
         else
         {
@@ -31,9 +31,9 @@ internal sealed class RfLevelMessage : UnsupportedVariant
 
     public override ValueNode Clone()
     {
-        RfLevelMessage rfll = new RfLevelMessage();
-        rfll.Level = m_level;
-        rfll.Tag(Tag());
-        return rfll;
+        RfLevelMessage copy = new RfLevelMessage();
+        copy.Level = m_level;
+        copy.Tag(Tag());
+        return copy;
     }
 }

@@ -109,11 +109,11 @@ using TD930DT_Model;
             {
                 if (zoneProperty.usnChArray[i] != 65535)
                 {
-                    foreach (NS_DBT_CHANNEL ddd in settings.NsChannels())
+                    foreach (NS_DBT_CHANNEL channel in settings.NsChannels())
                     {
-                        if (ddd.usChId == zoneProperty.usnChArray[i])
+                        if (channel.usChId == zoneProperty.usnChArray[i])
                         {
-                            lstChProperty.Add(new ListItem(ddd.usChId.ToString(), ddd.strName));
+                            lstChProperty.Add(new ListItem(channel.usChId.ToString(), channel.strName));
                             break;
                         }
                     }

@@ -543,8 +543,8 @@ public sealed class SmsPresetGrid : System.Windows.Forms.UserControl
         NS_DBT_SMS dr = (NS_DBT_SMS)dataGridView.Rows[e.RowIndex].DataBoundItem;
         if (dr.ucSmsId != 0xFF)
         {
-            string strasda = statusManager.DecodeText(dr.strContent).Replace("\0","");
-            GridCellValue.Set(dataGridView.Rows[e.RowIndex].Cells[0], strasda);
+            string content = statusManager.DecodeText(dr.strContent).Replace("\0","");
+            GridCellValue.Set(dataGridView.Rows[e.RowIndex].Cells[0], content);
         }
     }
 
