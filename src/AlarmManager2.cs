@@ -5,16 +5,16 @@ using TD930_Model;
 public class AlarmManager2
 {
     // 获取指定岗位报警ID对应的岗位报警
-    public DBT_DALARM FindAlarm(byte dalarmid, Codeplug agrmt)
+    public DBT_DALARM FindAlarm(byte dalarmid, Codeplug codeplug)
     {
         DBT_DALARM dalarm = null;
 
         // Returns the first alarm with the ID, or null when none matches.
-        for (int i = 0; i < agrmt.DigitalAlarms().Count; i++)
+        for (int i = 0; i < codeplug.DigitalAlarms().Count; i++)
         {
-            if (dalarmid == agrmt.DigitalAlarms()[i].ucDAlarmId)
+            if (dalarmid == codeplug.DigitalAlarms()[i].ucDAlarmId)
             {
-                dalarm = agrmt.DigitalAlarms()[i];
+                dalarm = codeplug.DigitalAlarms()[i];
                 break;
             }
         }
@@ -22,7 +22,7 @@ public class AlarmManager2
     }
 
     // 得到一个新的岗位报警ID值
-    public byte NextFreeAlarmId(Codeplug agrmt)
+    public byte NextFreeAlarmId(Codeplug codeplug)
     {
         // Returns the lowest unused ID in 0..ZoneIdWidth-1; if all are used, 0 is returned, which
         // is already taken.
@@ -34,7 +34,7 @@ public class AlarmManager2
         for (i = 0; i < SizeLimits.ZoneIdWidth; i++)
         {
             had = false;
-            foreach (DBT_DALARM _dalarm in agrmt.DigitalAlarms())
+            foreach (DBT_DALARM _dalarm in codeplug.DigitalAlarms())
             {
                 if (_dalarm.ucDAlarmId == i)
                 {
@@ -52,7 +52,7 @@ public class AlarmManager2
     }
 
     // 生得一个新的岗位报警文本值
-    public string NextFreeAlarmName(Codeplug agrmt)
+    public string NextFreeAlarmName(Codeplug codeplug)
     {
         string msg = CodeplugBuilder.ListItemNames[StringResolver.GetString(1686945562)];
         string dname = string.Empty;
@@ -65,7 +65,7 @@ public class AlarmManager2
             dname = msg + (i + 1).ToString();
             // 255 is passed as the ID so every alarm with a matching name counts, unless one
             // really has ID 255.
-            if (!IsAlarmNameTaken(dname, 255, agrmt))
+            if (!IsAlarmNameTaken(dname, 255, codeplug))
             {
                 break;
             }
@@ -74,11 +74,11 @@ public class AlarmManager2
     }
 
     // 检查是否存在指定的岗位报警。
-    public bool IsAlarmNameTaken(string daname, byte dalarmid, Codeplug agrmt)
+    public bool IsAlarmNameTaken(string daname, byte dalarmid, Codeplug codeplug)
     {
         DBT_DALARM _dalarm;
         bool has = false;
-        foreach (DBT_DALARM _dalarm_ in agrmt.DigitalAlarms())
+        foreach (DBT_DALARM _dalarm_ in codeplug.DigitalAlarms())
         {
           _dalarm = _dalarm_;
           if (_dalarm.strName == daname)
@@ -97,7 +97,7 @@ public class AlarmManager2
 
     // 列表化岗位报警可用的反转通道，过滤禁用通道。
     public IList<ListItem> BuildChannelItems(IList<DBT_CHANNEL> channels,
-      bool createNullItem, Codeplug agrmt)
+      bool createNullItem, Codeplug codeplug)
     {
         IList<ListItem> listItems;
         ContactManager cntUtil = new ContactManager();
@@ -120,12 +120,12 @@ public class AlarmManager2
             ddat = _data.tDigital;
             if (ddat.usDefContactId != 65535)
             {
-              contact = cntUtil.FindContactById(ddat.usDefContactId, agrmt);
+              contact = cntUtil.FindContactById(ddat.usDefContactId, codeplug);
               // ctnum and headnum are outputs; only a decode giving ctnum of 1 makes the channel
               // eligible.
               cntUtil.DecodeCallerId(contact.ulCallerId,
-                 ref  ctnum, ref headnum, agrmt.ConnectionState().ContactAdv,
-                agrmt.DmrBasic().ucCallMode == 2);
+                 ref  ctnum, ref headnum, codeplug.ConnectionState().ContactAdv,
+                codeplug.DmrBasic().ucCallMode == 2);
               if (ctnum == 1)
               {
                 listItems.Add(new ListItem(_data.usChId.ToString(), _data.strName));
@@ -148,7 +148,7 @@ public class AlarmManager2
     }
 
     // 检验岗位报警反转通道是否合法。
-    public bool AllChannelsResolved(IList<DBT_CHANNEL> channels, Codeplug agrmt)
+    public bool AllChannelsResolved(IList<DBT_CHANNEL> channels, Codeplug codeplug)
     {
         ContactManager cntUtil = new ContactManager();
         DBT_CHANNEL_DIGITAL ddat;
@@ -171,10 +171,10 @@ public class AlarmManager2
             ddat = _channel.tDigital;
             if (ddat.usDefContactId != 65535)
             {
-              contact = cntUtil.FindContactById(ddat.usDefContactId, agrmt);
+              contact = cntUtil.FindContactById(ddat.usDefContactId, codeplug);
               cntUtil.DecodeCallerId(contact.ulCallerId,
-                 ref  ctnum, ref headnum, agrmt.ConnectionState().ContactAdv,
-                 agrmt.DmrBasic().ucCallMode == 2);
+                 ref  ctnum, ref headnum, codeplug.ConnectionState().ContactAdv,
+                 codeplug.DmrBasic().ucCallMode == 2);
               if (ctnum != 1)
               {
                 valid = false;
@@ -192,23 +192,23 @@ public class AlarmManager2
     }
 
     // 删除指定的岗位报警。
-    public void RemoveAlarm(byte dalarmID, Codeplug agrmt)
+    public void RemoveAlarm(byte dalarmID, Codeplug codeplug)
     {
         // Removes only the first alarm with the ID.
-        for (int i = 0; i < agrmt.DigitalAlarms().Count; i++)
+        for (int i = 0; i < codeplug.DigitalAlarms().Count; i++)
         {
-          if (agrmt.DigitalAlarms()[i].ucDAlarmId == dalarmID)
+          if (codeplug.DigitalAlarms()[i].ucDAlarmId == dalarmID)
           {
-            agrmt.DigitalAlarms().RemoveAt(i);
+            codeplug.DigitalAlarms().RemoveAt(i);
             break;
           }
         }
 
         // 更新通道参数-》修改对应的报警ID
         DBT_CHANNEL channel;
-        for (int i = 0; i < agrmt.Channels().Count; i++)
+        for (int i = 0; i < codeplug.Channels().Count; i++)
         {
-            channel = agrmt.Channels()[i];
+            channel = codeplug.Channels()[i];
             // Only channel types 0 and 2 carry an alarm link; it is reset to 255 when it pointed
             // at the removed alarm.
             if ((channel.ucChType == 0) ||
@@ -221,20 +221,20 @@ public class AlarmManager2
             }
             // Channels are written back because DBT_CHANNEL is copied on read; the edit would be
             // lost otherwise.
-            agrmt.Channels()[i] = channel;
+            codeplug.Channels()[i] = channel;
         }
     }
 
     // 修改岗位报警
-    public bool UpdateAlarm(DBT_DALARM alarm, Codeplug agrmt)
+    public bool UpdateAlarm(DBT_DALARM alarm, Codeplug codeplug)
     {
-        for (int i = 0; i < agrmt.DigitalAlarms().Count; i++)
+        for (int i = 0; i < codeplug.DigitalAlarms().Count; i++)
         {
-            if (alarm.ucDAlarmId == agrmt.DigitalAlarms()[i].ucDAlarmId)
+            if (alarm.ucDAlarmId == codeplug.DigitalAlarms()[i].ucDAlarmId)
             {
                 // Replaces the stored alarm whole; returns false and changes nothing when the ID
                 // is absent.
-                agrmt.DigitalAlarms()[i] = alarm;
+                codeplug.DigitalAlarms()[i] = alarm;
                 return true;
             }
         }
@@ -242,12 +242,12 @@ public class AlarmManager2
     }
 
     // 查找并返回通道对应的呼叫类型 
-    private ProgrammingIds.CallerState TrackCallTypeFromChannel(ushort channelId, Codeplug agrmt)
+    private ProgrammingIds.CallerState TrackCallTypeFromChannel(ushort channelId, Codeplug codeplug)
     {
         ContactManager cntUtil = new ContactManager();
         ProgrammingIds.CallerState nCType =  ProgrammingIds.CallerState.CTYPE_NULL;
 
-        foreach (DBT_DCONTACT _contact in agrmt.DigitalContacts())
+        foreach (DBT_DCONTACT _contact in codeplug.DigitalContacts())
         {
           // The argument is compared against contact IDs, so callers pass a channel's default
           // contact ID.
@@ -261,7 +261,7 @@ public class AlarmManager2
     }
 
     // 列表化岗位报警可用通道。
-    public IList<ListItem> BuildRevertChannelItems(Codeplug agrmt)
+    public IList<ListItem> BuildRevertChannelItems(Codeplug codeplug)
     {
         int count = 0;
         IList<ListItem> listItems;
@@ -270,20 +270,20 @@ public class AlarmManager2
 
         // With no channels or no match the list holds only 65535, so callers can always read item
         // 0.
-        if (agrmt.Channels().Count == 0)
+        if (codeplug.Channels().Count == 0)
         {
             listItems.Add(new ListItem(65535.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686933268)]));
             return listItems;
         }
 
-        foreach (DBT_CHANNEL _data in agrmt.Channels())
+        foreach (DBT_CHANNEL _data in codeplug.Channels())
         {
             // Only type-0 channels are counted; count is the denominator for the 65534 check
             // below.
             if (_data.usChId != 65535 && _data.ucChType == 0)
             {
                 count++;
-                if (ProgrammingIds.CallerState.CTYPE_V == TrackCallTypeFromChannel(_data.tDigital.usDefContactId, agrmt))
+                if (ProgrammingIds.CallerState.CTYPE_V == TrackCallTypeFromChannel(_data.tDigital.usDefContactId, codeplug))
                 {
                     listItems.Add(new ListItem(_data.usChId.ToString(), _data.strName));
                 }
@@ -304,25 +304,25 @@ public class AlarmManager2
     }
 
     // 更新岗位报警反转通道列表。
-    public void FixRevertChannels(Codeplug agrmt)
+    public void FixRevertChannels(Codeplug codeplug)
     {
         bool hashandle = false;
         // The list always has at least one item, so Channels[0] below is always present.
-        IList<ListItem> Channels = BuildRevertChannelItems(agrmt);
+        IList<ListItem> Channels = BuildRevertChannelItems(codeplug);
 
         // 保证岗位报警的反转通道是可用通道。
-        if (agrmt.DigitalAlarms().Count == 0)
+        if (codeplug.DigitalAlarms().Count == 0)
         {
             return;
         }
-        for (int i = 0; i < agrmt.DigitalAlarms().Count; i++)
+        for (int i = 0; i < codeplug.DigitalAlarms().Count; i++)
         {
             hashandle = false;
             for (int j = 0; j < Channels.Count; j++)
             {
                 // Keys are built from ushort values, so Parse does not fail on them.
                 ushort ch = ushort.Parse(Channels[j].Key);
-                if (agrmt.DigitalAlarms()[i].usRevertChId == ch)
+                if (codeplug.DigitalAlarms()[i].usRevertChId == ch)
                 {
                     hashandle = true;
                     break;
@@ -330,12 +330,12 @@ public class AlarmManager2
             }
             if (!hashandle)// 替换反转通道
             {
-                DBT_DALARM dalarm = agrmt.DigitalAlarms()[i];
+                DBT_DALARM dalarm = codeplug.DigitalAlarms()[i];
                 // An alarm whose revert channel is no longer listed gets the first item, which may
                 // be 65534 or 65535.
                 dalarm.usRevertChId = ushort.Parse(Channels[0].Key);
                 // DBT_DALARM is read as a copy, so it is stored back to keep the change.
-                agrmt.DigitalAlarms()[i] = dalarm;
+                codeplug.DigitalAlarms()[i] = dalarm;
             }
         }
     }

@@ -190,7 +190,7 @@ public sealed partial class MenuSettingsControl : UserControl
         Tag = StringResolver.GetString(1686932814);
     }
 
-    private void HandleRefreshRequest(object analysis, System.EventArgs and)
+    private void HandleRefreshRequest(object sender, System.EventArgs e)
     {
         // Re-applying all captions lets a language change take effect without rebuilding the
         // control.

@@ -10,7 +10,7 @@ public sealed class PayloadSerializer
     /// <summary>
     /// One builder is shared by all name encodings within this serializer.
     /// </summary>
-    private readonly CodeplugBuilder ur = new CodeplugBuilder();
+    private readonly CodeplugBuilder builder = new CodeplugBuilder();
 
     public byte[] EncodeProductInfo(DBT_PRODUCT_INFO a)
     {
@@ -102,13 +102,13 @@ public sealed class PayloadSerializer
     {
         // Names are encoded into a fixed 34-byte field before ToBytes, because ToBytes serializes
         // ucnName and not strName; skipping this line would write a stale or empty name.
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes();
     }
 
     public byte[] EncodeAnalogAlarm(DBT_AALARM a)
     {
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes();
     }
 
@@ -119,7 +119,7 @@ public sealed class PayloadSerializer
 
     public byte[] EncodeScan(DBT_SCAN a)
     {
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes();
     }
 
@@ -130,7 +130,7 @@ public sealed class PayloadSerializer
 
     public byte[] EncodeRoam(DBT_ROAM a)
     {
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes();
     }
 
@@ -159,7 +159,7 @@ public sealed class PayloadSerializer
 
     public byte[] EncodeDcg(DcgRecord a)
     {
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes();
     }
 
@@ -167,7 +167,7 @@ public sealed class PayloadSerializer
     {
         string strLastLang = CodeplugBuilder.ResolveSpecialLabel(strDefLang);
         if (strLastLang == null) { return null; }
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes(strLastLang, ucTotalLang);
     }
 
@@ -175,7 +175,7 @@ public sealed class PayloadSerializer
     {
         string strLastLang = CodeplugBuilder.ResolveSpecialLabel(strDefLang);
         if (strLastLang == null) { return null; }
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes(strLastLang, ucTotalLang);
     }
 
@@ -207,7 +207,7 @@ public sealed class PayloadSerializer
         {
             a.usnChArray = w.BuildChannelArray(a.LstZoneChannel, strDefLang, bUseRectNum);
         }
-        a.ucnZoneName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnZoneName = builder.EncodeUnicodeText(a.strName, 34);
         // The count is cast to a byte, so a zone with 256 or more channels wraps; for example 300
         // channels would be stored as 44.
         a.ucChNum = (byte)a.LstZoneChannel.Count;
@@ -218,7 +218,7 @@ public sealed class PayloadSerializer
     {
         string strLastLang = CodeplugBuilder.ResolveSpecialLabel(strDefLang);
         if (strLastLang == null) { return null; }
-        a.ucnChName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnChName = builder.EncodeUnicodeText(a.strName, 34);
         return a.ToBytes(strLastLang, ucTotalLang, bUseRectNum);
     }
 
@@ -247,10 +247,10 @@ public sealed class PayloadSerializer
 
     public byte[] EncodePrivateContact(DBT_PCONTACT a)
     {
-        a.ucnName = ur.EncodeUnicodeText(a.strName, 34);
+        a.ucnName = builder.EncodeUnicodeText(a.strName, 34);
         // The return value of the hex parse is ignored, so ucnPhoneID is taken as whatever the out
         // parameter holds even when the phone number does not parse.
-        ur.TryParseHexPadded(a.strPhoneNum, out a.ucnPhoneID);
+        builder.TryParseHexPadded(a.strPhoneNum, out a.ucnPhoneID);
         return a.ToBytes();
     }
 
