@@ -11,286 +11,286 @@ public sealed class PacketSerializer
 		this.helpers = new CodeplugHelpers();
 	}
 
-	public byte[] Serialize(DBT_PRODUCT_INFO P_0)
+	public byte[] Serialize(DBT_PRODUCT_INFO record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(DBT_CLUSTER_INFO P_0)
+	public byte[] Serialize(DBT_CLUSTER_INFO record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_GS P_0)
+	public byte[] Serialize(PS_DBT_GS record)
 	{
 		ListItemBuilder listItemBuilder = new ListItemBuilder();
-		DateTime time = listItemBuilder.ComputeUtcTime((int)P_0.ucClockDiffenrence, (int)P_0.ucMinuteDiffenrence, (int)P_0.ucGMTStandard);
-		return P_0.ToBytes(time);
+		DateTime time = listItemBuilder.ComputeUtcTime((int)record.ucClockDiffenrence, (int)record.ucMinuteDiffenrence, (int)record.ucGMTStandard);
+		return record.ToBytes(time);
 	}
 
-	public byte[] Serialize(PS_DBT_UI P_0)
+	public byte[] Serialize(PS_DBT_UI record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_WORKALONE P_0)
+	public byte[] Serialize(PS_DBT_WORKALONE record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_UPEND P_0)
+	public byte[] Serialize(PS_DBT_UPEND record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_GPIO P_0)
+	public byte[] Serialize(PS_DBT_GPIO record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_GPS P_0)
+	public byte[] Serialize(PS_DBT_GPS record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(PS_DBT_BLUETOOTH P_0)
+	public byte[] Serialize(PS_DBT_BLUETOOTH record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(GsSettingsData P_0)
+	public byte[] Serialize(GsSettingsData record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_VOICE P_0)
+	public byte[] Serialize(NS_DBT_VOICE record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_BUTTON P_0)
+	public byte[] Serialize(NS_DBT_BUTTON record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_ONECALL P_0)
+	public byte[] Serialize(NS_DBT_ONECALL record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_MENU P_0)
+	public byte[] Serialize(NS_DBT_MENU record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_DALARM P_0)
+	public byte[] Serialize(NS_DBT_DALARM record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strAlarmName, 34);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strAlarmName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_AALARM P_0)
+	public byte[] Serialize(NS_DBT_AALARM record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strAlarmName, 34);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strAlarmName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_SCANSETTING P_0)
+	public byte[] Serialize(NS_DBT_SCANSETTING record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_SCAN_LIST P_0)
+	public byte[] Serialize(NS_DBT_SCAN_LIST record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strScanName, 34);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strScanName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_DMRSETTING P_0)
+	public byte[] Serialize(NS_DBT_DMRSETTING record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_ENCRYPTSET P_0)
+	public byte[] Serialize(NS_DBT_ENCRYPTSET record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_DCONTACT P_0)
+	public byte[] Serialize(NS_DBT_DCONTACT record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strDContactName, 34);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strDContactName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_RXGROUP P_0)
+	public byte[] Serialize(NS_DBT_RXGROUP record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strRXName, 34);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strRXName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_SMS P_0)
+	public byte[] Serialize(NS_DBT_SMS record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_ZONE P_0)
+	public byte[] Serialize(NS_DBT_ZONE record)
 	{
 		ZoneChannelManager zoneChannelManager = new ZoneChannelManager();
-		ushort[] collection = zoneChannelManager.ToChannelArray(P_0.LstChannel);
+		ushort[] collection = zoneChannelManager.ToChannelArray(record.LstChannel);
 		// The zone array receives exactly 64 entries, so the list produced from LstChannel must
 		// have at least 64.
-		Array.Copy(collection, 0, P_0.usnChArray, 0, 64);
-		P_0.ucChNum = (byte)P_0.LstChannel.Count;
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strZoneName, 34);
-		return P_0.ToBytes();
+		Array.Copy(collection, 0, record.usnChArray, 0, 64);
+		record.ucChNum = (byte)record.LstChannel.Count;
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strZoneName, 34);
+		return record.ToBytes();
 	}
 
-	private byte[] Serialize(NS_DBT_CHANNEL_DIGITAL P_0)
+	private byte[] Serialize(NS_DBT_CHANNEL_DIGITAL record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	private byte[] Serialize(NS_DBT_CHANNEL_ANALOG P_0)
+	private byte[] Serialize(NS_DBT_CHANNEL_ANALOG record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(NS_DBT_CHANNEL P_0)
+	public byte[] Serialize(NS_DBT_CHANNEL record)
 	{
-		P_0.ucnChName = this.helpers.EncodeUnicodeField(P_0.strName, 34);
-		return P_0.ToBytes();
+		record.ucnChName = this.helpers.EncodeUnicodeField(record.strName, 34);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_VOICE P_0)
+	public byte[] Serialize(CS_DBT_VOICE record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_BUTTON P_0)
+	public byte[] Serialize(CS_DBT_BUTTON record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_ONECALL P_0)
+	public byte[] Serialize(CS_DBT_ONECALL record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_MENU P_0)
+	public byte[] Serialize(CS_DBT_MENU record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_ALARM P_0, CS_DBT_GS P_1, bool P_2)
+	public byte[] Serialize(CS_DBT_ALARM record, CS_DBT_GS generalSettings, bool contactAdv)
 	{
 		ContactManager2 contactManager = new ContactManager2();
 		// An alarm id with six digits always uses call type 2; other ids are typed from their
 		// digits and the call mode.
-		if (P_0.ucAlarmId.ToString().Length == 6)
+		if (record.ucAlarmId.ToString().Length == 6)
 		{
-			P_0.ulCallId = contactManager.JoinCallId(2, (int)P_0.ucAlarmId, P_2);
+			record.ulCallId = contactManager.JoinCallId(2, (int)record.ucAlarmId, contactAdv);
 		}
 		else
 		{
-			int val = contactManager.ClassifyDigitalNumber(P_0.ucAlarmId.ToString(), (DeviceProgrammingIds.CallMode)P_1.ucCallMode);
-			P_0.ulCallId = contactManager.JoinCallId(val, (int)P_0.ucAlarmId, P_2);
+			int val = contactManager.ClassifyDigitalNumber(record.ucAlarmId.ToString(), (DeviceProgrammingIds.CallMode)generalSettings.ucCallMode);
+			record.ulCallId = contactManager.JoinCallId(val, (int)record.ucAlarmId, contactAdv);
 		}
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_NET P_0)
+	public byte[] Serialize(CS_DBT_NET record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_SCAN P_0)
+	public byte[] Serialize(CS_DBT_SCAN record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_FIXED_CH_LIST P_0)
+	public byte[] Serialize(CS_DBT_FIXED_CH_LIST record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_FLEX_CH_LIST P_0)
+	public byte[] Serialize(CS_DBT_FLEX_CH_LIST record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_GS P_0, DeviceSettings P_1)
+	public byte[] Serialize(CS_DBT_GS record, DeviceSettings settings)
 	{
 		ContactManager2 contactManager = new ContactManager2();
-		P_0.ulCallId = contactManager.JoinCallId(7, (int)P_0.ucDispatchingStationID, P_1.Transport().ContactAdv);
-		return P_0.ToBytes();
+		record.ulCallId = contactManager.JoinCallId(7, (int)record.ucDispatchingStationID, settings.Transport().ContactAdv);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_DMRCONTACT_LIST P_0)
+	public byte[] Serialize(CS_DBT_DMRCONTACT_LIST record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strDMRName, 34);
-		this.helpers.TryParseHexId(P_0.strPhoneId, out P_0.ucnPhoneID);
-		return P_0.ToBytes();
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strDMRName, 34);
+		this.helpers.TryParseHexId(record.strPhoneId, out record.ucnPhoneID);
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_DMR_ENCRYPT_KEY P_0)
+	public byte[] Serialize(CS_DBT_DMR_ENCRYPT_KEY record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_GROUP P_0)
+	public byte[] Serialize(CS_DBT_GROUP record)
 	{
-		P_0.ucnName = this.helpers.EncodeUnicodeField(P_0.strGroupName, 34);
+		record.ucnName = this.helpers.EncodeUnicodeField(record.strGroupName, 34);
 		// The member count is recomputed from the 16 contact slots, counting every slot other than
 		// 65535.
-		P_0.ucMember = 0;
+		record.ucMember = 0;
 		for (int i = 0; i < 16; i++)
 		{
-			if (P_0.usnContactArray[i] != 65535)
+			if (record.usnContactArray[i] != 65535)
 			{
-				P_0.ucMember += 1;
+				record.ucMember += 1;
 			}
 		}
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_GROUP_LIST P_0)
+	public byte[] Serialize(CS_DBT_GROUP_LIST record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_SMS P_0)
+	public byte[] Serialize(CS_DBT_SMS record)
 	{
-		return P_0.ToBytes();
+		return record.ToBytes();
 	}
 
-	public byte[] Serialize(CS_DBT_STATUS P_0)
+	public byte[] Serialize(CS_DBT_STATUS record)
 	{
-		P_0.ucnConten = this.helpers.EncodeUnicodeField(P_0.strContent, 52);
-		return P_0.ToBytes();
+		record.ucnConten = this.helpers.EncodeUnicodeField(record.strContent, 52);
+		return record.ToBytes();
 	}
 
 	/// <summary>
 	/// Layout: table id, operation type, then three 16-bit fields in the machine's byte order, and
 	/// finally the data, giving an 8-byte header. Example: 10 data bytes produce an 18-byte array.
 	/// </summary>
-	public byte[] Serialize(CCP_RSP_DB_OPER P_0)
+	public byte[] Serialize(CCP_RSP_DB_OPER record)
 	{
-		byte[] array = new byte[P_0.ucnData.Length + 8];
+		byte[] array = new byte[record.ucnData.Length + 8];
 		int num = 0;
-		array[num] = P_0.ucTableId;
+		array[num] = record.ucTableId;
 		num++;
-		array[num] = P_0.ucOptType;
+		array[num] = record.ucOptType;
 		num++;
-		byte[] bytes = BitConverter.GetBytes(P_0.usRspPara);
+		byte[] bytes = BitConverter.GetBytes(record.usRspPara);
 		bytes.CopyTo(array, num);
 		num += 2;
-		bytes = BitConverter.GetBytes(P_0.usItemSize);
+		bytes = BitConverter.GetBytes(record.usItemSize);
 		bytes.CopyTo(array, num);
 		num += 2;
-		bytes = BitConverter.GetBytes(P_0.usCurItemStartIndex);
+		bytes = BitConverter.GetBytes(record.usCurItemStartIndex);
 		bytes.CopyTo(array, num);
 		num += 2;
-		P_0.ucnData.CopyTo(array, num);
+		record.ucnData.CopyTo(array, num);
 		return array;
 	}
 }

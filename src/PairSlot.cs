@@ -26,10 +26,10 @@ internal sealed class PairSlot
 	/// <summary>
 	/// Sets both parts together so the mode and its value always change as a pair.
 	/// </summary>
-	public void SetClipboard(ChannelMode A_0, object A_1)
+	public void SetClipboard(ChannelMode mode, object data)
 	{
-		this.item = A_0;
-		this.state = A_1;
+		this.item = mode;
+		this.state = data;
 	}
 
 	internal ChannelMode atf()
@@ -42,8 +42,8 @@ internal sealed class PairSlot
 		return this.state;
 	}
 
-	public void atf(ChannelMode A_0, object A_1)
+	public void atf(ChannelMode mode, object data)
 	{
-		this.SetClipboard(A_0, A_1);
+		this.SetClipboard(mode, data);
 	}
 }

@@ -9,9 +9,9 @@ internal sealed class StringValue : ValueNode
 		return this.text;
 	}
 
-	public void Text(string P_0)
+	public void Text(string value)
 	{
-		this.text = P_0;
+		this.text = value;
 	}
 
 	public override object GetBoxedValue()
@@ -19,9 +19,9 @@ internal sealed class StringValue : ValueNode
 		return this.Text();
 	}
 
-	public override void SetValue(object P_0)
+	public override void SetValue(object value)
 	{
-		this.Text((string)P_0);
+		this.Text((string)value);
 	}
 
 	public override ValueKind Kind()
@@ -29,20 +29,20 @@ internal sealed class StringValue : ValueNode
 		return ValueKind.String;
 	}
 
-	public override ValueNode Assign(ValueNode P_0)
+	public override ValueNode Assign(ValueNode source)
 	{
-		base.Tag(P_0.Tag());
+		base.Tag(source.Tag());
 		// Only a string node or an object node wrapping a string is accepted; any other kind
 		// throws, and the tag has already been copied by then.
-		switch (P_0.Kind())
+		switch (source.Kind())
 		{
 		default:
 			throw new System.ArgumentOutOfRangeException();
 		case ValueKind.String:
-			this.Text(((StringValue)P_0).Text());
+			this.Text(((StringValue)source).Text());
 			break;
 		case ValueKind.Object:
-			this.Text((string)((ObjectValue)P_0).GetValue());
+			this.Text((string)((ObjectValue)source).GetValue());
 			break;
 		}
 		return this;

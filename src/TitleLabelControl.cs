@@ -19,20 +19,20 @@ public sealed class TitleLabelControl : UserControl
 		return string.Empty;
 	}
 
-	public void Title(string P_0)
+	public void Title(string title)
 	{
 		// The getter always returns an empty string; the title set here is only written to the
 		// label.
-		CodeplugHelpers.SetLabelTextSafe(this.titleLabel, P_0);
+		CodeplugHelpers.SetLabelTextSafe(this.titleLabel, title);
 	}
 
-	protected override void Dispose(bool A_0)
+	protected override void Dispose(bool disposing)
 	{
-		if (A_0 && this.components != null)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
-		base.Dispose(A_0);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()
