@@ -5,7 +5,7 @@ using JALBETIX.Windows.Forms;
 /// <summary>
 /// 数组元素, 数组需要特殊处理
 /// </summary>
-internal sealed class SN_SubChannelByte : er
+internal sealed class SN_SubChannelByte : ArrayElementNode
 {
 	private Array arrayValues;
 
@@ -56,7 +56,7 @@ internal sealed class SN_SubChannelByte : er
 		// same element as the original.
 		copy.SetArrayValues(this.GetArrayValues());
 		copy.SetIndexValues(this.GetIndexValues());
-		copy.dee(dee());
+		copy.Data(Data());
 		copy.Tag(this.Tag());
 		return copy;
 	}
@@ -75,7 +75,7 @@ internal sealed class SN_SubChannelByte : er
 			SN_SubChannelByte sn = (SN_SubChannelByte)source;
             this.SetArrayValues(sn.GetArrayValues());
             this.SetIndexValues(sn.GetIndexValues());
-			this.dee(sn.dee());
+			this.Data(sn.Data());
 		}
 		else
 		{
@@ -86,7 +86,7 @@ internal sealed class SN_SubChannelByte : er
 		return this;
 	}
 
-    public override bool IsValueEqual(er t2)
+    public override bool IsValueEqual(ArrayElementNode t2)
     {
         // The cast throws if t2 is not this type. Equality means the same array instance
         // (reference comparison) and equal index contents.

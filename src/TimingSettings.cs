@@ -6,7 +6,7 @@ using TD930_Model;
 /// </summary>
 internal sealed class TimingSettings
 {
-    private jj target;
+    private TimingTarget target;
     private int retryCount;
     private uint timeoutMs;
     private uint intervalMs;
@@ -17,12 +17,12 @@ internal sealed class TimingSettings
     /// <summary>
     /// Returns whatever was last stored, or null if Target was never set.
     /// </summary>
-    public jj Target()
+    public TimingTarget Target()
     {
         return this.target;
     }
 
-    public void Target(jj value)
+    public void Target(TimingTarget value)
     {
         this.target = value;
     }

@@ -1,6 +1,6 @@
 /// <summary>
 /// Target of a TimingSettings entry.
 /// </summary>
-internal sealed class jj
+internal sealed class TimingTarget
 {
 }

@@ -1,19 +1,19 @@
 /// <summary>
 /// Base of the nodes that stand for one element of an array held elsewhere.
 /// </summary>
-internal abstract class er : ValueNode
+internal abstract class ArrayElementNode : ValueNode
 {
 	private object data;
 
-	public object dee()
+	public object Data()
 	{
 		return data;
 	}
 
-	public void dee(object value)
+	public void Data(object value)
 	{
 		data = value;
 	}
 
-	public abstract bool IsValueEqual(er other);
+	public abstract bool IsValueEqual(ArrayElementNode other);
 }
