@@ -4,7 +4,7 @@
 /// </summary>
 public static class Checksum
 {
-	public static ushort def(byte[] data)
+	public static ushort Crc16(byte[] data)
 	{
 		ushort crc = 0xFFFF;
 		foreach (byte b in data)

@@ -10,7 +10,7 @@ internal sealed partial class ContactImporter
 	public class Contacts
 	{
 		[DataMember(Name = "orgs")]
-		public ContactImporter.ru Organizations = new ContactImporter.ru();
+		public ContactImporter.OrganizationList Organizations = new ContactImporter.OrganizationList();
 
 		[DataMember(Name = "devices")]
 		public ContactImporter.DeviceList Devices = new ContactImporter.DeviceList();
@@ -29,7 +29,7 @@ internal sealed partial class ContactImporter
 		{
 			foreach (ContactImporter.Device current in this.Devices)
 			{
-				current.Organization = this.Organizations.iiu(current.OrganizationDmrID, false);
+				current.Organization = this.Organizations.FindByDmrId(current.OrganizationDmrID, false);
 				if (current.VirtualOrganizationsDmrID != null)
 				{
 					current.VirtualOrganizations = new List<ContactImporter.Organization>();
@@ -37,7 +37,7 @@ internal sealed partial class ContactImporter
 					for (int i = 0; i < virtualOrganizationsDmrID.Length; i++)
 					{
 						string virtualDmrId = virtualOrganizationsDmrID[i];
-						ContactImporter.Organization organization = this.Organizations.iiu(virtualDmrId, true);
+						ContactImporter.Organization organization = this.Organizations.FindByDmrId(virtualDmrId, true);
 						if (organization != null)
 						{
 							current.VirtualOrganizations.Add(organization);
@@ -51,14 +51,14 @@ internal sealed partial class ContactImporter
 	/// <summary>
 	/// The organizations of the file.
 	/// </summary>
-	public class ru : List<Organization>
+	public class OrganizationList : List<Organization>
 	{
-		public Organization iiu(string dmrId, bool isVirtual)
+		public Organization FindByDmrId(string dmrId, bool isVirtual)
 		{
 			return Find(o => o.DmrID == dmrId && o.IsVirtual == isVirtual);
 		}
 
-		public Organization iiu(string name)
+		public Organization FindByName(string name)
 		{
 			return Find(o => o.Name == name);
 		}
@@ -72,14 +72,14 @@ internal sealed partial class ContactImporter
 		/// <summary>
 		/// The devices whose own organization has this DMR id.
 		/// </summary>
-		public DeviceList iit(string orgDmrId)
+		public DeviceList FindByOrganization(string orgDmrId)
 		{
 			DeviceList devices = new DeviceList();
 			devices.AddRange(FindAll(d => d.OrganizationDmrID == orgDmrId));
 			return devices;
 		}
 
-		public Device kyj(string name)
+		public Device FindByName(string name)
 		{
 			return Find(d => d.Name == name);
 		}

@@ -126,7 +126,7 @@ public sealed class DeviceSelectionForm : Form {
             return;
         }
 
-        ContactImporter.Organization organization = contacts.Organizations.iiu(node.Text);
+        ContactImporter.Organization organization = contacts.Organizations.FindByName(node.Text);
         if (organization == null) {
             LogError(string.Format(CodeplugBuilder.ListItemNames[StringResolver.GetString(1686953730)], node.Text));
             return;
@@ -212,7 +212,7 @@ public sealed class DeviceSelectionForm : Form {
             return;
         }
 
-        ContactImporter.Device device = contacts.Devices.kyj(node.Text);
+        ContactImporter.Device device = contacts.Devices.FindByName(node.Text);
         if (device == null) {
             LogError(string.Format(CodeplugBuilder.ListItemNames[StringResolver.GetString(1686953730)], node.Text));
             return;
@@ -311,7 +311,7 @@ public sealed class DeviceSelectionForm : Form {
             TreeNode orgNode = new TreeNode(currentOrg.Name);
             root.Nodes.Add(orgNode);
             // Devices are grouped under the organization by matching DmrID.
-            ContactImporter.DeviceList devices = contacts.Devices.iit(currentOrg.DmrID);
+            ContactImporter.DeviceList devices = contacts.Devices.FindByOrganization(currentOrg.DmrID);
             foreach (ContactImporter.Device device in devices) {
                 if (ValidateEntry(ProgrammingIds.CallerState.Individual, device.Name, device.Number)) {
                     TreeNode deviceNode = new TreeNode(device.Name);

@@ -42,7 +42,7 @@ public sealed class FrameBuilder
         byte[] reBuff = BitConverter.GetBytes((ushort)aData.Length);
         reBuff.CopyTo(_info, 2);
         aData.CopyTo(_info, 4);
-        ushort crcStr = Checksum.def(_info);
+        ushort crcStr = Checksum.Crc16(_info);
 
         int index = 0;
         // The full frame is header(2) + CRC(2) + command(1) + encrypt(1) + length(2) + payload, so

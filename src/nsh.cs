@@ -229,7 +229,7 @@ public sealed class MessageForm : System.Windows.Forms.Form
 public sealed class RfDataFileIO
 {
 
-    private static string bga = "TD_Y_001";
+    private static string RfSectionMarker = "TD_Y_001";
 
     public static void SaveToFile(string fileName, Codeplug TD930Model, IList<DBT_RF_DATA> LstDtbCFG)
     {
@@ -311,7 +311,7 @@ public sealed class RfDataFileIO
 
         if (LstDtbCFG != null && LstDtbCFG.Count > 0)
         {
-            data_array.Add(bga);
+            data_array.Add(RfSectionMarker);
             foreach (DBT_RF_DATA rf_data in LstDtbCFG)
             {
                 data = new FrameBuilder().SerializeRfData(rf_data);
@@ -357,7 +357,7 @@ public sealed class RfDataFileIO
 
                 string vData = allData[i];
 
-                if (vData == bga)
+                if (vData == RfSectionMarker)
                 {
                     bstrRFManager = true;
                     continue;
@@ -434,7 +434,7 @@ public sealed class RfDataFileIO
 
         if (LstDtbCFG != null && LstDtbCFG.Count > 0)
         {
-            data_array.Add(bga);
+            data_array.Add(RfSectionMarker);
             foreach (DBT_RF_DATA rf_data in LstDtbCFG)
             {
 

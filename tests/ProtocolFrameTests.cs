@@ -10,7 +10,7 @@ public class ProtocolFrameTests
 	[Fact]
 	public void ChecksumIsCrc16CcittFalse()
 	{
-		Assert.Equal(0x29B1, Checksum.def(Encoding.ASCII.GetBytes("123456789")));
+		Assert.Equal(0x29B1, Checksum.Crc16(Encoding.ASCII.GetBytes("123456789")));
 	}
 
 	[Fact]
@@ -26,7 +26,7 @@ public class ProtocolFrameTests
 		Assert.Equal(Payload, parsed.ucnPara);
 		byte[] covered = new byte[frame.Length - 4];
 		Array.Copy(frame, 4, covered, 0, covered.Length);
-		Assert.Equal(Checksum.def(covered), parsed.usCrcResult);
+		Assert.Equal(Checksum.Crc16(covered), parsed.usCrcResult);
 	}
 
 	[Fact]

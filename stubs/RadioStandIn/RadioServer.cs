@@ -1,5 +1,5 @@
 // Stand-in for the radio on UDP. It listens on 127.0.0.1 at the port it is given and answers every
-// request datagram with exactly one frame in the program's frame format: 5A A5, CRC (Checksum.def
+// request datagram with exactly one frame in the program's frame format: 5A A5, CRC (Checksum.Crc16
 // over the rest), command, mode, payload length, payload. A frame with mode 1, 2 or 3 carries an AES
 // payload; the radio opens it with the session key, or, when a mode is entered, with one of its two
 // password digests (tables 3 and 4), and answers in the same mode with the same key. A request it
@@ -120,7 +120,7 @@ namespace RadioStandIn
 			byte mode = request[5];
 			byte[] body = new byte[BitConverter.ToUInt16(request, 6) + 4];
 			Array.Copy(request, 4, body, 0, body.Length);
-			if (Checksum.def(body) != BitConverter.ToUInt16(request, 2))
+			if (Checksum.Crc16(body) != BitConverter.ToUInt16(request, 2))
 			{
 				return Common(cmd, Refused);
 			}
@@ -433,7 +433,7 @@ namespace RadioStandIn
 			payload.CopyTo(body, 4);
 			byte[] frame = new byte[4 + body.Length];
 			BitConverter.GetBytes((ushort)0xA55A).CopyTo(frame, 0);
-			BitConverter.GetBytes(Checksum.def(body)).CopyTo(frame, 2);
+			BitConverter.GetBytes(Checksum.Crc16(body)).CopyTo(frame, 2);
 			body.CopyTo(frame, 4);
 			return frame;
 		}
