@@ -783,7 +783,7 @@ public sealed class CodeplugHelpers
         if (withDefault)
         {
             // The single optional entry uses value 255 with the analog label.
-            items.Add(new ListItem(((int)255).ToString(), LocalizedStrings[UITextManager.ENUM_GLOBAL_DATA_DbtContactRecType_CT_ANALOG]));
+            items.Add(new ListItem(255.ToString(), LocalizedStrings[UITextManager.ENUM_GLOBAL_DATA_DbtContactRecType_CT_ANALOG]));
         }
         return items;
     }

@@ -21,7 +21,7 @@ public sealed class ContactGroupEditor
         ModelBuilder rxGroup = new ModelBuilder();
         if (saveData.CsGroups.Count != 0)
         {
-            CS_DBT_GROUP tempGroup = (CS_DBT_GROUP)saveData.CsGroups[0];
+            CS_DBT_GROUP tempGroup = saveData.CsGroups[0];
             saveData.CsGroups.Clear();
             saveData.CsGroups.Add(tempGroup);               
         }

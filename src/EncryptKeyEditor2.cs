@@ -240,7 +240,7 @@ public sealed class EncryptKeyEditor2 : UserControl
 		// key.
 		if (m_logicHandle.IsType6KeyInUse(((ProgramEditorForm) parentForm).Project, keyValue.ucKeyId))
 		{
-			DialogResult dr = DeviceSession.ConfirmMessage((Form)parentForm, CodeplugHelpers.LabelTable[StringResolver.GetString(1686942174)]);
+			DialogResult dr = DeviceSession.ConfirmMessage(parentForm, CodeplugHelpers.LabelTable[StringResolver.GetString(1686942174)]);
 			if (dr == DialogResult.OK)
 			{
 				m_logicHandle.RemoveAesKeyById(((ProgramEditorForm)parentForm).Project, keyValue.ucKeyId);

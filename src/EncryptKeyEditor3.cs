@@ -380,11 +380,11 @@ public sealed class EncryptKeyEditor3 : UserControl
             if (dgv_key[2, nRow].Value != null)
             {
                 // The alias is stored as a 34-byte unicode field.
-                newItem.ucKeyAlias = this.aliVALTranslator.EncodeUnicodeField((string)dgv_key[2, nRow].Value.ToString(), 34);
+                newItem.ucKeyAlias = this.aliVALTranslator.EncodeUnicodeField(dgv_key[2, nRow].Value.ToString(), 34);
             }
             else
             {
-                dgv_key[2, nRow].Value = this.aliVALTranslator.DecodeUnicodeField((byte[])oldItem.ucKeyAlias);
+                dgv_key[2, nRow].Value = this.aliVALTranslator.DecodeUnicodeField(oldItem.ucKeyAlias);
                 newItem.ucKeyAlias = oldItem.ucKeyAlias;
             }
 
@@ -475,7 +475,7 @@ public sealed class EncryptKeyEditor3 : UserControl
     /// </summary>
     private void dgv_key_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
-        System.Windows.Forms.Control editControl = (System.Windows.Forms.Control)this.dgv_key.EditingControl;
+        System.Windows.Forms.Control editControl = this.dgv_key.EditingControl;
         //注册监听按键输入控制时间@see dgv_key_keypress
         editControl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgv_key_KeyPress);
 
@@ -484,7 +484,7 @@ public sealed class EncryptKeyEditor3 : UserControl
     private void dgv_key_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
     {
 
-        System.Windows.Forms.Control editControl = (System.Windows.Forms.Control)this.dgv_key.EditingControl;
+        System.Windows.Forms.Control editControl = this.dgv_key.EditingControl;
 
         //注销监听按键输入控制时间@see dgv_key_keypress
         editControl.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.dgv_key_KeyPress);

@@ -369,7 +369,7 @@ public sealed class FrameBuilder
         // Each RF entry takes 8 bytes after an 8-byte header, so 3 entries give 32 bytes.
         byte[] _DataBlock = new byte[8 * a.lstRMPara.Count + 8];
         int index = 0;
-        _DataBlock[index] = (byte)a.ucTableId;
+        _DataBlock[index] = a.ucTableId;
         index++;
         _DataBlock[index] = 3;
         index++;

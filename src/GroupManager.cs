@@ -148,7 +148,7 @@ public sealed class GroupManager
 			if (cSDBTDMRCONTACTLIST1 == 1)
 			{
 				ushort[] numArray = cur.usnContactArray;
-				for (int j = 0; j < (int)numArray.Length; j++)
+				for (int j = 0; j < numArray.Length; j++)
 				{
 					if (numArray[j] == dt.CsDmrContactLists()[i].ucContactID)
 					{
@@ -208,7 +208,7 @@ public sealed class GroupManager
 			flag = false;
 			byte[] numArray = scan.ucList;
 			int num = 0;
-			while (num < (int)numArray.Length)
+			while (num < numArray.Length)
 			{
 				byte num1 = numArray[num];
 				// 255 marks an empty slot in ucList.

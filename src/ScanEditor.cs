@@ -219,7 +219,7 @@ public sealed class ScanEditor : UserControl
        
         if (firstPriorityComboBox.SelectedValue == null)
         {
-            helpers.SelectComboValue(firstPriorityComboBox, ((int)0).ToString());
+            helpers.SelectComboValue(firstPriorityComboBox, 0.ToString());
         }
         firstKey = firstPriorityComboBox.SelectedValue.ToString();
         // When the first priority holds this value, the second priority is forced to the same
@@ -533,12 +533,12 @@ public sealed class ScanEditor : UserControl
                     secondPriorityComboBox.SelectedValue = secondPriorityKey;
                     if (secondPriorityComboBox.SelectedValue == null)
                     {
-                        secondPriorityComboBox.SelectedValue = ((int)65535).ToString();
+                        secondPriorityComboBox.SelectedValue = 65535.ToString();
                     }
                 }
                 else 
                 {
-                    secondPriorityComboBox.SelectedValue = ((int)65535).ToString();
+                    secondPriorityComboBox.SelectedValue = 65535.ToString();
                 }
             }
             else
@@ -551,7 +551,7 @@ public sealed class ScanEditor : UserControl
                 // The first-priority box is rebuilt here, so changingFirstPriority must stay set
                 // until the end to keep the second handler from reacting.
                 firstPriorityComboBox.DataSource = planner.BuildScanChannelItems(scan, DeviceProgrammingIds.ChannelListKind.SecondPriority, channels, ushort.Parse(item.Key));
-                helpers.SelectComboValue(firstPriorityComboBox, ((int)65535).ToString());   
+                helpers.SelectComboValue(firstPriorityComboBox, 65535.ToString());   
             }
         }
         changingFirstPriority = false;

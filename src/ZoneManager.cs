@@ -321,7 +321,7 @@ public sealed class ZoneManager
         {
             if (65535 != channelIds[i])
             {
-                DBT_CHANNEL dBT_CHANNEL = channelConfigurator.FindChannelById((ushort)channelIds[i], codeplug);
+                DBT_CHANNEL dBT_CHANNEL = channelConfigurator.FindChannelById(channelIds[i], codeplug);
                 // Position is 1-based and keeps the array slot, so gaps stay visible. For ids {7,
                 // 65535, 9}, the positions are 1 and 3.
                 dBT_CHANNEL.Position = i + 1;
