@@ -91,14 +91,12 @@ public sealed class ChannelListBuilder
 		BFDX_Common.ListItem listItem = null;
 		if (mode == ProgrammingIds.ListFilterMode.Scan || mode == ProgrammingIds.ListFilterMode.Roam)
 		{
-			int num = 65535;
-			listItem = new BFDX_Common.ListItem(num.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902996)]);
+			listItem = new BFDX_Common.ListItem(65535.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902996)]);
 			list.Add(listItem);
 		}
 		if ((int)selectedChannelId != 65534)
 		{
-			int num2 = 65534;
-			listItem = new BFDX_Common.ListItem(num2.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902959)]);
+			listItem = new BFDX_Common.ListItem(65534.ToString(), CodeplugBuilder.ListItemNames[StringResolver.GetString(1686902959)]);
 			list.Add(listItem);
 		}
 		if (mode == ProgrammingIds.ListFilterMode.All)

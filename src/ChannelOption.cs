@@ -19,8 +19,7 @@ public sealed class ChannelOption
 		{
 			// Plain holder for one channel choice; ToString returns Value, so lists show Value
 			// rather than Key.
-			ChannelOption result = this;
-			return result.index;
+			return this.index;
 		}
 		set
 		{
@@ -32,8 +31,7 @@ public sealed class ChannelOption
 	{
 		get
 		{
-			ChannelOption result = this;
-			return result.key;
+			return this.key;
 		}
 		set
 		{
@@ -45,8 +43,7 @@ public sealed class ChannelOption
 	{
 		get
 		{
-			ChannelOption result = this;
-			return result.value;
+			return this.value;
 		}
 		set
 		{
@@ -58,8 +55,7 @@ public sealed class ChannelOption
 	{
 		get
 		{
-			ChannelOption result = this;
-			return result.scan;
+			return this.scan;
 		}
 		set
 		{

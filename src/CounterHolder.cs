@@ -14,8 +14,7 @@ internal sealed class CounterHolder
 {
     public int GetCount()
     {
-        int count = this.count;
-        return count;
+        return this.count;
     }
 
     public void SetCount(int value)

@@ -23,8 +23,7 @@ internal sealed class DisplayOptions : HandleFactory
     {
         get
         {
-            DisplayOptions ob = this;
-            return ob.label;
+            return this.label;
         }
         set
         {
@@ -36,8 +35,7 @@ internal sealed class DisplayOptions : HandleFactory
     {
         get
         {
-            DisplayOptions ob = this;
-            return ob.visible;
+            return this.visible;
         }
         set
         {
@@ -49,8 +47,7 @@ internal sealed class DisplayOptions : HandleFactory
     {
         get
         {
-            DisplayOptions ob = this;
-            return ob.enabled;
+            return this.enabled;
         }
         set
         {

@@ -660,8 +660,7 @@ public sealed class OneTouchSettingsControl : UserControl
         IList<ListItem> items;
         items = new List<ListItem>();
         items.Add(new ListItem(255.ToString(), CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686933268)]));
-        IList<ListItem> result = items;
-        return result;
+        return items;
     }
 
     /// <summary>
@@ -673,8 +672,7 @@ public sealed class OneTouchSettingsControl : UserControl
         IList<ListItem> items;
         items = new List<ListItem>();
         items.Add(new ListItem(65535.ToString(), CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686933268)]));
-        IList<ListItem> result = items;
-        return result;
+        return items;
     }
 
     private void MainTableLayoutPanel_Click(object sender, EventArgs e)

@@ -70,7 +70,7 @@ public sealed class RoamEditor
 			result = prefix + (i + 1).ToString();
 
 			// 255 is never a real roam ID here, so every roam with the same name counts as taken.
-			if (!this.IsRoamNameTaken(result, 255, codeplug))
+			if (!this.IsRoamNameTaken(result, INVALID_ROAM_ID, codeplug))
 			{
 				break;
 			}

@@ -13,9 +13,7 @@ internal sealed class SN_SubChannelByte : ArrayElementNode
 
 	public Array GetArrayValues()
 	{
-		SN_SubChannelByte item = this;
-		Array result = item.arrayValues;
-		return result;
+		return this.arrayValues;
 	}
 
 	public void SetArrayValues(Array value)
@@ -25,9 +23,7 @@ internal sealed class SN_SubChannelByte : ArrayElementNode
 
 	public int[] GetIndexValues()
 	{
-		SN_SubChannelByte item = this;
-		int[] result = item.indexValues;
-		return result;
+		return this.indexValues;
 	}
 
 	public void SetIndexValues(int[] value)
@@ -39,8 +35,7 @@ internal sealed class SN_SubChannelByte : ArrayElementNode
 	{
 		// The element is read through the shared array at the stored multi-dimensional index, so
 		// the node holds no value of its own.
-		object result = this.GetArrayValues().GetValue(this.GetIndexValues());
-		return result;
+		return this.GetArrayValues().GetValue(this.GetIndexValues());
 	}
 
 	public override void SetValue(object value)
