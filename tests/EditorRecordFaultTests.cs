@@ -22,6 +22,8 @@ public class EditorRecordFaultTests
 
 	private const int DigitalAlarms = 1686899750, AnalogAlarms = 1686899716;
 
+	private const int DeviceIds = 1686945227;
+
 	private const int Add = 1686900299, Bulk = 1686939309, Delete = 1686900318, Copy = 1686900305, Rename = 1686900260, Paste = 1686900274, Ok = 1686952371;
 
 	/// <summary>
@@ -298,6 +300,56 @@ public class EditorRecordFaultTests
 			Assert.Equal(name, alarms.Nodes[1].Text);
 			IEnumerable<string> names = folder == DigitalAlarms ? document.DigitalAlarms().Select(alarm => alarm.strName) : document.AnalogAlarms().Select(alarm => alarm.strName);
 			Assert.Single(names, "Alarm");
+		}
+	}
+
+	/// <summary>
+	/// The zone's second channel is named so that its first suffixed copy passes 16 characters; a
+	/// paste of the zone is then refused after the first channel's copy, and neither the zone nor
+	/// that copy stays.
+	/// </summary>
+	[Fact]
+	public void AZonePasteRefusedForALongChannelNameLeavesZonesAndChannelsAsTheyWere()
+	{
+		using (MainForm form = Start())
+		{
+			ConfigTreeForm editor = (ConfigTreeForm)New(form, RadioModelCatalog.MobileModelA);
+			TreeNode zones = Node(editor, Zones);
+			TreeNode zoneNode = zones.FirstNode;
+			Assert.Empty(RenameTo(zoneNode, "Z"));
+			Assert.Empty(RenameTo(zoneNode.Nodes[0], "A"));
+			Assert.Empty(RenameTo(zoneNode.Nodes[1], new string('L', 16 - StringResolver.GetString(1686952516).Length)));
+			int channels = editor.Document.Channels().Count;
+
+			Menu(zoneNode, Copy);
+			Menu(zones, Paste, dialog => dialog.DialogResult = DialogResult.OK);
+			Assert.Single(editor.Document.Zones());
+			Assert.Single(zones.Nodes.Cast<TreeNode>());
+			Assert.Equal(channels, editor.Document.Channels().Count);
+		}
+	}
+
+	/// <summary>
+	/// Rows 1 and 2 take IDs typed into them; row 2, edited from the keyboard, is refused row 1's
+	/// ID and shows its own again, and emptying row 1 clears its slot.
+	/// </summary>
+	[Fact]
+	public void AnEmptiedDeviceIdClearsItsSlotAndARefusedDuplicateRestoresItsOwnRow()
+	{
+		using (MainForm form = Start())
+		{
+			Form editor = New(form, RadioModelCatalog.LowEndModel);
+			DataGridView grid = Show<DataGridView>(editor, Node(editor, DeviceIds));
+			int[] slots = Document(editor).DeviceIdList().devIDLst;
+			Type(grid, 1, 0, "1234");
+			Type(grid, 1, 1, "5678");
+			Assert.Equal(new[] { 1234, 5678 }, slots.Take(2));
+
+			Assert.Single(ModalDialogs.Answer(() => Type(grid, 1, 1, "1234"), DialogResult.OK));
+			Assert.Equal("5678", grid[1, 1].Value);
+			Assert.Equal(5678, slots[1]);
+			Type(grid, 1, 0, "");
+			Assert.Equal(0, slots[0]);
 		}
 	}
 }
