@@ -204,6 +204,32 @@ public class ProgramEditorTests : EnglishLanguageTest
 	}
 
 	/// <summary>
+	/// A zone paste that stops on a channel's too-long name leaves the channels as they were.
+	/// </summary>
+	[Fact]
+	public void ZonePasteStoppedByALongChannelNameAddsNoChannels()
+	{
+		DeviceSettings settings = DefaultSettings(false);
+		settings.NsZones()[0].strZoneName = "Z";
+		foreach (NS_DBT_CHANNEL channel in settings.NsChannels())
+		{
+			channel.strName = "C" + channel.usChId;
+		}
+		// The suffix a paste appends takes this name past 16 characters; the first channel's fits.
+		settings.NsZones()[0].LstChannel[1].strName = "LONGNAME";
+		ProgramEditorForm editor = Open(settings);
+		TreeNode folder = Node(editor, ZoneFolder);
+		string[] channels = settings.NsChannels().Select(channel => channel.strName).ToArray();
+
+		Menu(editor, folder.FirstNode, Copy);
+		Form shown = null;
+		Menu(editor, folder, Paste, dialog => shown = dialog);
+		Assert.NotNull(shown);
+		Assert.Single(settings.NsZones());
+		Assert.Equal(channels, settings.NsChannels().Select(channel => channel.strName));
+	}
+
+	/// <summary>
 	/// Asks the bulk-create dialog for two entries.
 	/// </summary>
 	private static void CreateTwo(Form dialog)
@@ -229,6 +255,51 @@ public class ProgramEditorTests : EnglishLanguageTest
 		Assert.Equal(5, settings.NsChannels().Count);
 		Assert.Equal(settings.NsChannels(), zone.LstChannel);
 		Assert.Equal(zone.LstChannel, zoneNode.Nodes.Cast<TreeNode>().Select(node => node.Tag));
+	}
+
+	/// <summary>
+	/// Receive and transmit frequencies typed into the flexible channel list's grid.
+	/// </summary>
+	[Fact]
+	public void FlexibleChannelFrequencyTypedWithFourDecimalsIsStoredToTheHertz()
+	{
+		DeviceSettings settings = DefaultSettings(false);
+		settings.ProductInfo().usRfFreqLow = 500;
+		settings.ProductInfo().usRfFreqHigh = 520;
+		ProgramEditorForm editor = Open(settings);
+		DataGridView grid = ModalDialogs.All(Select(editor, Node(editor, 1686907799))).OfType<DataGridView>().Single();
+
+		foreach (int column in new[] { 4, 5 })
+		{
+			grid.CurrentCell = grid[column, 0];
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = "512.0002";
+			grid.EndEdit();
+		}
+		CS_DBT_FLEX_CH_LIST channel = settings.CsFlexChannelLists().Single();
+		Assert.Equal(512000200u, channel.ucRevFre);
+		Assert.Equal(512000200u, channel.ucSendFre);
+	}
+
+	/// <summary>
+	/// Unticking the team option on the call options page and declining the prompt, then leaving
+	/// the page.
+	/// </summary>
+	[Fact]
+	public void DeclinedTeamUntickKeepsTheOwnTeamResponse()
+	{
+		DeviceSettings settings = DefaultSettings(false);
+		settings.CsGeneralSettings().Part4.GroupTeam = true;
+		settings.CsGeneralSettings().Part4.ucRespondCurrent = true;
+		ProgramEditorForm editor = Open(settings);
+		Control page = Select(editor, Node(editor, 1686901631));
+		CheckBox team = ModalDialogs.All(page).OfType<CheckBox>().Single(box => box.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686904127)]);
+
+		team.Focus();
+		ModalDialogs.Answer(() => team.Checked = false, DialogResult.Cancel);
+		Tree(editor).Focus();
+		Assert.True(team.Checked);
+		Assert.True(settings.CsGeneralSettings().Part4.ucRespondCurrent);
 	}
 
 	/// <summary>
