@@ -151,4 +151,21 @@ public class CodeplugEditorTests
 			Assert.Equal(new[] { first.strName }, zones.Nodes.Cast<TreeNode>().Select(n => n.Text));
 		}
 	}
+
+	/// <summary>
+	/// Stored auto-start times above the spin boxes' maximum of 99 are shown as 99.
+	/// </summary>
+	[Fact]
+	public void PatrolPageOpensWithAutoStartTimesAboveTheBoxesMaximum()
+	{
+		Codeplug codeplug = new CodeplugBuilder().BuildCodeplug(SpecialModel(), false);
+		codeplug.PatrolSys().ucAutoStartMonitor = 200;
+		codeplug.PatrolSys().ucAutoStartTrackingTime = 200;
+		using (ConfigTreeForm editor = new ConfigTreeForm(codeplug, null))
+		{
+			editor.Show();
+			PatrolSettingsControl page = Select<PatrolSettingsControl>(editor, Node(editor, 1687016887));
+			Assert.Equal(2, Descendants(page).OfType<NumericUpDown>().Count(box => box.Maximum == 99 && box.Value == 99));
+		}
+	}
 }
