@@ -1,10 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
+using BFDX_Common;
 using Xunit;
 
-public class CoreRulesTests
+public class CoreRulesTests : EnglishLanguageTest
 {
+	public CoreRulesTests()
+	{
+		CryptoProvider.Initialize();
+	}
+
 	[Fact]
 	public void ReportedCodeFindsAFreshDescriptorAndFirmwarePicksTheEntry()
 	{
@@ -88,5 +97,43 @@ public class CoreRulesTests
 		Assert.True(plain.khi().kic().doc());
 		Assert.True(plain.khj().khu().dmq());
 		Assert.False(plain.khj().khu().dmf());
+	}
+
+	[Fact]
+	public void ChangingTheGroupTypeLeavesChannelsWithoutDefaultContactEmpty()
+	{
+		DeviceSettings settings = new CodeplugHelpers().BuildCodeplug(RadioModelCatalog.DigitalModelB);
+		// In call mode 0 the all-call contact's number reads as 0xFFFF, the mark of no default
+		// contact, so removing it touches the channels that have none.
+		settings.NsDigitalContacts().Add(new ModelBuilder().BuildNsContact(DeviceProgrammingIds.ContactKind.AllCall, settings));
+		settings.NsChannels()[0].tDigital.usDefContactId = ushort.MaxValue;
+		using (ProgramEditorForm editor = new ProgramEditorForm(settings, string.Empty))
+		{
+			editor.Show();
+			TreeView tree = ModalDialogs.All(editor).OfType<TreeView>().Single();
+			tree.SelectedNode = tree.Nodes.Find(StringResolver.GetString(1687015130), true).Single();
+			SettingsPanel page = ModalDialogs.All(editor).OfType<SettingsPanel>().Single();
+			ComboBox groupType = (ComboBox)typeof(SettingsPanel).GetField("callGroupTypeComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			Assert.NotEmpty(ModalDialogs.Answer(() => groupType.SelectedIndex = 1, DialogResult.OK));
+		}
+		Assert.Equal(1, settings.NsDmrSetting().ucGroupQueue);
+		Assert.Equal(ushort.MaxValue, settings.NsChannels()[0].tDigital.usDefContactId);
+	}
+
+	/// <summary>
+	/// A channel page's list of revert channels, which starts with its "none" entry, offers all
+	/// channels first only when every zone channel can be one.
+	/// </summary>
+	[Theory]
+	[InlineData(false, new[] { "65534", "65535", "0", "2" })]
+	[InlineData(true, new[] { "65535", "2" })]
+	public void RevertChannelListOffersAllChannelsOnlyWhenEveryZoneChannelQualifies(bool receiveOnly, string[] keys)
+	{
+		Codeplug doc = new CodeplugBuilder().BuildCodeplug(RadioModelCatalog.MobileModelB, false);
+		// A group call contact as the channels' default contact makes each a revert channel.
+		doc.DigitalContacts()[0].ulCallerId = 0x01000001;
+		doc.Channels()[0].channelPart1.ubRcvOnly = receiveOnly;
+		IList<ListItem> items = new AlarmManager2().BuildChannelItems(new CodeplugBuilder().GetChannelsInZones(doc), true, doc);
+		Assert.Equal(keys, items.Select(item => item.Key));
 	}
 }

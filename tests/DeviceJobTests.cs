@@ -123,7 +123,9 @@ public class DeviceJobTests : IDisposable
 		File.WriteAllBytes(Path.Combine(folder, "fw.bin"), firmware);
 		Assert.True(session.UploadFiles(form, Worker(), new[] { new FileInfo(Path.Combine(folder, "fw.bin")) }, string.Empty));
 
+		// The download replaces a longer file already at the path.
 		string copy = Path.Combine(folder, "copy.bin");
+		File.WriteAllBytes(copy, new byte[1000]);
 		Assert.True(session.DownloadFile(form, Worker(), "fw.bin", string.Empty, copy));
 		Assert.Equal(firmware, File.ReadAllBytes(copy));
 	}
