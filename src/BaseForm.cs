@@ -13,67 +13,67 @@ public abstract class BaseForm
 	private bool thirdFlag;
 	private string description;
 
-	protected void foh(string value)
+	protected void SetName(string value)
 	{
 		name = value;
 	}
 
-	protected void foh(int value)
+	protected void SetCode(int value)
 	{
 		code = value;
 	}
 
-	public string foh()
+	public string Name()
 	{
 		return name;
 	}
 
-	public int kne()
+	public int Code()
 	{
 		return code;
 	}
 
-	protected void foi(string value)
+	protected void SetCodeText(string value)
 	{
 		codeText = value;
 	}
 
-	protected void foh(bool value)
+	protected void SetFirstFlag(bool value)
 	{
 		firstFlag = value;
 	}
 
-	protected void foi(bool value)
+	protected void SetSecondFlag(bool value)
 	{
 		secondFlag = value;
 	}
 
-	protected void foj(bool value)
+	protected void SetThirdFlag(bool value)
 	{
 		thirdFlag = value;
 	}
 
-	protected void foj(string value)
+	protected void SetDescription(string value)
 	{
 		description = value;
 	}
 
-	public string foj()
+	public string Description()
 	{
 		return description;
 	}
 
-	public bool knf()
+	public bool FirstFlag()
 	{
 		return firstFlag;
 	}
 
-	public bool kng()
+	public bool SecondFlag()
 	{
 		return secondFlag;
 	}
 
-	public bool knh()
+	public bool ThirdFlag()
 	{
 		return thirdFlag;
 	}

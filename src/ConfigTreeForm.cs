@@ -512,8 +512,8 @@ public sealed class ConfigTreeForm : Form
 		showSatellite = this.Document.ConnectionState().ModelFunction.khi().kia().doe();
 		if (this.Document.ConnectionState().bsu())
 		{
-			showPublicMode = this.Document.ConnectionState().OptionalFunction.kng();
-			showSatellite = this.Document.ConnectionState().OptionalFunction.knf();
+			showPublicMode = this.Document.ConnectionState().OptionalFunction.SecondFlag();
+			showSatellite = this.Document.ConnectionState().OptionalFunction.FirstFlag();
 		}
 		foreach (TreeEntry entry in this.BuildRootEntries(showPublicMode, showRadioSetting, showMicGain, showSatellite, showSites))
 		{

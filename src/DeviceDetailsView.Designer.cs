@@ -101,8 +101,8 @@ public sealed class DeviceDetailsView : UserControl
             secondaryOptionCheckBox.Visible = false;
             primaryOptionCheckBox.Visible = true;
             optionsLabel.Visible = true;
-            secondaryOptionCheckBox.Checked = settings.Transport().OptionalFunction.kng();
-            primaryOptionCheckBox.Checked = settings.Transport().OptionalFunction.knf();
+            secondaryOptionCheckBox.Checked = settings.Transport().OptionalFunction.SecondFlag();
+            primaryOptionCheckBox.Checked = settings.Transport().OptionalFunction.FirstFlag();
         }
         else
         {

@@ -84,14 +84,14 @@ public sealed class DeviceInfoPanel : UserControl
             // The chained assignment sets all five controls to the same visibility in one
             // statement.
             optionsLabel.Visible = (option1CheckBox.Visible = (option2CheckBox.Visible = (option3CheckBox.Visible = (modePanel.Visible = true))));
-            option2CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.kng();
-            option1CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.knf();
-            option2CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.kng();
+            option2CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.SecondFlag();
+            option1CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.FirstFlag();
+            option2CheckBox.Checked = codeplug.ConnectionState().OptionalFunction.SecondFlag();
             // The third option is always shown as checked while the options are visible.
             option3CheckBox.Checked = true;
             // The two radio buttons are set from the same flag so exactly one is checked.
-            modeOffRadioButton.Checked = !codeplug.ConnectionState().OptionalFunction.knh();
-            modeOnRadioButton.Checked = codeplug.ConnectionState().OptionalFunction.knh();
+            modeOffRadioButton.Checked = !codeplug.ConnectionState().OptionalFunction.ThirdFlag();
+            modeOnRadioButton.Checked = codeplug.ConnectionState().OptionalFunction.ThirdFlag();
         }
         else
         {

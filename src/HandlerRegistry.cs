@@ -15,7 +15,7 @@ internal sealed class HandlerRegistry
     public static List<BaseForm> Handlers = new List<BaseForm> { PrimaryHandler, SecondaryHandler, TertiaryHandler, QuaternaryHandler, SenaryHandler };
 
     /// <summary>
-    /// Returns the first handler whose kne() equals id. Otherwise it builds a new FlagsMessage for
+    /// Returns the first handler whose Code() equals id. Otherwise it builds a new FlagsMessage for
     /// that id on every call.
     /// </summary>
     public static BaseForm FindHandler(int id)
@@ -23,7 +23,7 @@ internal sealed class HandlerRegistry
         BaseForm handler = null;
         foreach (BaseForm candidate in Handlers)
         {
-            if (candidate.kne() == id)
+            if (candidate.Code() == id)
             {
                 handler = candidate;
                 break;

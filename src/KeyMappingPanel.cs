@@ -30,7 +30,7 @@ public sealed partial class KeyMappingPanel : UserControl
     /// </summary>
     private void OnPanelLoad( object sender, System.EventArgs e )
     {
-        this.optionEnabled = this.codeplug.ConnectionState().bsu() && this.codeplug.ConnectionState().OptionalFunction.knf();
+        this.optionEnabled = this.codeplug.ConnectionState().bsu() && this.codeplug.ConnectionState().OptionalFunction.FirstFlag();
         this.modelFlag = this.codeplug.ConnectionState().ModelFunction.khj().khq().dlo();
 
         this.ApplyTexts();

@@ -749,13 +749,13 @@ public sealed class MainForm2 : Form
         m_trvDataProgram.Nodes.Add(tnRoot);
 
         // The Bluetooth entry appears only when both model checks pass.
-        bool showBluetooth = Document.ConnectionState().bsu() && Document.ConnectionState().OptionalFunction.knf();
+        bool showBluetooth = Document.ConnectionState().bsu() && Document.ConnectionState().OptionalFunction.FirstFlag();
         bool showDeviceIds = RadioModelCatalog.IsLowEndModelCode(Document.ConnectionState().ModelCode);
         foreach (MenuEntry cnt in GetRootEntries(
             Document.ConnectionState().IsPDT,
             Document.ConnectionState().ModelFunction.khi().khy().dqa(),
             showBluetooth,
-            Document.ConnectionState().OptionalFunction.kng(),
+            Document.ConnectionState().OptionalFunction.SecondFlag(),
             showDeviceIds))
         {
             AddNode(tnRoot, cnt);

@@ -262,7 +262,7 @@ public sealed partial class MenuSettingsControl : UserControl
 
         // Options are offered only when both conditions hold. The result is kept in hasOptions for
         // use after this method returns.
-        hasOptions = modelContext.ConnectionState().bsu() && modelContext.ConnectionState().OptionalFunction.knf();
+        hasOptions = modelContext.ConnectionState().bsu() && modelContext.ConnectionState().OptionalFunction.FirstFlag();
         // The same flag drives both the option and its panel, so they appear and disappear
         // together.
         optionAy.Visible = rowPanelS.Visible = hasOptions;
@@ -273,7 +273,7 @@ public sealed partial class MenuSettingsControl : UserControl
             mainLayout.RowStyles[14].Height = 0f;
 
         // The result is kept in hasOptionalFeature and also drives rowPanelT's visibility.
-        hasOptionalFeature = modelContext.ConnectionState().OptionalFunction.kng();
+        hasOptionalFeature = modelContext.ConnectionState().OptionalFunction.SecondFlag();
         rowPanelT.Visible = hasOptionalFeature;
         optionBg.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnp();
         optionBh.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnq();

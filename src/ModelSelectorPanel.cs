@@ -372,7 +372,7 @@ public sealed partial class ModelSelectorPanel : UserControl
 
 				foreach (BaseForm function in HandlerRegistry.Handlers)
 				{
-					list.Add(new KeyValuePair<int, string>(function.kne(), function.foj()));
+					list.Add(new KeyValuePair<int, string>(function.Code(), function.Description()));
 				}
 
 				// 고급기능 설정
@@ -434,7 +434,7 @@ public sealed partial class ModelSelectorPanel : UserControl
 		// 주요기능 체크박스 활성 / 비활성화
 		foreach (BaseForm function in HandlerRegistry.Handlers)
 		{
-			if (functionValue == function.kne())
+			if (functionValue == function.Code())
 			{
 				isSysChecked = false;
 
@@ -459,9 +459,9 @@ public sealed partial class ModelSelectorPanel : UserControl
 
 	void ApplyFunctionChecks(BaseForm functionBox)
 	{
-		this.chkFunction1.Checked = functionBox.knf();
-		this.chkFunction2.Checked = functionBox.kng();
-		this.chkFunction3.Checked = functionBox.knh();
+		this.chkFunction1.Checked = functionBox.FirstFlag();
+		this.chkFunction2.Checked = functionBox.SecondFlag();
+		this.chkFunction3.Checked = functionBox.ThirdFlag();
 
 		// Called directly because the panel must follow chkFunction3 even when Checked did not
 		// change and no event fires.

@@ -160,7 +160,7 @@ public sealed class OneTouchSettingsControl : UserControl
         // true. On every other transport it is always allowed.
         if (a.Transport().bsu())
         {
-            optionalMenuEnabled = a.Transport().OptionalFunction.kng();
+            optionalMenuEnabled = a.Transport().OptionalFunction.SecondFlag();
         }
         else
         {

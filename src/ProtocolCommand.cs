@@ -5,16 +5,16 @@ public sealed class ProtocolCommand : BaseForm
 		byte[] array;
 		// The constructor feeds the base form its settings in this order, and the last call
 		// formats text from values set by the earlier calls.
-		base.foh(StringResolver.GetString(1686961757));
-		base.foh(3);
+		base.SetName(StringResolver.GetString(1686961757));
+		base.SetCode(3);
 		System.Text.Encoding ascii = System.Text.Encoding.ASCII;
 		byte[] array2 = new byte[1];
 		array = array2;
-		// The value from kne becomes a one-character ASCII string.
-		array2[0] = (byte)this.kne();
-		base.foi(ascii.GetString(array));
-		base.foi(true);
-		base.foh(true);
-		base.foj(string.Format(StringResolver.GetString(1686954118), base.foh(), RadioModelCatalog.LookupString(StringResolver.GetString(1686961750))));
+		// The value from Code() becomes a one-character ASCII string.
+		array2[0] = (byte)this.Code();
+		base.SetCodeText(ascii.GetString(array));
+		base.SetSecondFlag(true);
+		base.SetFirstFlag(true);
+		base.SetDescription(string.Format(StringResolver.GetString(1686954118), base.Name(), RadioModelCatalog.LookupString(StringResolver.GetString(1686961750))));
 	}
 }

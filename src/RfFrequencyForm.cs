@@ -149,11 +149,11 @@ public sealed class RfFrequencyForm : Form
             // Byte 7 of the device info picks the optional-function handler. Only compact models
             // carry these options.
             Temp_DiviceInfo.OptionalFunction = HandlerRegistry.FindHandler(device.ucnDeviceInfo[7]);
-            W_RF_Power_CHK.Checked = Temp_DiviceInfo.OptionalFunction.knf();
-            Advanced_Mode_CHK.Checked = Temp_DiviceInfo.OptionalFunction.kng();
+            W_RF_Power_CHK.Checked = Temp_DiviceInfo.OptionalFunction.FirstFlag();
+            Advanced_Mode_CHK.Checked = Temp_DiviceInfo.OptionalFunction.SecondFlag();
             Set_Option_CHK.Checked = true;
-            Option_Periodic_BTN.Checked = !Temp_DiviceInfo.OptionalFunction.knh();
-            Option_Always_BTN.Checked = Temp_DiviceInfo.OptionalFunction.knh();
+            Option_Periodic_BTN.Checked = !Temp_DiviceInfo.OptionalFunction.ThirdFlag();
+            Option_Always_BTN.Checked = Temp_DiviceInfo.OptionalFunction.ThirdFlag();
         }
 
         TBDevice_Model.Text = model.ProductName;

@@ -9,11 +9,11 @@ public sealed class StatusMessage : BaseForm
 	/// </summary>
 	public StatusMessage()
 	{
-		this.foh(StringResolver.GetString(1686954856));
-		this.foh(1);
-		this.foi(Encoding.ASCII.GetString(new byte[] { (byte)kne() }));
-		this.foh(true);
+		this.SetName(StringResolver.GetString(1686954856));
+		this.SetCode(1);
+		this.SetCodeText(Encoding.ASCII.GetString(new byte[] { (byte)Code() }));
+		this.SetFirstFlag(true);
 
-		this.foj(string.Format(StringResolver.GetString(1686954118), this.foh(), RadioModelCatalog.LookupString(StringResolver.GetString(1686947683))));
+		this.SetDescription(string.Format(StringResolver.GetString(1686954118), this.Name(), RadioModelCatalog.LookupString(StringResolver.GetString(1686947683))));
 	}
 }

@@ -12,17 +12,17 @@ public sealed class StatusReporter : BaseForm
     public StatusReporter()
     {
         // Name and version are set first because the description below reads the name back.
-        this.foh(StringResolver.GetString(1686954126));
-        this.foh(7);
+        this.SetName(StringResolver.GetString(1686954126));
+        this.SetCode(7);
         Encoding encoding = Encoding.ASCII;
         byte[] buffer = new byte[1];
         // The delimiter code becomes a one-character ASCII string; codes above 127 do not map to
         // their own character.
-        buffer[0] = (byte)this.kne();
-        this.foi(encoding.GetString(buffer));
-        this.foh(true);
-        this.foi(true);
-        this.foj(true);
-        this.foj(string.Format(StringResolver.GetString(1686954118), this.foh(), RadioModelCatalog.LookupString(StringResolver.GetString(1686954133))));
+        buffer[0] = (byte)this.Code();
+        this.SetCodeText(encoding.GetString(buffer));
+        this.SetFirstFlag(true);
+        this.SetSecondFlag(true);
+        this.SetThirdFlag(true);
+        this.SetDescription(string.Format(StringResolver.GetString(1686954118), this.Name(), RadioModelCatalog.LookupString(StringResolver.GetString(1686954133))));
     }
 }

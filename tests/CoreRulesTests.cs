@@ -58,7 +58,7 @@ public class CoreRulesTests : EnglishLanguageTest
 	{
 		BaseForm all = HandlerRegistry.FindHandler(7);
 		Assert.Same(HandlerRegistry.SenaryHandler, all);
-		Assert.True(all.knf() && all.kng() && all.knh());
+		Assert.True(all.FirstFlag() && all.SecondFlag() && all.ThirdFlag());
 		Assert.Equal(7, all.GetCode());
 
 		// Code 5 has no registered handler, so one is built from its bits; its text comes from the
