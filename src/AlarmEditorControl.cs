@@ -386,7 +386,7 @@ public sealed class AlarmEditorControl : UserControl
     {
         this.curDAlarm = dAlarm;
 
-        SetLocalBeepVisible(((ProgramEditorForm)this.ParentForm).Project.kst().ModelFunction.khj().khs().dky());
+        SetLocalBeepVisible(((ProgramEditorForm)this.ParentForm).Project.Transport().ModelFunction.BodyOptions().khs().dky());
         LoadChannels();
 
         txtAlarmName.Text = curDAlarm.strAlarmName;
@@ -474,15 +474,15 @@ public sealed class AlarmEditorControl : UserControl
         if (curDAlarm.ucDAlarmId == 0xFF)
         {
             curDAlarm.ucDAlarmId = channelHelper.FindFreeAlarmId(((ProgramEditorForm)this.ParentForm).Project);
-            ((ProgramEditorForm)this.ParentForm).Project.ktw().Add(curDAlarm);
+            ((ProgramEditorForm)this.ParentForm).Project.NsDigitalAlarms().Add(curDAlarm);
         }
         else
         {
-            for (int i = 0; i < ((ProgramEditorForm)this.ParentForm).Project.ktw().Count; i++)
+            for (int i = 0; i < ((ProgramEditorForm)this.ParentForm).Project.NsDigitalAlarms().Count; i++)
             {
-                if (curDAlarm.ucDAlarmId == ((ProgramEditorForm)this.ParentForm).Project.ktw()[i].ucDAlarmId)
+                if (curDAlarm.ucDAlarmId == ((ProgramEditorForm)this.ParentForm).Project.NsDigitalAlarms()[i].ucDAlarmId)
                 {
-                    ((ProgramEditorForm)this.ParentForm).Project.ktw()[i] = curDAlarm;
+                    ((ProgramEditorForm)this.ParentForm).Project.NsDigitalAlarms()[i] = curDAlarm;
                     break;
                 }
             }

@@ -89,7 +89,7 @@ public sealed class AlarmSettingsPanel : UserControl
         {
             chkPriorityAlarmCall.Visible = false;
         }
-        chkLocalBeep.Visible = codeplug.ConnectionState().ModelFunction.khi().kic().doc();
+        chkLocalBeep.Visible = codeplug.ConnectionState().ModelFunction.HeaderOptions().kic().doc();
     }
 
     private IList<BFDX_Common.ListItem> BuildAlarmTypeItems()

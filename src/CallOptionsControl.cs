@@ -219,9 +219,9 @@ public sealed class CallOptionsControl : UserControl
 	{
 		isLoading = true;
 		// Must be read before SetupAuthTypeList, which uses it to decide visibility and binding.
-		supportsAuthType = ((ProgramEditorForm)ParentForm).Project.kst().ModelFunction.khk().khn().dja();
+		supportsAuthType = ((ProgramEditorForm)ParentForm).Project.Transport().ModelFunction.ReceiveOptions().khn().IsSupported();
 		SetupAuthTypeList();
-		CS_DBT_GS cS_DBT_GS = ((ProgramEditorForm)ParentForm).Project.ktr();
+		CS_DBT_GS cS_DBT_GS = ((ProgramEditorForm)ParentForm).Project.CsGeneralSettings();
 		pcCheckboxWhileCall.Checked = cS_DBT_GS.Part1.ucWhileCall;
 		pcCheckboxAreaCall.Checked = cS_DBT_GS.Part1.ucAreaCall;
 		pcCheckboxDistributeAllCall.Checked = cS_DBT_GS.Part1.ucBaseAllCall;
@@ -274,7 +274,7 @@ public sealed class CallOptionsControl : UserControl
 				cmbAuth.SelectedIndex = 0;
 			}
 		}
-		if (RadioModelCatalog.IsPortableModelCode(((ProgramEditorForm)ParentForm).Project.kst().ModelCode))
+		if (RadioModelCatalog.IsPortableModelCode(((ProgramEditorForm)ParentForm).Project.Transport().ModelCode))
 		{
 			// Portable models always store this option as off, regardless of the loaded value.
 			pcCheckboxAllowOrders.Checked = false;
@@ -289,7 +289,7 @@ public sealed class CallOptionsControl : UserControl
 
 	void SaveSettingsToModel()
 	{
-		CS_DBT_GS cS_DBT_GS = ((ProgramEditorForm)ParentForm).Project.ktr();
+		CS_DBT_GS cS_DBT_GS = ((ProgramEditorForm)ParentForm).Project.CsGeneralSettings();
 		cS_DBT_GS.Part1.ucWhileCall = pcCheckboxWhileCall.Checked;
 		cS_DBT_GS.Part1.ucAreaCall = pcCheckboxAreaCall.Checked;
 		cS_DBT_GS.Part1.ucBaseAllCall = pcCheckboxDistributeAllCall.Checked;

@@ -418,7 +418,7 @@ public sealed class ChannelEditorPanel2 : UserControl
 
     private void BindSiteList(TD930_Model.DBT_CHANNEL channel, Codeplug codeplug)
     {
-        if (_UIMD.ConnectionState().ModelFunction.khj().khu().dmn())
+        if (_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmn())
         {
             this.cobZoneSite.DisplayMember = StringResolver.GetString(1686954463);
             this.cobZoneSite.ValueMember = StringResolver.GetString(1686947244);
@@ -505,7 +505,7 @@ public sealed class ChannelEditorPanel2 : UserControl
         // int then gives a negative gap again, e.g. Rx 438500000 and Tx 433500000 shows "-5.0000".
         txtTxGap.Text = _dalChannelCommon.DivideByScale((int)(channelSingle.ulTxFre - channelSingle.ulRxFre), 1000000).ToString("0.0000");
 
-        if (_UIMD.ConnectionState().ModelFunction.khj().khu().dmn())
+        if (_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmn())
         {
             cobZoneSite.SelectedValue = channel.tDigital.ueSite.ToString();
             // When the stored site is not in the list, the first site is selected instead. The
@@ -541,14 +541,14 @@ public sealed class ChannelEditorPanel2 : UserControl
         usFreOffsetDBFra = _dal.ProductInfo().usRfFreqLow;
         usFreOffsetDBMax = _dal.ProductInfo().usRfFreqHigh;
         controlMode = _dal.ConnectionState().ModelCode;
-        audioEncode = _UIMD.ConnectionState().ModelFunction.khj().khu().dmg();
+        audioEncode = _UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmg();
         this.chkNetworking.Visible = audioEncode;
-        this.chkTrunking.Visible = this.labSite.Visible = this.cobZoneSite.Visible = _UIMD.ConnectionState().ModelFunction.khj().khu().dmf();
-        this.labInterruptCall.Visible = this.cobInterruptCall.Visible = _UIMD.ConnectionState().ModelFunction.khj().khu().dmq();
-        this.cboAutoSlot.DataSource = GetAutoSlotItems(_UIMD.ConnectionState().ModelFunction.khj().khu().dml());
+        this.chkTrunking.Visible = this.labSite.Visible = this.cobZoneSite.Visible = _UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmf();
+        this.labInterruptCall.Visible = this.cobInterruptCall.Visible = _UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmq();
+        this.cboAutoSlot.DataSource = GetAutoSlotItems(_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dml());
 
         labTitle.Text = channelSingle.strName.Replace(StringResolver.GetString(1686948076), " ");
-        if (_UIMD.ConnectionState().ModelFunction.khj().khu().dmm())
+        if (_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmm())
         {
             this.chkLocalcall.Text = CodeplugBuilder.ListItemNames[StringResolver.GetString(1687018876)];
         }
@@ -664,7 +664,7 @@ public sealed class ChannelEditorPanel2 : UserControl
 
         digital.ueChCompatibleMode = byte.Parse(cboCompatibleMode.SelectedValue.ToString());
         digital.ucCcId = (byte)numColorCode.Value;
-        if (_UIMD.ConnectionState().ModelFunction.khj().khu().dmn())
+        if (_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmn())
         {
             // Site is only written when the model supports sites. Otherwise the stored value is
             // kept.
@@ -1356,7 +1356,7 @@ public sealed class ChannelEditorPanel2 : UserControl
     {
         // Models without the trunking capability only refresh the work mode list. The first item
         // is selected when the stored mode is not offered.
-        if (!_UIMD.ConnectionState().ModelFunction.khj().khu().dmf())
+        if (!_UIMD.ConnectionState().ModelFunction.BodyOptions().GetChannelFeatures().dmf())
         {
             cboZoneWorkMode.DataSource = GetWorkModeItems(!chkTrunking.Checked);
             cboZoneWorkMode.SelectedValue = (channelSingle.tDigital.Part2SDC.ueWorkMode ? 1 : 0).ToString();

@@ -874,7 +874,7 @@ public sealed partial class ChannelOptionsProvider
         channelModel.usTotTime = source.usTotTime;
         channelModel.ucTotRekeyDelayTime = source.ucTotRekeyDelayTime;
         channelModel.tAnalog = builder.BuildNsAnalogChannel();
-        if (settings.Transport().ModelFunction.khj().khu().dmk())
+        if (settings.Transport().ModelFunction.BodyOptions().GetChannelFeatures().dmk())
         {
             channelModel.tAnalog.ucSqLevel = 3;
         }

@@ -51,7 +51,6 @@ public sealed class Codeplug
 	private DBT_DevID_Lst deviceIdList;
 	
 	public IList<DBT_PCONTACT> PersonalContacts;
-	public IList<DBT_PCONTACT> cxm { get { return PersonalContacts; } }
 	public IList<DBT_SITE_INFO> SiteInfos;
 
 	/// <summary>

@@ -701,7 +701,7 @@ public sealed class CodeplugBuilder
             bFound = false;
             // When the model has virtual clusters, zone channels with the virtual-cluster bit set
             // are left out.
-            if (dtCpsContent.ConnectionState().ModelFunction.khj().kht().dlr())
+            if (dtCpsContent.ConnectionState().ModelFunction.BodyOptions().GetGeneralFunction().dlr())
             {
                 for (int j = 0; j < dtCpsContent.Zones().Count; j++)
                 {
@@ -993,7 +993,7 @@ public sealed class CodeplugBuilder
         // Ids run to 43, or to 45 (CPS_DB_ID_VC) when the model has virtual clusters, so those
         // models also hash the ids in that range that the switch names.
         int maxId = 43;
-        if (dtCpsContent.ConnectionState().ModelFunction.khj().kht().dlr())
+        if (dtCpsContent.ConnectionState().ModelFunction.BodyOptions().GetGeneralFunction().dlr())
         {
             maxId = 45;
         }

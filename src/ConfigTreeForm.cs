@@ -502,15 +502,15 @@ public sealed class ConfigTreeForm : Form
 		}
 		rootNode.Name = StringResolver.GetString(1686945550);
 		this.treeView.Nodes.Add(rootNode);
-		// Model functions decide which optional root nodes appear. When bsu() is true, the
+		// Model functions decide which optional root nodes appear. When IsCompact() is true, the
 		// optional-function flags override the public-mode and satellite choices.
 		bool showPublicMode = true;
 		bool showSatellite;
-		bool showRadioSetting = this.Document.ConnectionState().ModelFunction.khi().khy().dqa();
-		bool showMicGain = this.Document.ConnectionState().ModelFunction.khj().kht().dlr();
-		bool showSites = this.Document.ConnectionState().ModelFunction.khj().khw().dns();
-		showSatellite = this.Document.ConnectionState().ModelFunction.khi().kia().doe();
-		if (this.Document.ConnectionState().bsu())
+		bool showRadioSetting = this.Document.ConnectionState().ModelFunction.HeaderOptions().Upend().dqa();
+		bool showMicGain = this.Document.ConnectionState().ModelFunction.BodyOptions().GetGeneralFunction().dlr();
+		bool showSites = this.Document.ConnectionState().ModelFunction.BodyOptions().GetDataFunction().dns();
+		showSatellite = this.Document.ConnectionState().ModelFunction.HeaderOptions().Bluetooth().doe();
+		if (this.Document.ConnectionState().IsCompact())
 		{
 			showPublicMode = this.Document.ConnectionState().OptionalFunction.SecondFlag();
 			showSatellite = this.Document.ConnectionState().OptionalFunction.FirstFlag();
@@ -707,7 +707,7 @@ public sealed class ConfigTreeForm : Form
 				result = false;
 			}
 		}
-		else if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900274)] && (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Zone || this.Document.Zones().Count >= zoneLimit))
+		else if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900274)] && (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Zone || this.Document.Zones().Count >= zoneLimit))
 		{
 			result = false;
 		}
@@ -752,7 +752,7 @@ public sealed class ConfigTreeForm : Form
 		}
 		else if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900274)])
 		{
-			if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Channel || zone.LstZoneChannel.Count >= perZoneLimit || this.Document.Channels().Count >= channelLimit)
+			if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Channel || zone.LstZoneChannel.Count >= perZoneLimit || this.Document.Channels().Count >= channelLimit)
 			{
 				result = false;
 			}
@@ -1178,12 +1178,12 @@ public sealed class ConfigTreeForm : Form
 		}
 		else if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900274)])
 		{
-			if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Zone)
+			if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Zone)
 			{
 				return;
 			}
 			ZoneManager pasteManager = new ZoneManager();
-			DBT_ZONE zone = pasteManager.CloneZone((DBT_ZONE)CodeplugBuilder.GetSharedContext().kai());
+			DBT_ZONE zone = pasteManager.CloneZone((DBT_ZONE)CodeplugBuilder.GetSharedContext().GetClipboardData());
 			zone.ucZoneId = pasteManager.FindFreeZoneId(this.Document);
 			// Looks for the first free name of the form name + suffix + i, for i from 1 up to the
 			// zone limit. If every candidate is taken, the cloned name stays unchanged.
@@ -1368,12 +1368,12 @@ public sealed class ConfigTreeForm : Form
 		}
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900274)])
 		{
-			if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Channel)
+			if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Channel)
 			{
 				return;
 			}
 			ChannelConfigurator configurator = new ChannelConfigurator();
-			DBT_CHANNEL copy = configurator.CloneChannel((DBT_CHANNEL)CodeplugBuilder.GetSharedContext().kai());
+			DBT_CHANNEL copy = configurator.CloneChannel((DBT_CHANNEL)CodeplugBuilder.GetSharedContext().GetClipboardData());
 			copy.Position = zone.LstZoneChannel.Count + 1;
 			copy.usChId = configurator.FirstUnusedChannelIndex(this.Document);
 			// Uses the same suffix search as a zone paste. The first free "name + suffix + i"
@@ -1432,7 +1432,7 @@ public sealed class ConfigTreeForm : Form
 			}
 			// Puts the zone on the shared clipboard in Zone mode. Paste on the zone list checks
 			// for this mode before accepting it.
-			CodeplugBuilder.GetSharedContext().atf(ChannelMode.Zone, zoneCopy);
+			CodeplugBuilder.GetSharedContext().SetClipboard(ChannelMode.Zone, zoneCopy);
 		}
 	}
 
@@ -1567,7 +1567,7 @@ public sealed class ConfigTreeForm : Form
 			DBT_CHANNEL channelCopy = configurator.CloneChannel(channel);
 			// Puts a clone on the clipboard in Channel mode, so later edits to the source channel
 			// do not change what gets pasted.
-			CodeplugBuilder.GetSharedContext().atf(ChannelMode.Channel, channelCopy);
+			CodeplugBuilder.GetSharedContext().SetClipboard(ChannelMode.Channel, channelCopy);
 		}
 	}
 

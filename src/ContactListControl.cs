@@ -42,15 +42,15 @@ public sealed class ContactListControl : UserControl
         this.selectAllCheckBox.Checked = false;
         // With no contacts the grid is unbound and add and import stay enabled; once the count
         // reaches TotalCallSlots both are disabled so no more can be added.
-        if (((ConfigTreeForm)(this.ParentForm)).Document.cxm.Count > 0)
+        if (((ConfigTreeForm)(this.ParentForm)).Document.PersonalContacts.Count > 0)
         {
             // DataSource is cleared first so rebinding the same list makes the grid pick up rows
             // added or removed since the last bind.
             this.contactGrid.DataSource = null;
             this.contactGrid.AutoGenerateColumns = false;
             //刷新当前dgv的数据
-            this.contactGrid.DataSource = ((ConfigTreeForm)(this.ParentForm)).Document.cxm;
-            if (((ConfigTreeForm)(this.ParentForm)).Document.cxm.Count >= ItemLimits.TotalCallSlots)
+            this.contactGrid.DataSource = ((ConfigTreeForm)(this.ParentForm)).Document.PersonalContacts;
+            if (((ConfigTreeForm)(this.ParentForm)).Document.PersonalContacts.Count >= ItemLimits.TotalCallSlots)
             {
                 this.addButton.Enabled = false;
                 this.importButton.Enabled = false;
@@ -242,7 +242,7 @@ public sealed class ContactListControl : UserControl
     {
         // Import is offered only the free slots, e.g. TotalCallSlots minus the current count;
         // RefreshGrid keeps this from being reached at zero by disabling the button.
-        int num = ItemLimits.TotalCallSlots - ((ConfigTreeForm)(this.ParentForm)).Document.cxm.Count;
+        int num = ItemLimits.TotalCallSlots - ((ConfigTreeForm)(this.ParentForm)).Document.PersonalContacts.Count;
         ChannelScanForm scanForm = new ChannelScanForm(num, ((ConfigTreeForm)(this.ParentForm)).Document, ProgrammingIds.AddMode.Default, ProgrammingIds.ImportSource.PersonalContact);
         // The grid is rebuilt only when the import dialog returns OK.
         if (scanForm.ShowDialog() == DialogResult.OK)

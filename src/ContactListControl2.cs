@@ -80,18 +80,18 @@ public sealed class ContactListControl2 : UserControl
         // The advanced-contact flag is read on each refresh because SplitCallId decodes caller IDs
         // differently depending on it.
         this.contactAdvanced =
-            ((ProgramEditorForm)this.ParentForm).Project.kst().ContactAdv;
-        if (((ProgramEditorForm)this.ParentForm).Project.kud().Count > 0)
+            ((ProgramEditorForm)this.ParentForm).Project.Transport().ContactAdv;
+        if (((ProgramEditorForm)this.ParentForm).Project.NsDigitalContacts().Count > 0)
         {
-            // Setting the DataSource to null first forces a rebind even when kud() returns the
+            // Setting the DataSource to null first forces a rebind even when NsDigitalContacts() returns the
             // same list instance after a sort.
             this.contactGrid.DataSource = null;
             this.contactGrid.AutoGenerateColumns = false;
             this.contactGrid.DataSource =
-                ((ProgramEditorForm)this.ParentForm).Project.kud();
+                ((ProgramEditorForm)this.ParentForm).Project.NsDigitalContacts();
             // At ProtocolLimits.MaxEntries contacts or more, both Add and Bulk Add are disabled,
             // so the count can never be pushed past the limit from this panel.
-            if (((ProgramEditorForm)this.ParentForm).Project.kud().Count 
+            if (((ProgramEditorForm)this.ParentForm).Project.NsDigitalContacts().Count 
                 >= ProtocolLimits.MaxEntries)
             {
                 this.addButton.Enabled = false;
@@ -423,7 +423,7 @@ public sealed class ContactListControl2 : UserControl
         // Bulk Add is offered only the remaining capacity. For example, with a limit of 1024 and
         // 1000 contacts, 24 can still be created.
         int available = ProtocolLimits.MaxEntries
-                - ((ProgramEditorForm)this.ParentForm).Project.kud().Count;
+                - ((ProgramEditorForm)this.ParentForm).Project.NsDigitalContacts().Count;
 
         BulkCreateDialog dialog = new BulkCreateDialog(
             available, 

@@ -304,11 +304,6 @@ public sealed class DeviceDescriptor
         return compact;
     }
 
-    internal bool bsu()
-    {
-        return compact;
-    }
-
     internal bool HasOptionalFunction()
     {
         return compact;

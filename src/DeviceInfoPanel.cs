@@ -74,12 +74,12 @@ public sealed class DeviceInfoPanel : UserControl
     }
 
     /// <summary>
-    /// Option controls appear only when bsu() is true. They are display-only: the check boxes and
+    /// Option controls appear only when IsCompact() is true. They are display-only: the check boxes and
     /// mode panel are disabled in the designer.
     /// </summary>
     public void ShowDeviceStatus(Codeplug codeplug)
     {
-        if (codeplug.ConnectionState().bsu())
+        if (codeplug.ConnectionState().IsCompact())
         {
             // The chained assignment sets all five controls to the same visibility in one
             // statement.

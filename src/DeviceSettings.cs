@@ -793,18 +793,10 @@ public sealed class DeviceSettings
     /// Other names the editors use for the same parts. Each one reads or replaces the part of its
     /// own type, so the overloads of one name store different parts.
     /// </summary>
-    public DeviceDescriptor kst() { return Transport; }
-    public DBT_PRODUCT_INFO ksu() { return ProductInfo; }
-    public CS_DBT_GS ktr() { return CsGeneralSettings; }
     public CS_DBT_GS GetGeneralSettings() { return CsGeneralSettings; }
     public CS_DBT_GS GetRPDTExd() { return CsGeneralSettings; }
     public void SetGeneralSettings(CS_DBT_GS value) { CsGeneralSettings = value; }
     public CS_DBT_DMR_ENCRYPT_KEY GetRadioInfo() { return CsDmrEncryptKey; }
-    public IList<NS_DBT_DALARM> ktw() { return NsDigitalAlarms; }
-    public IList<NS_DBT_DCONTACT> kud() { return NsDigitalContacts; }
-    public IList<CS_DBT_FIXED_CH_LIST> kuh() { return CsFixedChannelLists; }
-    public IList<CS_DBT_FLEX_CH_LIST> kui() { return CsFlexChannelLists; }
-    public IList<CS_DBT_GROUP> kun() { return CsGroups; }
     public IList<NS_DBT_SCAN_LIST> GetScanLists() { return NsScanLists; }
     public IList<NS_DBT_ONECALL> OneCalls() { return NsOneCalls; }
     public IList<NS_DBT_SMS> SmsList() { return NsSms; }

@@ -100,12 +100,12 @@ public sealed partial class DeviceSettingsControl : UserControl
     }
     private void UpdateVisibility()
     {
-        lblPowerSaveMode.Visible = cboPowerSaveMode.Visible = lblPowerSaveDelay.Visible = nudPowerSaveDelay.Visible = codeplug.ConnectionState().ModelFunction.khi().doa().dou();
-        lblVoxLevel.Visible = nudVoxLevel.Visible = lblVoxDelay.Visible = nudVoxDelay.Visible = lblLowBatteryTime.Visible = nudLowBatteryTime.Visible = codeplug.ConnectionState().ModelFunction.khi().doa().dos();
-        lblVocoderType.Visible = cboVocoderType.Visible = codeplug.ConnectionState().ModelFunction.khi().doa().dov();
-        lblProtocolType.Visible = cboProtocolType.Visible = codeplug.ConnectionState().ModelFunction.khi().doa().dow();
+        lblPowerSaveMode.Visible = cboPowerSaveMode.Visible = lblPowerSaveDelay.Visible = nudPowerSaveDelay.Visible = codeplug.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().dou();
+        lblVoxLevel.Visible = nudVoxLevel.Visible = lblVoxDelay.Visible = nudVoxDelay.Visible = lblLowBatteryTime.Visible = nudLowBatteryTime.Visible = codeplug.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().dos();
+        lblVocoderType.Visible = cboVocoderType.Visible = codeplug.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().dov();
+        lblProtocolType.Visible = cboProtocolType.Visible = codeplug.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().dow();
         gpsLayout.Visible = supportsTimeZone;
-        cboLanguage.DataSource = BuildLanguageItems(codeplug.ConnectionState().ModelFunction.khi().doa().doy());
+        cboLanguage.DataSource = BuildLanguageItems(codeplug.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().doy());
     }
     private System.Collections.Generic.IList<BFDX_Common.ListItem> BuildChannelDisplayItems()
     {
@@ -303,7 +303,7 @@ public sealed partial class DeviceSettingsControl : UserControl
         codeplug = a;
         // Read before any list is bound, because BindZoneLists, UpdateVisibility and the load
         // steps all branch on it.
-        supportsTimeZone = a.ConnectionState().ModelFunction.khi().doa().dot();
+        supportsTimeZone = a.ConnectionState().ModelFunction.HeaderOptions().GetGeneralSettingsOptions().dot();
         modelCode = a.ConnectionState().ModelCode;
         modelVersion = a.ConnectionState().Version;
         TD930_Model.DBT_GS b = codeplug.GlobalSettings();

@@ -4,26 +4,6 @@
 /// </summary>
 public sealed partial class FeatureOptions
 {
-    public FeatureOptions.HeaderOptions2 khi()
-    {
-        return headerOptions;
-    }
-
-    public FeatureOptions.BodyOptions2 khj()
-    {
-        return bodyOptions;
-    }
-
-    public FeatureOptions.ReceiveOptions2 khk()
-    {
-        return receiveOptions;
-    }
-
-    public bool dir()
-    {
-        return isEnabled;
-    }
-
     public FeatureOptions.BodyOptions2 GetFunctionSet()
     {
         return bodyOptions;
@@ -91,7 +71,7 @@ public sealed partial class FeatureOptions
 
     public FeatureOptions.BodyOptions2.DozenBodyOptions ChannelFunction
     {
-        get { return bodyOptions.khu(); }
+        get { return bodyOptions.GetChannelFeatures(); }
     }
 
     public sealed partial class ReceiveOptions2
@@ -148,10 +128,6 @@ public sealed partial class FeatureOptions
 
         public sealed partial class SingleFlagOptions
         {
-            public bool dja()
-            {
-                return option;
-            }
 
             public bool IsSupported()
             {
@@ -265,10 +241,6 @@ public sealed partial class FeatureOptions
 
         public sealed partial class SingleLedOptions
         {
-            public bool dkm()
-            {
-                return option;
-            }
 
             public bool IsScanBand()
             {
@@ -284,10 +256,6 @@ public sealed partial class FeatureOptions
 
     public sealed partial class BodyOptions2
     {
-        public FeatureOptions.BodyOptions2.QuadBodyOptions khq()
-        {
-            return quadBodyOptions;
-        }
 
         public FeatureOptions.BodyOptions2.DecadeBodyOptions khr()
         {
@@ -297,26 +265,6 @@ public sealed partial class FeatureOptions
         public FeatureOptions.BodyOptions2.SingleBodyFlag khs()
         {
             return singleBodyFlag;
-        }
-
-        public FeatureOptions.BodyOptions2.PairBodyOptions kht()
-        {
-            return pairBodyOptions;
-        }
-
-        public FeatureOptions.BodyOptions2.DozenBodyOptions khu()
-        {
-            return dozenBodyOptions;
-        }
-
-        public FeatureOptions.BodyOptions2.SingleBodyOption khv()
-        {
-            return singleBodyOption;
-        }
-
-        public FeatureOptions.BodyOptions2.SingleBodyToggle khw()
-        {
-            return singleBodyToggle;
         }
 
         public FeatureOptions.BodyOptions2.QuadBodyOptions KeyFlags()
@@ -771,24 +719,10 @@ public sealed partial class FeatureOptions
 
     public sealed partial class HeaderOptions2
     {
-        public FeatureOptions.HeaderOptions2.NonaHeaderOptions doa()
-        {
-            return nonaOptions;
-        }
 
         public FeatureOptions.HeaderOptions2.UndecaHeaderOptions khx()
         {
             return undecaOptions;
-        }
-
-        public FeatureOptions.HeaderOptions2.SingleHeaderSetting khy()
-        {
-            return singleSetting;
-        }
-
-        public FeatureOptions.HeaderOptions2.SingleHeaderFlag kia()
-        {
-            return singleFlag;
         }
 
         public FeatureOptions.HeaderOptions2.SingleHeaderOption kic()

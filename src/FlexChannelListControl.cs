@@ -305,7 +305,7 @@ public sealed class FlexChannelListControl : UserControl
 		channelPlanner.RemoveFlexChannel(item.ucFlexCHID, ((ProgramEditorForm)base.ParentForm).Project);
 		// The removal goes through the project, so the local list is replaced by the project's
 		// list rather than edited in place.
-		channels = ((ProgramEditorForm)base.ParentForm).Project.kui();
+		channels = ((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists();
 		dgvChannels.DataSource = null;
 		// After a removal the list is rebuilt from the project and sorted by ucFlexCHID so the
 		// rows appear in ID order.
@@ -425,8 +425,8 @@ public sealed class FlexChannelListControl : UserControl
 		}
 		// Rebinding from the project after each edit makes the grid and the channels field show
 		// the project's list rather than the edited row object alone.
-		dgvChannels.DataSource = ((ProgramEditorForm)base.ParentForm).Project.kui();
-		channels = ((ProgramEditorForm)base.ParentForm).Project.kui();
+		dgvChannels.DataSource = ((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists();
+		channels = ((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists();
 	}
 
 	private void tlpFlexChannels_Click(object sender, EventArgs eventArgs)
@@ -461,17 +461,17 @@ public sealed class FlexChannelListControl : UserControl
 		// TryParse leaves zero on failure.
 		if (result == default(decimal))
 		{
-			return ((ProgramEditorForm)base.ParentForm).Project.ksu().usRfFreqLow;
+			return ((ProgramEditorForm)base.ParentForm).Project.ProductInfo().usRfFreqLow;
 		}
 		// Values outside the device band are pinned to usRfFreqHigh or usRfFreqLow before the step
 		// is trimmed.
-		if (result > ((ProgramEditorForm)base.ParentForm).Project.ksu().usRfFreqHigh)
+		if (result > ((ProgramEditorForm)base.ParentForm).Project.ProductInfo().usRfFreqHigh)
 		{
-			result = ((ProgramEditorForm)base.ParentForm).Project.ksu().usRfFreqHigh;
+			result = ((ProgramEditorForm)base.ParentForm).Project.ProductInfo().usRfFreqHigh;
 		}
-		else if (result < ((ProgramEditorForm)base.ParentForm).Project.ksu().usRfFreqLow)
+		else if (result < ((ProgramEditorForm)base.ParentForm).Project.ProductInfo().usRfFreqLow)
 		{
-			result = ((ProgramEditorForm)base.ParentForm).Project.ksu().usRfFreqLow;
+			result = ((ProgramEditorForm)base.ParentForm).Project.ProductInfo().usRfFreqLow;
 		}
 		// Drops digits below 0.0001 MHz (100 Hz) by subtracting the remainder, so 435.12567
 		// becomes 435.1256; it never rounds up.

@@ -173,15 +173,15 @@ public sealed class GroupEditor : UserControl
 		if (group.ucGroupID == byte.MaxValue)
 		{
 			group.ucGroupID = groupManager.FindFreeGroupId(((ProgramEditorForm)ParentForm).Project);
-			((ProgramEditorForm)ParentForm).Project.kun().Add(group);
+			((ProgramEditorForm)ParentForm).Project.CsGroups().Add(group);
 		}
 		else
 		{
-			for (int i = 0; i < ((ProgramEditorForm)ParentForm).Project.kun().Count; i++)
+			for (int i = 0; i < ((ProgramEditorForm)ParentForm).Project.CsGroups().Count; i++)
 			{
-				if (((ProgramEditorForm)ParentForm).Project.kun()[i].ucGroupID == group.ucGroupID)
+				if (((ProgramEditorForm)ParentForm).Project.CsGroups()[i].ucGroupID == group.ucGroupID)
 				{
-					((ProgramEditorForm)ParentForm).Project.kun()[i] = group;
+					((ProgramEditorForm)ParentForm).Project.CsGroups()[i] = group;
 					break;
 				}
 			}

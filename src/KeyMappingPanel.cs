@@ -30,8 +30,8 @@ public sealed partial class KeyMappingPanel : UserControl
     /// </summary>
     private void OnPanelLoad( object sender, System.EventArgs e )
     {
-        this.optionEnabled = this.codeplug.ConnectionState().bsu() && this.codeplug.ConnectionState().OptionalFunction.FirstFlag();
-        this.modelFlag = this.codeplug.ConnectionState().ModelFunction.khj().khq().dlo();
+        this.optionEnabled = this.codeplug.ConnectionState().IsCompact() && this.codeplug.ConnectionState().OptionalFunction.FirstFlag();
+        this.modelFlag = this.codeplug.ConnectionState().ModelFunction.BodyOptions().KeyFlags().dlo();
 
         this.ApplyTexts();
         // Assigning a DataSource selects the first item and fires SelectedIndexChanged; the flag
@@ -402,10 +402,10 @@ public sealed partial class KeyMappingPanel : UserControl
     /// </summary>
     private void ApplyModelVisibility()
     {
-        bool knobVisible = this.codeplug.ConnectionState().ModelFunction.khj().khq().dlm();
+        bool knobVisible = this.codeplug.ConnectionState().ModelFunction.BodyOptions().KeyFlags().dlm();
         this.knobFunctionCombo.Visible = knobVisible;
         this.knobFunctionLabel.Visible = knobVisible;
-        if ( !this.codeplug.ConnectionState().ModelFunction.khj().khq().dln() )
+        if ( !this.codeplug.ConnectionState().ModelFunction.BodyOptions().KeyFlags().dln() )
         {
             this.orangeKeyLabel.Text = CodeplugBuilder.ListItemNames[StringResolver.GetString( 1686936837 )];
             this.f1KeyLabel.Text = CodeplugBuilder.ListItemNames[StringResolver.GetString( 1686936856 )];

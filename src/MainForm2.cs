@@ -749,11 +749,11 @@ public sealed class MainForm2 : Form
         m_trvDataProgram.Nodes.Add(tnRoot);
 
         // The Bluetooth entry appears only when both model checks pass.
-        bool showBluetooth = Document.ConnectionState().bsu() && Document.ConnectionState().OptionalFunction.FirstFlag();
+        bool showBluetooth = Document.ConnectionState().IsCompact() && Document.ConnectionState().OptionalFunction.FirstFlag();
         bool showDeviceIds = RadioModelCatalog.IsLowEndModelCode(Document.ConnectionState().ModelCode);
         foreach (MenuEntry cnt in GetRootEntries(
             Document.ConnectionState().IsPDT,
-            Document.ConnectionState().ModelFunction.khi().khy().dqa(),
+            Document.ConnectionState().ModelFunction.HeaderOptions().Upend().dqa(),
             showBluetooth,
             Document.ConnectionState().OptionalFunction.SecondFlag(),
             showDeviceIds))
@@ -1054,7 +1054,7 @@ public sealed class MainForm2 : Form
         else if (strCmdStr == CmdPaste)
         {
             // Pasting into zones needs the shared clipboard context to be holding zone-mode data.
-            if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Zone
+            if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Zone
                 || Document.Zones().Count >= SizeLimits.MaxNameLength)
             {
                 bRes = false;
@@ -1099,7 +1099,7 @@ public sealed class MainForm2 : Form
         {
             // Pasting a channel needs channel-mode clipboard data and room under
             // SizeLimits.MaxBufferSize.
-            if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Channel
+            if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Channel
                 || Document.Channels().Count >= SizeLimits.MaxBufferSize)
             {
                 bRes = false;
@@ -1107,7 +1107,7 @@ public sealed class MainForm2 : Form
             else
             {
                 // 複製的頻道類型須與目錄相同
-                DBT_CHANNEL channel = (DBT_CHANNEL)CodeplugBuilder.GetSharedContext().kai();
+                DBT_CHANNEL channel = (DBT_CHANNEL)CodeplugBuilder.GetSharedContext().GetClipboardData();
                 // AddMode is compared by its numeric value with ucChType, so Digital, Analog and
                 // Mixed must keep the values 0, 1 and 2 that FillChannelFolders uses.
                 if ((int)GetChannelAddMode(tn) != channel.ucChType)
@@ -1518,12 +1518,12 @@ public sealed class MainForm2 : Form
         }
         else if (strCmd == CmdPaste)
         {
-            if (CodeplugBuilder.GetSharedContext().atf() != ChannelMode.Channel)
+            if (CodeplugBuilder.GetSharedContext().GetClipboardMode() != ChannelMode.Channel)
             {
                 return;
             }
             ChannelConfigurator configurator = new ChannelConfigurator();
-            DBT_CHANNEL channel = configurator.CloneChannel((DBT_CHANNEL)CodeplugBuilder.GetSharedContext().kai());
+            DBT_CHANNEL channel = configurator.CloneChannel((DBT_CHANNEL)CodeplugBuilder.GetSharedContext().GetClipboardData());
             channel.usChId = configurator.FirstUnusedChannelIndex(Document);
             // 為複本找出尚未使用的名稱
             for (int i = 1; i < SizeLimits.MaxBufferSize; i++)
@@ -1611,7 +1611,7 @@ public sealed class MainForm2 : Form
             DBT_CHANNEL copy = configurator.CloneChannel(channel);
             // Copy places a clone in the shared context, so later edits to the source do not
             // change what is pasted.
-            CodeplugBuilder.GetSharedContext().atf(ChannelMode.Channel, copy);
+            CodeplugBuilder.GetSharedContext().SetClipboard(ChannelMode.Channel, copy);
         }
     }
 

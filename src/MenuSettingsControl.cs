@@ -248,21 +248,21 @@ public sealed partial class MenuSettingsControl : UserControl
         // Each option is shown only when the connected model's function flag allows it.
         // ConnectionState() is called afresh for every line, so this method needs modelContext to
         // be set and connected.
-        optionIndigo.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnh();
-        optionGolf.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dni();
-        optionSpruce.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnj();
-        optionAp.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnl();
-        optionUmber.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnn();
-        optionHaze.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnk();
+        optionIndigo.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnh();
+        optionGolf.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dni();
+        optionSpruce.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnj();
+        optionAp.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnl();
+        optionUmber.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnn();
+        optionHaze.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnk();
         // The chained assignment gives optionBc and optionBd the same visibility from a single
         // flag.
-        optionBc.Visible = optionBd.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dno();
+        optionBc.Visible = optionBd.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dno();
         // optionBe is always hidden here, whatever the model.
         optionBe.Visible = false;
 
         // Options are offered only when both conditions hold. The result is kept in hasOptions for
         // use after this method returns.
-        hasOptions = modelContext.ConnectionState().bsu() && modelContext.ConnectionState().OptionalFunction.FirstFlag();
+        hasOptions = modelContext.ConnectionState().IsCompact() && modelContext.ConnectionState().OptionalFunction.FirstFlag();
         // The same flag drives both the option and its panel, so they appear and disappear
         // together.
         optionAy.Visible = rowPanelS.Visible = hasOptions;
@@ -275,8 +275,8 @@ public sealed partial class MenuSettingsControl : UserControl
         // The result is kept in hasOptionalFeature and also drives rowPanelT's visibility.
         hasOptionalFeature = modelContext.ConnectionState().OptionalFunction.SecondFlag();
         rowPanelT.Visible = hasOptionalFeature;
-        optionBg.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnp();
-        optionBh.Visible = modelContext.ConnectionState().ModelFunction.khj().khr().dnq();
+        optionBg.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnp();
+        optionBh.Visible = modelContext.ConnectionState().ModelFunction.BodyOptions().khr().dnq();
 
         // ?i?u khi?u hi?n th? m?c ??nh
         if (RadioModelCatalog.IsPrimaryModelCode(currentModelCode))

@@ -381,7 +381,7 @@ public sealed partial class ModelSelectorPanel : UserControl
 
 				this.lblFunction.Visible = this.cboMQT.Visible = true;
 				this.chkFunction1.Visible = true;
-				this.chkFunction2.Visible = pd.ModelFunction.dir(); //방식(탭) 기능 설정
+				this.chkFunction2.Visible = pd.ModelFunction.Enabled(); //방식(탭) 기능 설정
 
 				this.chkFunction3.Visible = pnlFunction3.Visible = false;
 				// The control size is set by hand to fit the rows that are visible: 170 with

@@ -156,9 +156,9 @@ public sealed class OneTouchSettingsControl : UserControl
 
     public void LoadSettings(DeviceSettings a)
     {
-        // Entry 8 is allowed only when OptionalFunction permits it on a transport where bsu() is
+        // Entry 8 is allowed only when OptionalFunction permits it on a transport where IsCompact() is
         // true. On every other transport it is always allowed.
-        if (a.Transport().bsu())
+        if (a.Transport().IsCompact())
         {
             optionalMenuEnabled = a.Transport().OptionalFunction.SecondFlag();
         }

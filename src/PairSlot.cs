@@ -31,19 +31,4 @@ internal sealed class PairSlot
 		this.item = mode;
 		this.state = data;
 	}
-
-	internal ChannelMode atf()
-	{
-		return this.item;
-	}
-
-	public object kai()
-	{
-		return this.state;
-	}
-
-	public void atf(ChannelMode mode, object data)
-	{
-		this.SetClipboard(mode, data);
-	}
 }

@@ -109,7 +109,7 @@ public sealed class PhoneSettingsControl : UserControl
 		titleLabel.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686927682)];
 		// One capability flag controls the whole speaker block. Line 181 and line 235 test the
 		// same flag, so load, save and visibility stay consistent.
-		bool speakerVisible = device.ModelFunction.khi().khx().dpu();
+		bool speakerVisible = device.ModelFunction.HeaderOptions().khx().dpu();
 		speedLevelNumeric.Visible = speakerVisible;
 		speedLevelLabel.Visible = speakerVisible;
 		speakerComboBox.Visible = speakerVisible;
@@ -117,7 +117,7 @@ public sealed class PhoneSettingsControl : UserControl
 		speakerHeaderLabel.Visible = speakerVisible;
 		// The combo gets its data source only on models with the speaker block, and line 183
 		// selects a value only on those models.
-		if (device.ModelFunction.khi().khx().dpu())
+		if (device.ModelFunction.HeaderOptions().khx().dpu())
 		{
 			speakerHeaderLabel.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686927701)];
 			speedLevelLabel.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686927651)];
@@ -131,7 +131,7 @@ public sealed class PhoneSettingsControl : UserControl
 		autoKeyLockDelayLabel.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686927481)];
 		// The dpt() flag picks between two label sets for the key and knob boxes. In the first
 		// set, the volume knob text is used as is rather than looked up in LocalizedStrings.
-		if (device.ModelFunction.khi().khx().dpt())
+		if (device.ModelFunction.HeaderOptions().khx().dpt())
 		{
 			orangeKeyCheckBox.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686928153)];
 			f1KeyCheckBox.Text = CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686928364)];
@@ -186,15 +186,15 @@ public sealed class PhoneSettingsControl : UserControl
 	{
 		// Model capability flags only hide these controls. Hidden boxes are still loaded and saved
 		// with their current Checked state.
-		covertVibrationCheckBox.Visible = device.ModelFunction.khi().khx().dpo();
-		covertEarphoneCheckBox.Visible = device.ModelFunction.khi().khx().dpp();
-		lowBatteryLedCheckBox.Visible = device.ModelFunction.khi().khx().dpq();
-		vibrationHeaderLabel.Visible = device.ModelFunction.khi().khx().dpr();
-		vibrationCheckBox.Visible = device.ModelFunction.khi().khx().dpr();
-		privateCallVibrationCheckBox.Visible = device.ModelFunction.khi().khx().dpr();
-		messageVibrationCheckBox.Visible = device.ModelFunction.khi().khx().dpr();
-		knobLockCheckBox.Visible = device.ModelFunction.khi().khx().dps();
-		if (device.ModelFunction.khi().khx().dpu())
+		covertVibrationCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpo();
+		covertEarphoneCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpp();
+		lowBatteryLedCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpq();
+		vibrationHeaderLabel.Visible = device.ModelFunction.HeaderOptions().khx().dpr();
+		vibrationCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpr();
+		privateCallVibrationCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpr();
+		messageVibrationCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dpr();
+		knobLockCheckBox.Visible = device.ModelFunction.HeaderOptions().khx().dps();
+		if (device.ModelFunction.HeaderOptions().khx().dpu())
 		{
 			// The byte is converted to its string form, because the combo's ValueMember holds
 			// strings.
@@ -274,7 +274,7 @@ public sealed class PhoneSettingsControl : UserControl
 		// Each save starts from a fresh object, so any field this page does not set is written
 		// with its default value. When dpu() is false, ucSelectSpeaker is left at that default.
 		settings = new TD930DT_Model.PS_DBT_UI();
-		if (device.ModelFunction.khi().khx().dpu())
+		if (device.ModelFunction.HeaderOptions().khx().dpu())
 		{
 			// Requires a selected item. SelectedValue is null with no selection, and its string
 			// must parse as a byte, as the ListItem values do.

@@ -112,7 +112,7 @@ public sealed class RadioDbPacketBuilder
             case ProgrammingIds.DbIdentifier.CPS_DB_ID_BLUETOOTH:
                 // Bluetooth is encoded only when the model function flags allow it; otherwise data
                 // stays null.
-                if (codeplug.ConnectionState().ModelFunction.khi().kia().doe())
+                if (codeplug.ConnectionState().ModelFunction.HeaderOptions().Bluetooth().doe())
                 {
                     data = serializer.EncodeBluetooth(codeplug.Bluetooth());
                 }
@@ -353,7 +353,7 @@ public sealed class RadioDbPacketBuilder
                 case ProgrammingIds.DbIdentifier.CPS_DB_ID_BLUETOOTH:
                     // Bluetooth data is ignored when the model function flags do not allow it, and
                     // the existing setting is kept.
-                    if (codeplug.ConnectionState().ModelFunction.khi().kia().doe())
+                    if (codeplug.ConnectionState().ModelFunction.HeaderOptions().Bluetooth().doe())
                     {
                         codeplug.SetBluetooth(decoder.DecodeBluetooth(data));
                     }

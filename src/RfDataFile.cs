@@ -22,10 +22,10 @@ public sealed class RfDataFile {
         DbResponseBuilder responses = new DbResponseBuilder();
         session.RefreshDigitalChannelIds(codeplug);
         int num2 = 0x2c;
-        if (codeplug.ConnectionState().ModelFunction.khj().kht().dlr()) {
+        if (codeplug.ConnectionState().ModelFunction.BodyOptions().GetGeneralFunction().dlr()) {
             num2 = 0x2d;
         }
-        if (codeplug.ConnectionState().ModelFunction.khj().khw().dns()) {
+        if (codeplug.ConnectionState().ModelFunction.BodyOptions().GetDataFunction().dns()) {
             num2 = 0x2e;
         }
         List<string> strList = new List<string>();

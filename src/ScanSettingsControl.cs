@@ -179,7 +179,7 @@ public sealed class ScanSettingsControl : UserControl
 		// flag set.
 		bool hasFirstOption = false;
 		bool hasSecondOption = false;
-		foreach (CS_DBT_FIXED_CH_LIST channel in ((ProgramEditorForm)ParentForm).Project.kuh())
+		foreach (CS_DBT_FIXED_CH_LIST channel in ((ProgramEditorForm)ParentForm).Project.CsFixedChannelLists())
 		{
 			if (channel.dbt_fixed_ch_listPromp1.ucPara1_1)
 			{
@@ -302,21 +302,21 @@ public sealed class ScanSettingsControl : UserControl
 	{
 		// The channel range is bounded either by the scan band or by the RF band, both stored in
 		// whole MHz and converted here to Hz.
-		bool useScanBand = ((ProgramEditorForm)ParentForm).Project.kst().ModelFunction.khk().kho()
-			.dkm();
+		bool useScanBand = ((ProgramEditorForm)ParentForm).Project.Transport().ModelFunction.ReceiveOptions().kho()
+			.IsScanBand();
 		if (useScanBand)
 		{
-			maxFrequency = ((ProgramEditorForm)ParentForm).Project.ksu().usScanFreqHigh * 1000000u;
-			minFrequency = ((ProgramEditorForm)ParentForm).Project.ksu().usScanFreqLow * 1000000u;
-			maxFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usScanFreqHigh;
-			minFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usScanFreqLow;
+			maxFrequency = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usScanFreqHigh * 1000000u;
+			minFrequency = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usScanFreqLow * 1000000u;
+			maxFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usScanFreqHigh;
+			minFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usScanFreqLow;
 		}
 		else
 		{
-			maxFrequency = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqHigh * 1000000u;
-			minFrequency = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqLow * 1000000u;
-			maxFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqHigh;
-			minFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ksu().usRfFreqLow;
+			maxFrequency = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usRfFreqHigh * 1000000u;
+			minFrequency = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usRfFreqLow * 1000000u;
+			maxFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usRfFreqHigh;
+			minFrequencyMHz = ((ProgramEditorForm)ParentForm).Project.ProductInfo().usRfFreqLow;
 		}
 		// Uses the record being loaded.
 		scanSettings = settings;
@@ -411,7 +411,7 @@ public sealed class ScanSettingsControl : UserControl
 		scanSettings.ucReceiveCrossoverThreshold = (byte)receiveCrossoverThresholdCb.Value;
 		scanSettings.ucEmissionCrossoverThreshold = (byte)emissionCrossoverThresholdCb.Value;
 		((ProgramEditorForm)ParentForm).Project.hfe(scanSettings);
-		IList<CS_DBT_FIXED_CH_LIST> list = ((ProgramEditorForm)ParentForm).Project.kuh();
+		IList<CS_DBT_FIXED_CH_LIST> list = ((ProgramEditorForm)ParentForm).Project.CsFixedChannelLists();
 		// With no channels there is nothing to filter, but the scan settings have already been
 		// written above.
 		if (list.Count == 0)

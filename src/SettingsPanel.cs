@@ -158,7 +158,7 @@ public sealed partial class SettingsPanel : UserControl
 
         // The call mode and group type rows are shown only when the model function reports support
         // for them.
-        callModeLabel.Visible = callModeComboBox.Visible = callGroupTypeLabel.Visible = callGroupTypeComboBox.Visible = this.project.Transport().ModelFunction.khj().khv().dmw();
+        callModeLabel.Visible = callModeComboBox.Visible = callGroupTypeLabel.Visible = callGroupTypeComboBox.Visible = this.project.Transport().ModelFunction.BodyOptions().EnableFun().dmw();
 
         if (this.project.Transport().IsPDT)
         {
@@ -442,7 +442,7 @@ public sealed partial class SettingsPanel : UserControl
         // When the model function reports no support, nothing reacts to the change. While project
         // is still null during binding, the handler carries on, and isLoading then stops the
         // prompt.
-        if (project != null && !project.Transport().ModelFunction.khj().khv().dmw())
+        if (project != null && !project.Transport().ModelFunction.BodyOptions().EnableFun().dmw())
         {
             return;
         }
@@ -543,7 +543,7 @@ public sealed partial class SettingsPanel : UserControl
     /// <param name="e">事件</param>
     private void callGroupTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (project != null && !project.Transport().ModelFunction.khj().khv().dmw())
+        if (project != null && !project.Transport().ModelFunction.BodyOptions().EnableFun().dmw())
         {
             return;
         }

@@ -85,18 +85,18 @@ public class CoreRulesTests : EnglishLanguageTest
 	{
 		// Only the models with virtual clusters and sites carry the tables 0x2D and 0x2E.
 		FeatureOptions sites = RadioModelCatalog.MobileModelB.ModelFunction;
-		Assert.True(sites.khj().kht().dlr());
-		Assert.True(sites.khj().khw().dns());
+		Assert.True(sites.BodyOptions().GetGeneralFunction().dlr());
+		Assert.True(sites.BodyOptions().GetDataFunction().dns());
 		FeatureOptions plain = RadioModelCatalog.PrimaryModel.ModelFunction;
-		Assert.False(plain.khj().kht().dlr());
-		Assert.False(plain.khj().khw().dns());
+		Assert.False(plain.BodyOptions().GetGeneralFunction().dlr());
+		Assert.False(plain.BodyOptions().GetDataFunction().dns());
 
 		FeatureOptions digital = RadioModelCatalog.DigitalModelA.ModelFunction;
-		Assert.True(digital.khk().kho().dkm());
-		Assert.False(plain.khk().kho().dkm());
-		Assert.True(plain.khi().kic().doc());
-		Assert.True(plain.khj().khu().dmq());
-		Assert.False(plain.khj().khu().dmf());
+		Assert.True(digital.ReceiveOptions().kho().IsScanBand());
+		Assert.False(plain.ReceiveOptions().kho().IsScanBand());
+		Assert.True(plain.HeaderOptions().kic().doc());
+		Assert.True(plain.BodyOptions().GetChannelFeatures().dmq());
+		Assert.False(plain.BodyOptions().GetChannelFeatures().dmf());
 	}
 
 	[Fact]
