@@ -98,7 +98,7 @@ public sealed class BluetoothSettingsPanel : UserControl
             m_data.Mode = (byte)cbo_mode.SelectedValue;
         }
 
-        ((ProgramEditorForm)this.ParentForm).Project.hfe(m_data);
+        ((ProgramEditorForm)this.ParentForm).Project.PsBluetooth(m_data);
     }
 
     private void DT_BLUETOOTH_DataCtrl_Click(object sender, EventArgs e)

@@ -328,7 +328,7 @@ public sealed class CallOptionsControl : UserControl
 			// type is supported.
 			cS_DBT_GS.Part5.ueAuthType = ((byte)cmbAuth.SelectedValue);
 		}
-		((ProgramEditorForm)ParentForm).Project.hfe(cS_DBT_GS);
+		((ProgramEditorForm)ParentForm).Project.CsGeneralSettings(cS_DBT_GS);
 	}
 
 	/// <summary>

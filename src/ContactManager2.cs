@@ -2078,7 +2078,7 @@ public sealed class ContactManager2
             IList<TD930DT_Model.NS_DBT_DCONTACT> Result1 = new ContactSorter2<TD930DT_Model.NS_DBT_DCONTACT>(data.NsDigitalContacts(), StringResolver.GetString(1686902813)).InsertionSort();
             // The sorted list replaces NsDigitalContacts, and the sort IDs are then renumbered in
             // its order.
-            data.CsDmrAesKeys(Result1);
+            data.NsDigitalContacts(Result1);
             RenumberContactSortIds(data);
         }
     }
@@ -2140,7 +2140,7 @@ public sealed class ContactManager2
         if (data.NsDigitalContacts().Count > 1)
         {
             IList<TD930DT_Model.NS_DBT_DCONTACT> Result1 = new ContactSorter2<TD930DT_Model.NS_DBT_DCONTACT>(data.NsDigitalContacts(), StringResolver.GetString(1686902803)).InsertionSort();
-            data.CsDmrAesKeys(Result1);
+            data.NsDigitalContacts(Result1);
             RenumberContactSortIds(data);
         }
     }

@@ -1444,7 +1444,7 @@ public sealed class DeviceSession
             fixedLists[0].ucSendFre = settings.CsScan().ucSendBasicFre;
             validLists.Add(fixedLists[0]);
         }
-        settings.CsDmrAesKeys(validLists);
+        settings.CsFixedChannelLists(validLists);
         return true;
     }
 

@@ -808,13 +808,6 @@ public sealed class DeviceSettings
     public void SetDBTAlarm(CS_DBT_ALARM value) { CsAlarm = value; }
     public void SendPS_DBT_WORKALONE(PS_DBT_WORKALONE value) { PsWorkAlone = value; }
     public void UpdateGroupList(CS_DBT_GROUP_LIST value) { CsGroupList = value; }
-    public void hfe(CS_DBT_GS value) { CsGeneralSettings = value; }
-    public void hfe(CS_DBT_SCAN value) { CsScan = value; }
-    public void hfe(PS_DBT_UI value) { PsUi = value; }
-    public void hfe(PS_DBT_UPEND value) { PsUpend = value; }
-    public void hfe(PS_DBT_BLUETOOTH value) { PsBluetooth = value; }
-    public void hfe(IList<CS_DBT_FIXED_CH_LIST> value) { CsFixedChannelLists = value; }
-    public void hfe(IList<CS_DBT_FLEX_CH_LIST> value) { CsFlexChannelLists = value; }
 
     // Each encryption editor stores its settings record and its key list under names of its own.
     public void UpdateEncryptSet(NS_DBT_ENCRYPTSET value) { NsEncryptSet = value; }
@@ -841,9 +834,7 @@ public sealed class DeviceSettings
 
 /// <summary>
 /// The method forms in which most callers use the properties of DeviceSettings: X() reads the
-/// property and X(value) replaces it. CsDmrAesKeys(list) is also the name under which callers store
-/// the one-call, fixed-channel, SMS, status and Ns contact lists; each overload stores the list of
-/// its own type.
+/// property and X(value) replaces it.
 /// </summary>
 public static class DeviceSettingsCalls
 {
@@ -853,11 +844,14 @@ public static class DeviceSettingsCalls
     public static DBT_CLUSTER_INFO ClusterInfo(this DeviceSettings settings) { return settings.ClusterInfo; }
     public static PS_DBT_GS PsGeneralSettings(this DeviceSettings settings) { return settings.PsGeneralSettings; }
     public static PS_DBT_UI PsUi(this DeviceSettings settings) { return settings.PsUi; }
+    public static void PsUi(this DeviceSettings settings, PS_DBT_UI value) { settings.PsUi = value; }
     public static PS_DBT_WORKALONE PsWorkAlone(this DeviceSettings settings) { return settings.PsWorkAlone; }
     public static PS_DBT_UPEND PsUpend(this DeviceSettings settings) { return settings.PsUpend; }
+    public static void PsUpend(this DeviceSettings settings, PS_DBT_UPEND value) { settings.PsUpend = value; }
     public static PS_DBT_GPIO PsGpio(this DeviceSettings settings) { return settings.PsGpio; }
     public static PS_DBT_GPS PsGps(this DeviceSettings settings) { return settings.PsGps; }
     public static PS_DBT_BLUETOOTH PsBluetooth(this DeviceSettings settings) { return settings.PsBluetooth; }
+    public static void PsBluetooth(this DeviceSettings settings, PS_DBT_BLUETOOTH value) { settings.PsBluetooth = value; }
     public static GsSettingsData NsGeneralSettings(this DeviceSettings settings) { return settings.NsGeneralSettings; }
     public static void NsGeneralSettings(this DeviceSettings settings, GsSettingsData value) { settings.NsGeneralSettings = value; }
     public static NS_DBT_VOICE NsVoice(this DeviceSettings settings) { return settings.NsVoice; }
@@ -875,6 +869,7 @@ public static class DeviceSettingsCalls
     public static CS_DBT_NET CsNet(this DeviceSettings settings) { return settings.CsNet; }
     public static void CsNet(this DeviceSettings settings, CS_DBT_NET value) { settings.CsNet = value; }
     public static CS_DBT_SCAN CsScan(this DeviceSettings settings) { return settings.CsScan; }
+    public static void CsScan(this DeviceSettings settings, CS_DBT_SCAN value) { settings.CsScan = value; }
     public static CS_DBT_GS CsGeneralSettings(this DeviceSettings settings) { return settings.CsGeneralSettings; }
     public static void CsGeneralSettings(this DeviceSettings settings, CS_DBT_GS value) { settings.CsGeneralSettings = value; }
     public static CS_DBT_GROUP_LIST CsGroupList(this DeviceSettings settings) { return settings.CsGroupList; }
@@ -897,15 +892,16 @@ public static class DeviceSettingsCalls
     public static IList<CS_DBT_ONECALL> CsOneCalls(this DeviceSettings settings) { return settings.CsOneCalls; }
     public static IList<CS_DBT_FIXED_CH_LIST> CsFixedChannelLists(this DeviceSettings settings) { return settings.CsFixedChannelLists; }
     public static IList<CS_DBT_FLEX_CH_LIST> CsFlexChannelLists(this DeviceSettings settings) { return settings.CsFlexChannelLists; }
+    public static void CsFlexChannelLists(this DeviceSettings settings, IList<CS_DBT_FLEX_CH_LIST> value) { settings.CsFlexChannelLists = value; }
     public static IList<CS_DBT_DMRCONTACT_LIST> CsDmrContactLists(this DeviceSettings settings) { return settings.CsDmrContactLists; }
     public static IList<CS_DBT_DMR_ENCRYPT_KEY_T> CsDmrEncryptKeys(this DeviceSettings settings) { return settings.CsDmrEncryptKeys; }
     public static IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> CsDmrArc4Keys(this DeviceSettings settings) { return settings.CsDmrArc4Keys; }
     public static IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES> CsDmrAesKeys(this DeviceSettings settings) { return settings.CsDmrAesKeys; }
-    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_ONECALL> value) { settings.CsOneCalls = value; }
-    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_FIXED_CH_LIST> value) { settings.CsFixedChannelLists = value; }
-    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_SMS> value) { settings.CsSms = value; }
-    public static void CsDmrAesKeys(this DeviceSettings settings, IList<CS_DBT_STATUS> value) { settings.CsStatuses = value; }
-    public static void CsDmrAesKeys(this DeviceSettings settings, IList<NS_DBT_DCONTACT> value) { settings.NsDigitalContacts = value; }
+    public static void CsOneCalls(this DeviceSettings settings, IList<CS_DBT_ONECALL> value) { settings.CsOneCalls = value; }
+    public static void CsFixedChannelLists(this DeviceSettings settings, IList<CS_DBT_FIXED_CH_LIST> value) { settings.CsFixedChannelLists = value; }
+    public static void CsSms(this DeviceSettings settings, IList<CS_DBT_SMS> value) { settings.CsSms = value; }
+    public static void CsStatuses(this DeviceSettings settings, IList<CS_DBT_STATUS> value) { settings.CsStatuses = value; }
+    public static void NsDigitalContacts(this DeviceSettings settings, IList<NS_DBT_DCONTACT> value) { settings.NsDigitalContacts = value; }
     public static IList<CS_DBT_GROUP> CsGroups(this DeviceSettings settings) { return settings.CsGroups; }
     public static IList<CS_DBT_SMS> CsSms(this DeviceSettings settings) { return settings.CsSms; }
     public static IList<CS_DBT_STATUS> CsStatuses(this DeviceSettings settings) { return settings.CsStatuses; }

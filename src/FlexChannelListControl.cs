@@ -259,7 +259,7 @@ public sealed class FlexChannelListControl : UserControl
 		{
 			btnDelete.Enabled = false;
 		}
-		((ProgramEditorForm)base.ParentForm).Project.hfe(channels);
+		((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists(channels);
 	}
 
 	private void btnInsert_Click(object sender, EventArgs eventArgs)
@@ -292,7 +292,7 @@ public sealed class FlexChannelListControl : UserControl
 		{
 			btnDelete.Enabled = false;
 		}
-		((ProgramEditorForm)base.ParentForm).Project.hfe(channels);
+		((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists(channels);
 	}
 
 	private void btnDelete_Click(object sender, EventArgs eventArgs)
@@ -328,7 +328,7 @@ public sealed class FlexChannelListControl : UserControl
 		{
 			btnDelete.Enabled = false;
 		}
-		((ProgramEditorForm)base.ParentForm).Project.hfe(channels);
+		((ProgramEditorForm)base.ParentForm).Project.CsFlexChannelLists(channels);
 	}
 
 	private void dgvChannels_CellClick(object sender, DataGridViewCellEventArgs dataGridViewCellEventArgs)

@@ -327,7 +327,7 @@ public sealed class OneTouchSettingsControl : UserControl
             // entries as the grid has rows (17).
             oneCalls[i] = aOneCallEntry;
         }
-        ((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(oneCalls);
+        ((ProgramEditorForm)ParentForm).Project.CsOneCalls(oneCalls);
     }
 
     /// <summary>

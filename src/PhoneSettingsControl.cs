@@ -315,7 +315,7 @@ public sealed class PhoneSettingsControl : UserControl
 		settings.UiPrompt3.bChannelKnobEnable = channelKnobCheckBox.Checked;
 		settings.UiPrompt3.bVolKnobEnable = volumeKnobCheckBox.Checked;
 		settings.UiPrompt4.bKnobLockEnable = knobLockCheckBox.Checked;
-		((ProgramEditorForm)ParentForm).Project.hfe(settings);
+		((ProgramEditorForm)ParentForm).Project.PsUi(settings);
 	}
 
 	private void OnLayoutPanelClick(object sender, EventArgs e)

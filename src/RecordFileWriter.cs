@@ -318,7 +318,7 @@ public static class RecordFileWriter
 					fixedLists[0].ucSendFre = settings.CsScan().ucSendBasicFre;
 					validLists.Add(fixedLists[0]);
 				}
-				settings.CsDmrAesKeys(validLists);
+				settings.CsFixedChannelLists(validLists);
 			}
 		}
 		catch (Exception)
@@ -415,7 +415,7 @@ public static class RecordFileWriter
 					fixedLists[0].ucSendFre = settings.CsScan().ucSendBasicFre;
 					validLists.Add(fixedLists[0]);
 				}
-				settings.CsDmrAesKeys(validLists);
+				settings.CsFixedChannelLists(validLists);
 			}
 		}
 		catch

@@ -410,7 +410,7 @@ public sealed class ScanSettingsControl : UserControl
 		scanSettings.ucThresholdDifference = (byte)thresholdDifferenceCb.Value;
 		scanSettings.ucReceiveCrossoverThreshold = (byte)receiveCrossoverThresholdCb.Value;
 		scanSettings.ucEmissionCrossoverThreshold = (byte)emissionCrossoverThresholdCb.Value;
-		((ProgramEditorForm)ParentForm).Project.hfe(scanSettings);
+		((ProgramEditorForm)ParentForm).Project.CsScan(scanSettings);
 		IList<CS_DBT_FIXED_CH_LIST> list = ((ProgramEditorForm)ParentForm).Project.CsFixedChannelLists();
 		// With no channels there is nothing to filter, but the scan settings have already been
 		// written above.
@@ -442,7 +442,7 @@ public sealed class ScanSettingsControl : UserControl
 			list[0].ucSendFre = scanSettings.ucSendBasicFre;
 			list2.Add(list[0]);
 		}
-		((ProgramEditorForm)ParentForm).Project.hfe(list2);
+		((ProgramEditorForm)ParentForm).Project.CsFixedChannelLists(list2);
 	}
 
 	private void receiveFrequencyTb_Validating(object sender, CancelEventArgs e)

@@ -95,7 +95,7 @@ public sealed class SmsEditorControl : UserControl
                 cSDBTSM.strContent = _message.EncodeText(String.Empty, 48);
                 smsList[0] = depositary;
             }
-            ((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(smsList);
+            ((ProgramEditorForm)ParentForm).Project.CsSms(smsList);
             _message.RefreshCsOneCallPresets(((ProgramEditorForm)ParentForm).Project);
         }
         catch

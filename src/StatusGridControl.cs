@@ -146,7 +146,7 @@ public sealed class StatusGridControl : UserControl
 		{
 			deleteButton.Enabled = true;
 		}
-		((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(statuses);
+		((ProgramEditorForm)ParentForm).Project.CsStatuses(statuses);
 	}
 
 	private void OnInsertClick(object sender, EventArgs e)
@@ -183,7 +183,7 @@ public sealed class StatusGridControl : UserControl
 			{
 				deleteButton.Enabled = true;
 			}
-			((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(statuses);
+			((ProgramEditorForm)ParentForm).Project.CsStatuses(statuses);
 		}
 		else
 		{
@@ -220,7 +220,7 @@ public sealed class StatusGridControl : UserControl
 			{
 				deleteButton.Enabled = true;
 			}
-			((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(statuses);
+			((ProgramEditorForm)ParentForm).Project.CsStatuses(statuses);
 		}
 	}
 
@@ -333,7 +333,7 @@ public sealed class StatusGridControl : UserControl
 
 	private void OnControlValidating(object sender, System.ComponentModel.CancelEventArgs e)
 	{
-		((ProgramEditorForm)ParentForm).Project.CsDmrAesKeys(statuses);
+		((ProgramEditorForm)ParentForm).Project.CsStatuses(statuses);
 	}
 
 	private void OnGridEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

@@ -110,7 +110,7 @@ public sealed class TriggerSettingsControl : UserControl
 		_param.ucTrigEntryDelayTime = (byte)sTimeDelay.Value;
 		_param.ucTrigExitDelayTime = (byte)eTimeDelay.Value;
 		_param.ucManDownPreAlertTime = (byte)PreAlarmTime.Value;
-		((ProgramEditorForm)ParentForm).Project.hfe(_param);
+		((ProgramEditorForm)ParentForm).Project.PsUpend(_param);
 	}
 	/// <summary>
 	/// 设置
