@@ -147,22 +147,6 @@ public sealed class Codeplug
 	public void SetDigitalAlarms(IList<DBT_DALARM> value) { this.digitalAlarms = value; }
 	public IList<DBT_AALARM> AnalogAlarms() { return this.analogAlarms; }
 	public void SetAnalogAlarms(IList<DBT_AALARM> value) { this.analogAlarms = value; }
-	/// <summary>
-	/// Callers also store the other lists through SetAnalogAlarms; each overload replaces the list
-	/// of its own record type.
-	/// </summary>
-	public void SetAnalogAlarms(IList<DBT_DALARM> value) { SetDigitalAlarms(value); }
-	public void SetAnalogAlarms(IList<DBT_SCAN> value) { SetScanLists(value); }
-	public void SetAnalogAlarms(IList<DBT_ROAM> value) { SetRoamLists(value); }
-	public void SetAnalogAlarms(IList<DBT_DMR_ENCRYPT_KEY_T> value) { SetDmrEncryptKeysT(value); }
-	public void SetAnalogAlarms(IList<DBT_DMR_ENCRYPT_KEY_T_ARC4> value) { SetDmrArc4Keys(value); }
-	public void SetAnalogAlarms(IList<DBT_DMR_ENCRYPT_KEY_T_AES> value) { SetDmrAesKeys(value); }
-	public void SetAnalogAlarms(IList<DcgRecord> value) { SetDcgs(value); }
-	public void SetAnalogAlarms(IList<DBT_DCONTACT> value) { SetDigitalContacts(value); }
-	public void SetAnalogAlarms(IList<DBT_RX_GROUP_LIST> value) { SetRxGroupLists(value); }
-	public void SetAnalogAlarms(IList<DBT_PRESET_SMS> value) { SetPresetSms(value); }
-	public void SetAnalogAlarms(IList<DBT_ZONE> value) { SetZones(value); }
-	public void SetAnalogAlarms(IList<DBT_CHANNEL> value) { SetChannels(value); }
 	public DBT_SCAN_BASIC ScanBasic() { return this.scanBasic; }
 	public void SetScanBasic(DBT_SCAN_BASIC value) { this.scanBasic = value; }
 	public IList<DBT_SCAN> ScanLists() { return this.scanLists; }

@@ -153,26 +153,26 @@ public sealed class CodeplugBuilder
         objData.SetDmrBasic(objFactory.CreateDmrBasic());
         objData.SetDmrEncryptKey(objFactory.CreateDmrEncryptKey(objData));
 
-        objData.SetAnalogAlarms(new List<DBT_DMR_ENCRYPT_KEY_T>());
+        objData.SetDmrEncryptKeysT(new List<DBT_DMR_ENCRYPT_KEY_T>());
         objData.DmrEncryptKeysT().Add(objFactory.CreateDmrEncryptKeyT(objData));
-        objData.SetAnalogAlarms(new List<DBT_DMR_ENCRYPT_KEY_T_ARC4>());
+        objData.SetDmrArc4Keys(new List<DBT_DMR_ENCRYPT_KEY_T_ARC4>());
         objData.DmrArc4Keys().Add(objFactory.CreateDmrEncryptKeyArc4(objData));
-        objData.SetAnalogAlarms(new List<DBT_DMR_ENCRYPT_KEY_T_AES>());
+        objData.SetDmrAesKeys(new List<DBT_DMR_ENCRYPT_KEY_T_AES>());
         objData.DmrAesKeys().Add(objFactory.CreateDmrEncryptKeyAes(objData));
 
-        objData.SetAnalogAlarms(new List<DcgRecord>());
+        objData.SetDcgs(new List<DcgRecord>());
         objData.Dcgs().Add(objFactory.CreateDcg(objData));
         objData.Dcgs().Add(objFactory.CreateDcg(objData));
 
-        objData.SetAnalogAlarms(new List<DBT_DCONTACT>());
+        objData.SetDigitalContacts(new List<DBT_DCONTACT>());
         objData.DigitalContacts().Add(objFactory.CreateDContact(ProgrammingIds.CallerState.Group, objData));
 
-        objData.SetAnalogAlarms(new List<DBT_RX_GROUP_LIST>());
+        objData.SetRxGroupLists(new List<DBT_RX_GROUP_LIST>());
         objData.RxGroupLists().Add(objFactory.CreateRxGroupList(objData));
 
-        objData.SetAnalogAlarms(objFactory.CreatePresetSms());
+        objData.SetPresetSms(objFactory.CreatePresetSms());
 
-        objData.SetAnalogAlarms(new List<DBT_CHANNEL>());
+        objData.SetChannels(new List<DBT_CHANNEL>());
         // The three channels get indexes 0, 1 and 2. The same objects go into the zone below, so
         // the zone and the channel list share instances.
         DBT_CHANNEL objChannel1 = objFactory.CreateChannel(objData, 0);
@@ -186,20 +186,20 @@ public sealed class CodeplugBuilder
         objZone.LstZoneChannel.Add(objChannel1);
         objZone.LstZoneChannel.Add(objChannel2);
         objZone.LstZoneChannel.Add(objChannel3);
-        objData.SetAnalogAlarms(new List<DBT_ZONE>());
+        objData.SetZones(new List<DBT_ZONE>());
         objData.Zones().Add(objZone);
 
-        objData.SetAnalogAlarms(new List<DBT_DALARM>());
+        objData.SetDigitalAlarms(new List<DBT_DALARM>());
         objData.DigitalAlarms().Add(objFactory.CreateDAlarm(objData));
         objData.SetAnalogAlarms(new List<DBT_AALARM>());
         objData.AnalogAlarms().Add(objFactory.CreateAAlarm(objData));
 
         objData.SetScanBasic(objFactory.CreateScanBasic());
-        objData.SetAnalogAlarms(new List<DBT_SCAN>());
+        objData.SetScanLists(new List<DBT_SCAN>());
         objData.ScanLists().Add(objFactory.CreateScan(objData));
 
         objData.SetRoamBasic(objFactory.CreateRoamBasic());
-        objData.SetAnalogAlarms(new List<DBT_ROAM>());
+        objData.SetRoamLists(new List<DBT_ROAM>());
         objData.RoamLists().Add(objFactory.CreateRoam(objData));
 
         objData.SetPatrolSys(objFactory.CreatePatrolSys());
@@ -1314,27 +1314,27 @@ public sealed class CodeplugBuilder
     {
         // OrderBy is stable, so records with equal ids keep their relative order. Each list is
         // replaced with a new sorted list rather than sorted in place.
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.Channels().Cast<DBT_CHANNEL>().OrderBy(delegate(DBT_CHANNEL channel) { return channel.usChId; }).ToList<DBT_CHANNEL>());
+        dtCpsContent.SetChannels(dtCpsContent.Channels().Cast<DBT_CHANNEL>().OrderBy(delegate(DBT_CHANNEL channel) { return channel.usChId; }).ToList<DBT_CHANNEL>());
         dtCpsContent.SetAnalogAlarms(dtCpsContent.AnalogAlarms().Cast<DBT_AALARM>().OrderBy(delegate(DBT_AALARM AAlarm) { return AAlarm.ucAAlarmId; }).ToList<DBT_AALARM>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.Dcgs().Cast<DcgRecord>().OrderBy(delegate(DcgRecord dcg) { return dcg.ucDcgId; }).ToList<DcgRecord>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.DigitalContacts().Cast<DBT_DCONTACT>().OrderBy(delegate(DBT_DCONTACT dcontact) { return dcontact.usContactId; }).ToList<DBT_DCONTACT>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.DigitalAlarms().Cast<DBT_DALARM>().OrderBy(delegate(DBT_DALARM dalarm) { return dalarm.ucDAlarmId; }).ToList<DBT_DALARM>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.PresetSms().Cast<DBT_PRESET_SMS>().OrderBy(delegate(DBT_PRESET_SMS preSMS) { return preSMS.ucSmsId; }).ToList<DBT_PRESET_SMS>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.RoamLists().Cast<DBT_ROAM>().OrderBy(delegate(DBT_ROAM roam) { return roam.ucRoamId; }).ToList<DBT_ROAM>());
+        dtCpsContent.SetDcgs(dtCpsContent.Dcgs().Cast<DcgRecord>().OrderBy(delegate(DcgRecord dcg) { return dcg.ucDcgId; }).ToList<DcgRecord>());
+        dtCpsContent.SetDigitalContacts(dtCpsContent.DigitalContacts().Cast<DBT_DCONTACT>().OrderBy(delegate(DBT_DCONTACT dcontact) { return dcontact.usContactId; }).ToList<DBT_DCONTACT>());
+        dtCpsContent.SetDigitalAlarms(dtCpsContent.DigitalAlarms().Cast<DBT_DALARM>().OrderBy(delegate(DBT_DALARM dalarm) { return dalarm.ucDAlarmId; }).ToList<DBT_DALARM>());
+        dtCpsContent.SetPresetSms(dtCpsContent.PresetSms().Cast<DBT_PRESET_SMS>().OrderBy(delegate(DBT_PRESET_SMS preSMS) { return preSMS.ucSmsId; }).ToList<DBT_PRESET_SMS>());
+        dtCpsContent.SetRoamLists(dtCpsContent.RoamLists().Cast<DBT_ROAM>().OrderBy(delegate(DBT_ROAM roam) { return roam.ucRoamId; }).ToList<DBT_ROAM>());
 
         // Special models sort receive group lists by the ushort id usRglId, and all other models
         // by the byte id ucRglId.
         if (RadioModelCatalog.IsSpecialModelCode(dtCpsContent.ConnectionState().ModelCode))
         {
-            dtCpsContent.SetAnalogAlarms(dtCpsContent.RxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(delegate(DBT_RX_GROUP_LIST rxl) { return rxl.usRglId; }).ToList<DBT_RX_GROUP_LIST>());
+            dtCpsContent.SetRxGroupLists(dtCpsContent.RxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(delegate(DBT_RX_GROUP_LIST rxl) { return rxl.usRglId; }).ToList<DBT_RX_GROUP_LIST>());
         }
         else
         {
-            dtCpsContent.SetAnalogAlarms(dtCpsContent.RxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(delegate(DBT_RX_GROUP_LIST rxl) { return rxl.ucRglId; }).ToList<DBT_RX_GROUP_LIST>());
+            dtCpsContent.SetRxGroupLists(dtCpsContent.RxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(delegate(DBT_RX_GROUP_LIST rxl) { return rxl.ucRglId; }).ToList<DBT_RX_GROUP_LIST>());
         }
 
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.ScanLists().Cast<DBT_SCAN>().OrderBy(delegate(DBT_SCAN scan) { return scan.ucScanId; }).ToList<DBT_SCAN>());
-        dtCpsContent.SetAnalogAlarms(dtCpsContent.Zones().Cast<DBT_ZONE>().OrderBy(delegate(DBT_ZONE zone) { return zone.ucZoneId; }).ToList<DBT_ZONE>());
+        dtCpsContent.SetScanLists(dtCpsContent.ScanLists().Cast<DBT_SCAN>().OrderBy(delegate(DBT_SCAN scan) { return scan.ucScanId; }).ToList<DBT_SCAN>());
+        dtCpsContent.SetZones(dtCpsContent.Zones().Cast<DBT_ZONE>().OrderBy(delegate(DBT_ZONE zone) { return zone.ucZoneId; }).ToList<DBT_ZONE>());
         return dtCpsContent;
     }
 

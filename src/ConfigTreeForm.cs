@@ -1271,14 +1271,14 @@ public sealed class ConfigTreeForm : Form
 		}
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900229)])
 		{
-			this.Document.SetAnalogAlarms(this.Document.Zones().OrderBy(zone => zone.strName).ToList());
+			this.Document.SetZones(this.Document.Zones().OrderBy(zone => zone.strName).ToList());
 			node.Nodes.Clear();
 			this.AddZoneNodes(node);
 			this.UpdateSortChecks(node, true);
 		}
 		if (menuText == CodeplugBuilder.ListItemNames[StringResolver.GetString(1686900248)])
 		{
-			this.Document.SetAnalogAlarms(this.Document.Zones().OrderBy(zone => zone.Position).ToList());
+			this.Document.SetZones(this.Document.Zones().OrderBy(zone => zone.Position).ToList());
 			node.Nodes.Clear();
 			this.AddZoneNodes(node);
 			this.UpdateSortChecks(node, false);

@@ -475,11 +475,11 @@ public sealed class ContactManager
 	{
 		if( btCache.DigitalContacts().Count > 1 )
 		{
-			// The sorted list is stored through SetAnalogAlarms, and sort ids are then renumbered
+			// The sorted list is stored through SetDigitalContacts, and sort ids are then renumbered
 			// to 0..n-1 so they follow the new order. Lists of 0 or 1 contacts are left as they
 			// are.
 			IList<DBT_DCONTACT> temp = new ContactSorter<DBT_DCONTACT>( btCache.DigitalContacts(), StringResolver.GetString(1686902813) ).SortContacts( btCache.ConnectionState().ContactAdv, btCache.DmrBasic().ucCallMode == 2 );
-			btCache.SetAnalogAlarms( temp );
+			btCache.SetDigitalContacts( temp );
 			RenumberSortIds( btCache );
 		}
 	}
@@ -539,7 +539,7 @@ public sealed class ContactManager
 		if( btCache.DigitalContacts().Count > 1 )
 		{
 			IList<DBT_DCONTACT> temp = new ContactSorter<DBT_DCONTACT>( btCache.DigitalContacts(), StringResolver.GetString(1686902803) ).SortContacts( btCache.ConnectionState().ContactAdv, btCache.DmrBasic().ucCallMode == 2 );
-			btCache.SetAnalogAlarms( temp );
+			btCache.SetDigitalContacts( temp );
 			RenumberSortIds( btCache );
 		}
 	}

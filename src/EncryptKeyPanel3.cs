@@ -171,7 +171,7 @@ public sealed class EncryptKeyPanel3 : UserControl
             this.btn_DelKey.Enabled = true;
         }
         this.codeplug.SetDmrEncryptKey(this.encryptKey);
-        this.codeplug.SetAnalogAlarms(this.aesKeys);
+        this.codeplug.SetDmrAesKeys(this.aesKeys);
         // The limit is rechecked after the add, so the buttons turn off as soon as the list is
         // full.
         maxEncryptNum = aesKeys.Count < maxKeyCount;
@@ -215,7 +215,7 @@ public sealed class EncryptKeyPanel3 : UserControl
             this.btn_DelKey.Enabled = true;
         }
         this.codeplug.SetDmrEncryptKey(this.encryptKey);
-        this.codeplug.SetAnalogAlarms(this.aesKeys);
+        this.codeplug.SetDmrAesKeys(this.aesKeys);
         maxEncryptNum = aesKeys.Count < maxKeyCount;
         this.btn_DownSwitch.Enabled = this.btn_AddKey.Enabled = maxEncryptNum;
     }
@@ -492,7 +492,7 @@ public sealed class EncryptKeyPanel3 : UserControl
         // The enable flag is written back only here, as 1 or 0, together with the key list.
         this.encryptKey.ubEncryptEnable = (byte)(this.chk_EncryptEnable.Checked ? 1 : 0);
         this.codeplug.SetDmrEncryptKey(this.encryptKey);
-        this.codeplug.SetAnalogAlarms(this.aesKeys);
+        this.codeplug.SetDmrAesKeys(this.aesKeys);
     }
 
     /// <summary>

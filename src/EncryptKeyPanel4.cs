@@ -135,7 +135,7 @@ public sealed class EncryptKeyPanel4 : UserControl
             btnDelete.Enabled = true;
         }
         currEquipmentSystem.SetDmrEncryptKey(mDbtDmrEncryptKey);
-        currEquipmentSystem.SetAnalogAlarms(dbtDmrBsAreaT);
+        currEquipmentSystem.SetDmrArc4Keys(dbtDmrBsAreaT);
         var flag = (dbtDmrBsAreaT.Count < SizeLimits.SiteIdWidth);
         btnDownAdd.Enabled = btnSuperiorAdd.Enabled = flag;
     }
@@ -175,7 +175,7 @@ public sealed class EncryptKeyPanel4 : UserControl
         }
 
         currEquipmentSystem.SetDmrEncryptKey(mDbtDmrEncryptKey);
-        currEquipmentSystem.SetAnalogAlarms(dbtDmrBsAreaT);
+        currEquipmentSystem.SetDmrArc4Keys(dbtDmrBsAreaT);
         var flag = (dbtDmrBsAreaT.Count < SizeLimits.SiteIdWidth);
         btnDownAdd.Enabled = btnSuperiorAdd.Enabled = flag;
     }
@@ -463,7 +463,7 @@ public sealed class EncryptKeyPanel4 : UserControl
         // codeplug.
         mDbtDmrEncryptKey.ubEncryptEnable = (byte)(checkBox.Checked == true ? 1 : 0);
         currEquipmentSystem.SetDmrEncryptKey(mDbtDmrEncryptKey);
-        currEquipmentSystem.SetAnalogAlarms(dbtDmrBsAreaT);
+        currEquipmentSystem.SetDmrArc4Keys(dbtDmrBsAreaT);
     }
 
     /// <summary>

@@ -171,7 +171,7 @@ public sealed class EncryptKeyPanel5 : UserControl
 					buttonDelete.Enabled = true;
 				}
 				codeplug.SetDmrEncryptKey(encryptKey);
-				codeplug.SetAnalogAlarms(keyList);
+				codeplug.SetDmrEncryptKeysT(keyList);
 				full = ((keyList.Count >= maxKeyCount) ? true : false);
 				canAdd = (!full ? true : false);
 				buttonInsert.Enabled = canAdd;
@@ -213,7 +213,7 @@ public sealed class EncryptKeyPanel5 : UserControl
 					buttonDelete.Enabled = true;
 				}
 				codeplug.SetDmrEncryptKey(encryptKey);
-				codeplug.SetAnalogAlarms(keyList);
+				codeplug.SetDmrEncryptKeysT(keyList);
 				full = ((keyList.Count >= maxKeyCount) ? true : false);
 				canAdd = (!full ? true : false);
 				buttonInsert.Enabled = canAdd;
@@ -433,7 +433,7 @@ public sealed class EncryptKeyPanel5 : UserControl
 			// alone does not store it.
 			encryptKey.ubEncryptEnable = (byte)(checkBoxEncrypt.Checked ? 1u : 0u);
 			codeplug.SetDmrEncryptKey(encryptKey);
-			codeplug.SetAnalogAlarms(keyList);
+			codeplug.SetDmrEncryptKeysT(keyList);
 		}
 	}
 

@@ -1444,16 +1444,16 @@ public sealed class MainForm2 : Form
         }
         if (strCmd == CmdSortByName)
         {
-            // The sorted zone list is passed to SetAnalogAlarms, and then the tree is rebuilt from
+            // The sorted zone list is passed to SetZones, and then the tree is rebuilt from
             // Zones().
-            Document.SetAnalogAlarms(Document.Zones().OrderBy(z => z.strName).ToList());
+            Document.SetZones(Document.Zones().OrderBy(z => z.strName).ToList());
             tn.Nodes.Clear();
             AddZoneNodes(tn);
             UpdateSortMenuCheck(tn, true);
         }
         if (strCmd == CmdSortByNumber)
         {
-            Document.SetAnalogAlarms(Document.Zones().OrderBy(z => z.Position).ToList());
+            Document.SetZones(Document.Zones().OrderBy(z => z.Position).ToList());
             tn.Nodes.Clear();
             AddZoneNodes(tn);
             UpdateSortMenuCheck(tn, false);
