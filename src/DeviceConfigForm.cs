@@ -586,6 +586,18 @@ public sealed class DeviceConfigForm : Form
     }
 
     /// <summary>
+    /// Disposes the rows a page holds and takes them off it, before the page is rebuilt.
+    /// </summary>
+    private static void ClearRows(TabPage page)
+    {
+        for (int c = page.Controls.Count - 1; c >= 0; c--)
+        {
+            page.Controls[c].Dispose();
+        }
+        page.Controls.Clear();
+    }
+
+    /// <summary>
     /// 加载单值参数标签页
     /// </summary>
     /// <param name="page"></param>
@@ -597,11 +609,7 @@ public sealed class DeviceConfigForm : Form
     {
         // The page is rebuilt on every selection, so its values are always read fresh from the
         // radio rather than reused.
-        for (int c = page.Controls.Count - 1; c >= 0; c--)
-        {
-            page.Controls[c].Dispose();
-        }
-        page.Controls.Clear();
+        ClearRows(page);
         if (page.Controls.Count == 0)
         {
             DBT_RF_DATA_DT data
@@ -704,11 +712,7 @@ public sealed class DeviceConfigForm : Form
         DeviceProgrammingIds.ChannelInfo secondId, string[] labels,
         int minimum, int maximum)
     {
-        for (int c = page.Controls.Count - 1; c >= 0; c--)
-        {
-            page.Controls[c].Dispose();
-        }
-        page.Controls.Clear();
+        ClearRows(page);
         int top = 0;
         if (page.Controls.Count == 0)
         {
@@ -813,11 +817,7 @@ public sealed class DeviceConfigForm : Form
     /// <param name="id"></param>
     private void LoadFrequencyChannelTab(TabPage page, DeviceProgrammingIds.ChannelInfo id)
     {
-        for (int c = page.Controls.Count - 1; c >= 0; c--)
-        {
-            page.Controls[c].Dispose();
-        }
-        page.Controls.Clear();
+        ClearRows(page);
         if (page.Controls.Count == 0)
         {
             DBT_RF_DATA_DT data = session.ReadRfDataDt(this, (byte)id);
@@ -841,11 +841,7 @@ public sealed class DeviceConfigForm : Form
     /// <param name="id"></param>
     private void LoadTxControlTab(TabPage page, DeviceProgrammingIds.ChannelInfo id)
     {
-        for (int c = page.Controls.Count - 1; c >= 0; c--)
-        {
-            page.Controls[c].Dispose();
-        }
-        page.Controls.Clear();
+        ClearRows(page);
         if (page.Controls.Count == 0)
         {
             DBT_RF_DATA_DT data = session.ReadRfDataDt(this, (byte)id);
