@@ -208,8 +208,7 @@ public sealed partial class ContactSlotEditor : UserControl
             // was moved. Add is then disabled.
             if (this.UnselectedListBox.SelectedItem != null)
             {
-                if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount
-                    || (this.SelectedGroupNameLabel.Text == TEXT.SpecificSetting[1] && this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMinCount))
+                if (this.IsSelectedListFull())
                 {
                     this.AddButton.Enabled = false;
                 }
@@ -231,6 +230,17 @@ public sealed partial class ContactSlotEditor : UserControl
         }
     }
 
+    /// <summary>
+    /// The group holds as many contacts as its cap allows: mSelectedListMaxCount, or
+    /// mSelectedListMinCount while the label shows TEXT.SpecificSetting[1].
+    /// </summary>
+    private bool IsSelectedListFull()
+    {
+        int count = this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG);
+        return count >= this.mSelectedListMaxCount
+            || (this.SelectedGroupNameLabel.Text == TEXT.SpecificSetting[1] && count >= this.mSelectedListMinCount);
+    }
+
     private void UnselectedListBox_SelectedValueChanged(object aSender, EventArgs e)
     {
         ListBox TempListBox = aSender as ListBox;
@@ -238,8 +248,7 @@ public sealed partial class ContactSlotEditor : UserControl
         if (TempListBox != null && TempListBox.SelectedItem != null)
         {
             // Selecting an item does not enable Add once the group is full.
-            if (this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMaxCount
-                || (this.SelectedGroupNameLabel.Text == TEXT.SpecificSetting[1] && this.MyController.CountAssignedContacts(this.mCurrentDBT_DCG) >= this.mSelectedListMinCount))
+            if (this.IsSelectedListFull())
             {
                 this.AddButton.Enabled = false;
             }
