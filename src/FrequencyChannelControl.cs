@@ -9,6 +9,7 @@ using System.Windows.Forms;
 public sealed class FrequencyChannelControl : UserControl
 {
     private uint frequency;
+    private ushort mode;
     private bool isInitializing;
     private DeviceSession session;
     private IContainer components;
@@ -39,6 +40,7 @@ public sealed class FrequencyChannelControl : UserControl
         // as "446.006250 M".
         this.frequencyGroupBox.Text = ((((double) frequency) / 1000000.0)).ToString("F6") + " M";
         this.modeComboBox.SelectedIndex = mode;
+        this.mode = mode;
         this.isInitializing = false;
     }
 
@@ -57,9 +59,18 @@ public sealed class FrequencyChannelControl : UserControl
                 item.ulTxFreq = 0;
                 item.usParaValue = (ushort) this.modeComboBox.SelectedIndex;
                 rfData.lstRMPara.Add(item);
-                // Sends only this frequency's receive mode as a single sub-item with TxFreq 0. Any
-                // failure is swallowed and the combo box is left showing the new mode.
-                this.session.WriteRfDataDt(null, rfData);
+                // Sends only this frequency's receive mode as a single sub-item with TxFreq 0. A
+                // mode the radio did not take is put back in the combo box.
+                if (this.session.WriteRfDataDt(null, rfData))
+                {
+                    this.mode = item.usParaValue;
+                }
+                else
+                {
+                    this.isInitializing = true;
+                    this.modeComboBox.SelectedIndex = this.mode;
+                    this.isInitializing = false;
+                }
             }
             catch
             {
@@ -76,13 +87,17 @@ public sealed class FrequencyChannelControl : UserControl
             // read is active (flag 1), and the next click stops it (flag 0).
             if (this.readButton.Text != CodeplugHelpers.LocalizedStrings["CHIRP_ALL_READ"])
             {
-                this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_ALL_READ"];
-                RfTxControlSender.SendRfTxControl(null, this.frequency, 0x47, 1, this.session);
+                if (RfTxControlSender.SendRfTxControl(null, this.frequency, 0x47, 1, this.session))
+                {
+                    this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_ALL_READ"];
+                }
             }
             else
             {
-                this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_READ"];
-                RfTxControlSender.SendRfTxControl(null, this.frequency, 0x47, 0, this.session);
+                if (RfTxControlSender.SendRfTxControl(null, this.frequency, 0x47, 0, this.session))
+                {
+                    this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_READ"];
+                }
             }
         }
         catch

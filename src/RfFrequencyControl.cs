@@ -230,8 +230,8 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
             tempObj.usParaValue = (ushort)trackBar.Value;
             tempDBT_RF_DATA_DT.lstRMPara.Add(tempObj);
 
-            m_ln.WriteRfDataDt(m_parentForm, tempDBT_RF_DATA_DT);
-            return true;
+            // A refused write puts the slider and box back to the value before the change.
+            return m_ln.WriteRfDataDt(m_parentForm, tempDBT_RF_DATA_DT);
         }
         return false;
     }
@@ -298,7 +298,11 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
                 rfMode = 0;
                 buttonSamSend.Text = m_controlText;
             }
-            RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, rfMode, m_ln);
+            // A command the radio did not take puts the caption back.
+            if (!RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, rfMode, m_ln))
+            {
+                buttonSamSend.Text = (rfMode == 1) ? m_controlText : CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686944284)];
+            }
         }
         catch
         {

@@ -22,9 +22,7 @@ public sealed class RfTxControlSender
             TempCCP_IND_RF_TX_CONTROL.ucFrequency = aRxFrequency;
             TempCCP_IND_RF_TX_CONTROL.ucID = aControlId;
             TempCCP_IND_RF_TX_CONTROL.ucState = aState;
-            // True means only that this call returned without throwing.
-            aDeviceSession.SetRfTxControl(aParentForm, TempCCP_IND_RF_TX_CONTROL);
-            return true;
+            return aDeviceSession.SetRfTxControl(aParentForm, TempCCP_IND_RF_TX_CONTROL);
         }
         catch
         {

@@ -181,6 +181,61 @@ public class DeviceJobTests : IDisposable
 	}
 
 	[Fact]
+	public void TuningRowsGoBackWhenTheRadioDoesNotTakeAWrite()
+	{
+		// The rows of the tuning dialog for DeviceSettings models, built as DeviceConfigForm builds
+		// them: a receive mode row and a slider row on a tab page.
+		Assert.True(session.ExecuteOperation(form, ProtocolEnums.DeviceCommand.EnterTuneMode, 0));
+		uint frequency = session.ReadRfDataDt(form, 0x47).lstRMPara[0].ulRxFreq;
+		FrequencyChannelControl modeRow = new FrequencyChannelControl(frequency, 1, session);
+		RfFrequencyControl sliderRow = new RfFrequencyControl((int)frequency, 900, 100, 300, 1, 0x48, session, false);
+		TabControl tabs = new TabControl();
+		tabs.TabPages.Add(new TabPage());
+		tabs.TabPages[0].Controls.Add(sliderRow);
+		form.Controls.Add(modeRow);
+		form.Controls.Add(tabs);
+		form.Show();
+		ComboBox mode = Field<ComboBox>(modeRow, "modeComboBox");
+		NumericUpDown number = Field<NumericUpDown>(sliderRow, "numericUpDown");
+		mode.SelectedIndex = 2;
+		Assert.Contains(session.ReadRfDataDt(form, 0x47).lstRMPara, point => point.ulRxFreq == frequency && point.usParaValue == 2);
+		number.Focus();
+		number.Value = 400;
+		Wait(700);
+		Assert.Contains(session.ReadRfDataDt(form, 0x48).lstRMPara, point => point.ulTxFreq == frequency && point.usParaValue == 400);
+
+		// The link is gone: nothing the user asks for reaches the radio.
+		DeviceConnection.ReleaseConnection();
+		mode.SelectedIndex = 3;
+		Assert.Equal(2, mode.SelectedIndex);
+		number.Value = 500;
+		Wait(700);
+		Assert.Equal(400, number.Value);
+		Button read = Field<Button>(modeRow, "readButton");
+		string readText = read.Text;
+		read.PerformClick();
+		Assert.Equal(readText, read.Text);
+		Button send = Field<Button>(sliderRow, "buttonSamSend");
+		string sendText = send.Text;
+		send.PerformClick();
+		Assert.Equal(sendText, send.Text);
+	}
+
+	private static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+	}
+
+	private static void Wait(int milliseconds)
+	{
+		int start = Environment.TickCount;
+		while (Environment.TickCount - start < milliseconds)
+		{
+			Application.DoEvents();
+		}
+	}
+
+	[Fact]
 	public void ModelCodeAndBandWrittenAreReadBack()
 	{
 		DBT_PRODUCT_INFO info = new DBT_PRODUCT_INFO(null, 0, 0);
