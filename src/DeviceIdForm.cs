@@ -74,7 +74,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 			this.maxIds[1] = 80689899;
 		}
 		// A radio ID of 0 or less leaves nothing to step from. Stepping and Test are disabled, and
-		// currentIds is not set on this path.
+		// Start writes the IDs as they are.
 		if (radioIds[0] > 0) {
 			int[] original;
 			// originalIds and initialIds are separate copies. Stepping replaces currentIds, and it
@@ -103,6 +103,7 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 			idIncrement2CheckBox.Enabled = false;
 			idIncrement2CheckBox.Checked = false;
 			testButton.Enabled = false;
+			this.originalIds = this.currentIds = radioIds;
 		}
 	}
 	private void OnConnectionStatusChanged(ProtocolEnums.ConnectionMode mode, bool connected)
@@ -252,7 +253,9 @@ public sealed class DeviceIdForm : global::System.Windows.Forms.Form
 		this.progressBar.Value = 0;
 		// The IDs step on only after a write that fully succeeded, so a failed unit can be retried
 		// with the same IDs.
-		if ((bool)e.Result) {
+		if (e.Error != null) {
+			DeviceSession.ShowErrorMessage(this, e.Error.Message);
+		} else if ((bool)e.Result) {
 			AdvanceIds();
 		}
 	}
