@@ -1745,11 +1745,10 @@ public sealed class RadioModelCatalog
     /// <returns></returns>
     public string FormatUnixTime(long a, bool isLine)
     {
-        // The 1970 start point is converted to local time once, so the offset used is the one in
-        // force in 1970, not at the target time; across a daylight-saving change the result can be
-        // off by an hour.
-        DateTime time = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
-        DateTime dt = time.AddSeconds(a);
+        // The seconds are added in UTC and the sum is converted, so the offset used is the one in
+        // force at the target time.
+        DateTime time = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        DateTime dt = time.AddSeconds(a).ToLocalTime();
         if (isLine)
             return dt.ToString("yyyy-MM-dd HH:mm:ss");
         else
