@@ -168,15 +168,14 @@ public sealed class ScanSettingsPanel : UserControl
 		this.firstPriorityComboBox.ValueMember = StringResolver.GetString(1686947244);
 		string firstValue = this.firstPriorityValue;
 		string secondValue = this.secondPriorityValue;
-		// int.Parse throws on non-numeric text. The byte cast keeps only the low 8 bits, so
-		// "65535" becomes 255 and "300" becomes 44 before the widening to ushort.
-		this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.FirstPriority, this.zoneChannels, (ushort)(byte)int.Parse(this.secondPriorityValue));
+		// ushort.Parse throws on non-numeric text.
+		this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.FirstPriority, this.zoneChannels, ushort.Parse(this.secondPriorityValue));
 
 		this.secondPriorityComboBox.DisplayMember = StringResolver.GetString(1686954463);
 		this.secondPriorityComboBox.ValueMember = StringResolver.GetString(1686947244);
 		// Each priority list is built with the other priority's value as its last argument.
 		// Rebinding one list's DataSource can raise SelectedValueChanged on that combo.
-		this.secondPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.SecondPriority, this.zoneChannels, (ushort)(byte)int.Parse(this.firstPriorityValue));
+		this.secondPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.SecondPriority, this.zoneChannels, ushort.Parse(this.firstPriorityValue));
 
 		// The first priority is settled before the second. The second combo's enabled state and
 		// its forced value both depend on what the first ends up selecting.
@@ -445,7 +444,7 @@ public sealed class ScanSettingsPanel : UserControl
 				this.secondPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.SecondPriority, this.zoneChannels, 65535);
 				this.secondPriorityComboBox.SelectedValue = 65535.ToString();
 				this.secondPriorityComboBox.Enabled = false;
-				this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.SecondPriority, this.zoneChannels, ushort.Parse(selectItem.Key));
+				this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.FirstPriority, this.zoneChannels, ushort.Parse(selectItem.Key));
 			}
 		}
 		this.primaryChanging = false;
@@ -465,7 +464,7 @@ public sealed class ScanSettingsPanel : UserControl
 			this.secondPriorityValue = listItem2.Key;
 			if (listItem2.Key != 65535.ToString())
 			{
-				this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.SecondPriority, this.zoneChannels, ushort.Parse(listItem2.Key));
+				this.firstPriorityComboBox.DataSource = this.listBuilder.BuildChannelItems(this.scan, ProgrammingIds.ListFilterMode.FirstPriority, this.zoneChannels, ushort.Parse(listItem2.Key));
 				if (this.firstPriorityValue != string.Empty)
 				{
 					this.firstPriorityComboBox.SelectedValue = this.firstPriorityValue;
