@@ -1221,6 +1221,57 @@ internal sealed partial class CodeplugIO
 				settings.NsDmrAesKeys().Add(item);
 			}
 		}
+		settings.CsDmrEncryptKey().ubEncryptEnable = data.analogEncryption.GetEncryptEnable();
+		if (data.analogKeys.Count > 0)
+		{
+			settings.CsDmrEncryptKeys().Clear();
+			foreach (CodeplugData.EncryptionKey key in data.analogKeys)
+			{
+				byte[] keyValue;
+				if (key.GetKeyValue().Length <= 10)
+				{
+					keyValue = helpers.EncodeAsciiField(key.GetKeyValue(), 11);
+				}
+				else
+				{
+					keyValue = helpers.ParseHexBytes(key.GetKeyValue());
+				}
+				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
+				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T(key.GetKeyId(), keyValue, keyAlias);
+				item.ifHide = false;
+				settings.CsDmrEncryptKeys().Add(item);
+			}
+		}
+		if (data.analogArc4Keys.Count > 0)
+		{
+			settings.CsDmrArc4Keys().Clear();
+			foreach (CodeplugData.EncryptionKey key in data.analogArc4Keys)
+			{
+				byte[] keyValue = new byte[6];
+				byte[] parsed;
+				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
+				parsed.CopyTo(keyValue, 0);
+				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
+				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_ARC4(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
+				item.ifHide = false;
+				settings.CsDmrArc4Keys().Add(item);
+			}
+		}
+		if (data.analogAesKeys.Count > 0)
+		{
+			settings.CsDmrAesKeys().Clear();
+			foreach (CodeplugData.EncryptionKey key in data.analogAesKeys)
+			{
+				byte[] keyValue = new byte[33];
+				byte[] parsed;
+				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
+				parsed.CopyTo(keyValue, 0);
+				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
+				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_AES item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_AES(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
+				item.ifHide = false;
+				settings.CsDmrAesKeys().Add(item);
+			}
+		}
 		if (data.contacts.Count > 0)
 		{
 			ContactManager contactManager = new ContactManager();
