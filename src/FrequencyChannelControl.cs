@@ -111,13 +111,15 @@ public sealed class FrequencyChannelControl : UserControl
 
     private void OnControlLeave(object sender, EventArgs e)
     {
-        // A read still running when focus leaves the control is stopped. The button text is reset
-        // to the read label.
+        // A read still running when focus leaves the control is stopped. Once the radio took the
+        // stop, the button text is reset to the read label.
         if (this.readButton.Text == CodeplugHelpers.LocalizedStrings["CHIRP_ALL_READ"])
         {
-            this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_READ"];
             Form form = null;
-            RfTxControlSender.SendRfTxControl(form, this.frequency, 0x47, 0, this.session);
+            if (RfTxControlSender.SendRfTxControl(form, this.frequency, 0x47, 0, this.session))
+            {
+                this.readButton.Text = CodeplugHelpers.LocalizedStrings["CHIRP_READ"];
+            }
         }
     }
 

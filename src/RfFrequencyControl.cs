@@ -348,11 +348,14 @@ public sealed partial class RfFrequencyControl : System.Windows.Forms.UserContro
     {
         try
         {
-            // Sends only when this control is active, then restores the idle caption.
+            // Sends only when this control is active, then restores the idle caption once the radio
+            // took the stop.
             if (buttonSamSend.Text == CodeplugHelpers.LocalizedStrings[StringResolver.GetString(1686944284)])
             {
-                RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, 0, m_ln);
-                buttonSamSend.Text = m_controlText;
+                if (RfTxControlSender.SendRfTxControl(m_parentForm, (uint)m_trackBarInfoLink.GetChannels()[0].GetValue(), m_tableID, 0, m_ln))
+                {
+                    buttonSamSend.Text = m_controlText;
+                }
             }
         }
         catch

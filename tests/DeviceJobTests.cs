@@ -184,41 +184,55 @@ public class DeviceJobTests : IDisposable
 	public void TuningRowsGoBackWhenTheRadioDoesNotTakeAWrite()
 	{
 		// The rows of the tuning dialog for DeviceSettings models, built as DeviceConfigForm builds
-		// them: a receive mode row and a slider row on a tab page.
+		// them: a receive mode row, and slider rows on a tab page.
 		Assert.True(session.ExecuteOperation(form, ProtocolEnums.DeviceCommand.EnterTuneMode, 0));
 		uint frequency = session.ReadRfDataDt(form, 0x47).lstRMPara[0].ulRxFreq;
 		FrequencyChannelControl modeRow = new FrequencyChannelControl(frequency, 1, session);
 		RfFrequencyControl sliderRow = new RfFrequencyControl((int)frequency, 900, 100, 300, 1, 0x48, session, false);
+		RfFrequencyControl otherRow = new RfFrequencyControl((int)frequency + 1, 900, 100, 300, 1, 0x48, session, false);
 		TabControl tabs = new TabControl();
 		tabs.TabPages.Add(new TabPage());
 		tabs.TabPages[0].Controls.Add(sliderRow);
+		tabs.TabPages[0].Controls.Add(otherRow);
 		form.Controls.Add(modeRow);
 		form.Controls.Add(tabs);
 		form.Show();
 		ComboBox mode = Field<ComboBox>(modeRow, "modeComboBox");
+		Button read = Field<Button>(modeRow, "readButton");
 		NumericUpDown number = Field<NumericUpDown>(sliderRow, "numericUpDown");
+		Button send = Field<Button>(sliderRow, "buttonSamSend");
+		Button otherSend = Field<Button>(otherRow, "buttonSamSend");
+		string idleText = otherSend.Text;
 		mode.SelectedIndex = 2;
 		Assert.Contains(session.ReadRfDataDt(form, 0x47).lstRMPara, point => point.ulRxFreq == frequency && point.usParaValue == 2);
 		number.Focus();
 		number.Value = 400;
 		Wait(700);
 		Assert.Contains(session.ReadRfDataDt(form, 0x48).lstRMPara, point => point.ulTxFreq == frequency && point.usParaValue == 400);
+		read.PerformClick();
+		string readingText = read.Text;
+		send.PerformClick();
+		string sendingText = send.Text;
 
-		// The link is gone: nothing the user asks for reaches the radio.
+		// The link is gone: nothing the user asks for reaches the radio, and each row goes on
+		// showing what the radio has.
 		DeviceConnection.ReleaseConnection();
 		mode.SelectedIndex = 3;
 		Assert.Equal(2, mode.SelectedIndex);
 		number.Value = 500;
 		Wait(700);
 		Assert.Equal(400, number.Value);
-		Button read = Field<Button>(modeRow, "readButton");
-		string readText = read.Text;
-		read.PerformClick();
-		Assert.Equal(readText, read.Text);
-		Button send = Field<Button>(sliderRow, "buttonSamSend");
-		string sendText = send.Text;
+		otherSend.PerformClick();
+		Assert.Equal(idleText, otherSend.Text);
+		Assert.Equal(sendingText, send.Text);
 		send.PerformClick();
-		Assert.Equal(sendText, send.Text);
+		Assert.Equal(sendingText, send.Text);
+		read.PerformClick();
+		Assert.Equal(readingText, read.Text);
+		mode.Focus();
+		number.Focus();
+		Application.DoEvents();
+		Assert.Equal(readingText, read.Text);
 	}
 
 	private static T Field<T>(object owner, string name)
