@@ -1164,6 +1164,46 @@ internal sealed partial class CodeplugIO
 		return codeplug;
 	}
 
+	/// <summary>
+	/// Replaces the list with the file's keys. When the file has no keys of this kind, the
+	/// template's defaults are kept.
+	/// </summary>
+	private static void ApplyKeys<T>(List<CodeplugData.EncryptionKey> keys, IList<T> target, Func<CodeplugData.EncryptionKey, T> create)
+	{
+		if (keys.Count > 0)
+		{
+			target.Clear();
+			foreach (CodeplugData.EncryptionKey key in keys)
+			{
+				target.Add(create(key));
+			}
+		}
+	}
+
+	/// <summary>
+	/// A basic key value of up to 10 characters is text in an 11-byte field; anything longer is hex.
+	/// </summary>
+	private static byte[] BasicKeyValue(CodeplugHelpers helpers, CodeplugData.EncryptionKey key)
+	{
+		if (key.GetKeyValue().Length <= 10)
+		{
+			return helpers.EncodeAsciiField(key.GetKeyValue(), 11);
+		}
+		return helpers.ParseHexBytes(key.GetKeyValue());
+	}
+
+	/// <summary>
+	/// The parsed hex bytes fill a field of the given length from the start; the rest stays zero.
+	/// </summary>
+	private static byte[] PaddedKeyValue(CodeplugHelpers helpers, CodeplugData.EncryptionKey key, int length)
+	{
+		byte[] keyValue = new byte[length];
+		byte[] parsed;
+		helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
+		parsed.CopyTo(keyValue, 0);
+		return keyValue;
+	}
+
 	private static DeviceSettings ToDeviceSettings(CodeplugData data)
 	{
 		CodeplugHelpers helpers = new CodeplugHelpers();
@@ -1171,107 +1211,13 @@ internal sealed partial class CodeplugIO
 		settings.NsDmrSetting().ulRepeatorId = data.repeater.GetRepeaterId();
 		settings.PsGeneralSettings().ucVoxLevel = data.repeater.GetVoxLevel();
 		settings.NsEncryptSet().ucEncryptEnable = data.dmrEncryption.GetEncryptEnable();
-		if (data.dmrKeys.Count > 0)
-		{
-			settings.NsDmrEncryptKeys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.dmrKeys)
-			{
-				byte[] keyValue;
-				if (key.GetKeyValue().Length <= 10)
-				{
-					keyValue = helpers.EncodeAsciiField(key.GetKeyValue(), 11);
-				}
-				else
-				{
-					keyValue = helpers.ParseHexBytes(key.GetKeyValue());
-				}
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T item = new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T(key.GetKeyId(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.NsDmrEncryptKeys().Add(item);
-			}
-		}
-		if (data.dmrArc4Keys.Count > 0)
-		{
-			settings.NsDmrArc4Keys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.dmrArc4Keys)
-			{
-				byte[] keyValue = new byte[6];
-				byte[] parsed;
-				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
-				parsed.CopyTo(keyValue, 0);
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_ARC4 item = new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_ARC4(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.NsDmrArc4Keys().Add(item);
-			}
-		}
-		if (data.dmrAesKeys.Count > 0)
-		{
-			settings.NsDmrAesKeys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.dmrAesKeys)
-			{
-				byte[] keyValue = new byte[33];
-				byte[] parsed;
-				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
-				parsed.CopyTo(keyValue, 0);
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_AES item = new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_AES(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.NsDmrAesKeys().Add(item);
-			}
-		}
+		ApplyKeys(data.dmrKeys, settings.NsDmrEncryptKeys(), key => new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T(key.GetKeyId(), BasicKeyValue(helpers, key), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
+		ApplyKeys(data.dmrArc4Keys, settings.NsDmrArc4Keys(), key => new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_ARC4(key.GetKeyId(), key.GetKeyCode(), PaddedKeyValue(helpers, key, 6), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
+		ApplyKeys(data.dmrAesKeys, settings.NsDmrAesKeys(), key => new TD930DT_Model.NS_DBT_DMR_ENCRYPT_KEY_T_AES(key.GetKeyId(), key.GetKeyCode(), PaddedKeyValue(helpers, key, 33), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
 		settings.CsDmrEncryptKey().ubEncryptEnable = data.analogEncryption.GetEncryptEnable();
-		if (data.analogKeys.Count > 0)
-		{
-			settings.CsDmrEncryptKeys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.analogKeys)
-			{
-				byte[] keyValue;
-				if (key.GetKeyValue().Length <= 10)
-				{
-					keyValue = helpers.EncodeAsciiField(key.GetKeyValue(), 11);
-				}
-				else
-				{
-					keyValue = helpers.ParseHexBytes(key.GetKeyValue());
-				}
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T(key.GetKeyId(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.CsDmrEncryptKeys().Add(item);
-			}
-		}
-		if (data.analogArc4Keys.Count > 0)
-		{
-			settings.CsDmrArc4Keys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.analogArc4Keys)
-			{
-				byte[] keyValue = new byte[6];
-				byte[] parsed;
-				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
-				parsed.CopyTo(keyValue, 0);
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_ARC4(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.CsDmrArc4Keys().Add(item);
-			}
-		}
-		if (data.analogAesKeys.Count > 0)
-		{
-			settings.CsDmrAesKeys().Clear();
-			foreach (CodeplugData.EncryptionKey key in data.analogAesKeys)
-			{
-				byte[] keyValue = new byte[33];
-				byte[] parsed;
-				helpers.TryParseHexPadOdd(key.GetKeyValue(), out parsed);
-				parsed.CopyTo(keyValue, 0);
-				byte[] keyAlias = helpers.EncodeUnicodeField(key.GetAlias(), 34);
-				TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_AES item = new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_AES(key.GetKeyId(), key.GetKeyCode(), keyValue, keyAlias);
-				item.ifHide = false;
-				settings.CsDmrAesKeys().Add(item);
-			}
-		}
+		ApplyKeys(data.analogKeys, settings.CsDmrEncryptKeys(), key => new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T(key.GetKeyId(), BasicKeyValue(helpers, key), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
+		ApplyKeys(data.analogArc4Keys, settings.CsDmrArc4Keys(), key => new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_ARC4(key.GetKeyId(), key.GetKeyCode(), PaddedKeyValue(helpers, key, 6), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
+		ApplyKeys(data.analogAesKeys, settings.CsDmrAesKeys(), key => new TD930DT_Model.CS_DBT_DMR_ENCRYPT_KEY_T_AES(key.GetKeyId(), key.GetKeyCode(), PaddedKeyValue(helpers, key, 33), helpers.EncodeUnicodeField(key.GetAlias(), 34)) { ifHide = false });
 		if (data.contacts.Count > 0)
 		{
 			ContactManager contactManager = new ContactManager();
